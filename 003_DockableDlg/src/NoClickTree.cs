@@ -1,0 +1,36 @@
+/*************************************************************
+ * This .cs file handles a double click on the checkbox of the
+ * treeview control so that the checkbox toggles only once.
+ * **********************************************************/
+
+using System;
+using System.Windows.Forms;
+
+namespace DockableDlg
+{
+    public class NoClickTree : TreeView
+    {
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x0203 && this.CheckBoxes)
+            {
+                TreeViewHitTestInfo treeViewHitTestInfo =
+                        HitTest(m.LParam.ToInt32() & 0xFFFF,
+                                m.LParam.ToInt32() >> 16 & 0xFFFF);
+
+                if (treeViewHitTestInfo.Node != null &&
+                    (treeViewHitTestInfo.Location ==
+                         TreeViewHitTestLocations.StateImage))
+                {
+                    byte checkedS = (byte)(treeViewHitTestInfo.Node.Checked ? 0 : 1);
+                    treeViewHitTestInfo.Node.Checked = (checkedS != 0);
+                    m.Result = IntPtr.Zero;
+                }
+                else
+                    base.WndProc(ref m);
+            }
+            else
+                base.WndProc(ref m);
+        }
+    }
+}

@@ -1,0 +1,75 @@
+using Microsoft.Win32;
+
+namespace RotaryTable
+{
+	/// <summary>
+	/// Класс, содержащий методы для записи и чтения данных из реестра Windows.
+	/// </summary>
+	public class RegistryAccess
+	{
+		private const string SOFTWARE_KEY = "SOFTWARE";
+
+		/// <summary>
+		/// Данные компании.
+		/// Название компании, для  которой разрабатывается программное обеспечение.
+		/// </summary>
+		private const string COMPANY_NAME = "www.dordalor.com";
+
+		/// <summary>
+		/// Данные приложения.
+		/// Название приложения для сохранения параметров.
+		/// </summary>
+		private const string APPLICATION_NAME = @"SWPro\SWPro";
+
+		#region Статические функции
+
+        /// <summary>
+        /// Метод возвращает данные из реестра для выбранного ключа.
+        /// Если ключ не найден, возвращает значение параметра "Lang".
+        /// Если раздел приложения не существует, то возвращает параметр defaultValue.
+        /// </summary>
+        /// <param name="key">Название ключа.</param>
+        /// <param name="defaultValue">Указывает значение по умолчанию, которое 
+        /// возвращается, если раздел приложения не существует.</param>
+        /// <returns>Возвращает данные, выбранные из реестра.</returns>
+        public static int GetStringRegistryValue(string key, int defaultValue) {
+            var k = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, false)
+                .OpenSubKey(COMPANY_NAME, false);
+            if (k != null) {
+                var regkey = k.OpenSubKey(APPLICATION_NAME, true);
+                if (regkey != null) {
+                    foreach (string name in regkey.GetValueNames()) {
+                        if (name == key)
+                            return (int) regkey.GetValue(name);
+                    }
+                    return (int) regkey.GetValue("Lang");
+                }
+            }
+            return defaultValue;
+        }
+
+		/// <summary>
+		/// Метод записывает значение в реестр Windows.
+		/// Данный метод используется для сохранения параметров реестра 
+		/// во время работы программного обеспечения и в случае изменения 
+		/// состояния параметров в программе.
+		/// </summary>
+		/// <param name="key">Название ключа.</param>
+		/// <param name="stringValue">Значение для записи.</param>
+		public static void SetStringRegistryValue(string key, string stringValue)
+		{
+			RegistryKey k = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, true);
+			RegistryKey r = k.CreateSubKey(COMPANY_NAME);
+			if (r!= null)
+			{
+				RegistryKey regkey2 = r.CreateSubKey(APPLICATION_NAME);
+				if (regkey2 != null)
+				{
+					regkey2.SetValue(key, stringValue);
+				}
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,749 @@
+using System;
+using System.Windows.Forms;
+using DockableDlg;
+using AutoZLift;
+using ATL;
+using msclr.delegate_map.@internal;
+using Microsoft.VisualC;
+using Microsoft.VisualC.MFC;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool AddControlToTreeView(CDockableDlg* b, string controlName, [MarshalAs(UnmanagedType.U1)] bool IsHidden, [MarshalAs(UnmanagedType.U1)] bool IsLocked)
+	{
+		if (g_langID != 9)
+		{
+			char[] separator = new char[] { ' ' };
+			string text = controlName.Split(separator)[0];
+			string text2 = "";
+			char[] separator2 = new char[] { ' ' };
+			if (controlName.Split(separator2).Length > 1)
+			{
+				char[] separator3 = new char[] { ' ' };
+				text2 = controlName.Split(separator3)[1];
+			}
+			text = PropertyClasses.Translator.Translate(text);
+			controlName = text + " " + text2;
+		}
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		((DockableDlg.DockableDlgControl)gcharg.Target).Add2TreeView(controlName, IsHidden, IsLocked);
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static unsafe bool RemoveControlFromTreeView(CDockableDlg* b, string controlName)
+	{
+		if (g_langID != 9)
+		{
+			char[] separator = new char[] { ' ' };
+			string text = controlName.Split(separator)[0];
+			string text2 = "";
+			char[] separator2 = new char[] { ' ' };
+			if (controlName.Split(separator2).Length > 1)
+			{
+				char[] separator3 = new char[] { ' ' };
+				text2 = controlName.Split(separator3)[1];
+			}
+			text = PropertyClasses.Translator.Translate(text);
+			controlName = text + " " + text2;
+		}
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		return ((DockableDlg.DockableDlgControl)gcharg.Target).RemoveFromTreeView(controlName);
+	}
+
+	internal static unsafe void EmptyHandler(CDockableDlg* b)
+	{
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static unsafe void ReleaseHandle(ee* b)
+	{
+		IntPtr value = new IntPtr(*(int*)b);
+		GCHandle gcharg = (GCHandle)value;
+		gcharg.Free();
+		*(int*)b = 0;
+	}
+
+	internal static unsafe CDockableDlg.delegate_proxy_type GetDelegateProxy(dw* b, CDockableDlg* pNativeTarget)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 4));
+		GCHandle gcharg = (GCHandle)value;
+		if (gcharg.Target == null)
+		{
+			CDockableDlg.delegate_proxy_type proxy = new CDockableDlg.delegate_proxy_type(pNativeTarget);
+			IntPtr value2 = new IntPtr(*(int*)((byte*)b + 4));
+			GCHandle gcharg2 = (GCHandle)value2;
+			gcharg2.Target = proxy;
+		}
+		return (CDockableDlg.delegate_proxy_type)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target;
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static unsafe void ReleaseHandle(eb* b)
+	{
+		IntPtr value = new IntPtr(*(int*)b);
+		GCHandle gcharg = (GCHandle)value;
+		gcharg.Free();
+		*(int*)b = 0;
+	}
+
+	internal static unsafe int SendWindowMessage(CWnd* b, uint message, uint wParam, int lParam)
+	{
+		return SendMessageW(*(int*)((byte*)b + 32), message, wParam, lParam);
+	}
+
+	internal static unsafe void EmptyHandler(CDockableDlgTSMain* b)
+	{
+	}
+
+	internal static unsafe void DestroyWnd(Microsoft.VisualC.MFC.ek* b)
+	{
+		egi((CWnd*)b);
+	}
+
+	internal static unsafe AFX_MSGMAP* GetMessageMap(CDockableDlgTSMain* b)
+	{
+		return clb();
+	}
+
+	internal static unsafe void ResetMarkersNamesDropDown(CDockableDlgTSMain* b)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		((DockableDlg.DockableToolstripMain)gcharg.Target).ResetMarkersNamesDropDown();
+	}
+
+	internal static unsafe void OnSize(CDockableDlgTSMain* b, uint nType, int cx, int cy)
+	{
+		cls((Microsoft.VisualC.MFC.ej*)b, nType, cx, cy);
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		DockableDlg.DockableToolstripMain dockableToolstripMain = (DockableDlg.DockableToolstripMain)gcharg.Target;
+		if (cx > cy)
+		{
+			dockableToolstripMain.SetToolStripLayoutStyle(ToolStripLayoutStyle.HorizontalStackWithOverflow);
+		}
+		else
+		{
+			dockableToolstripMain.SetToolStripLayoutStyle(ToolStripLayoutStyle.VerticalStackWithOverflow);
+		}
+		RedrawWindow(*(int*)((byte*)b + 32), 0, 0, 389u);
+	}
+
+	internal static unsafe void EnableMarkingButton(CDockableDlgTSMain* b)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		((DockableDlg.DockableToolstripMain)gcharg.Target).EnableMarkingButton();
+	}
+
+	internal static unsafe void DisableMarkingButton(CDockableDlgTSMain* b)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		((DockableDlg.DockableToolstripMain)gcharg.Target).DisableMarkingButton();
+	}
+
+	internal static unsafe void Localize(CDockableDlgTSMain* b)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		((DockableDlg.DockableToolstripMain)gcharg.Target).Localize();
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static unsafe void ReleaseHandle(ef* b)
+	{
+		IntPtr value = new IntPtr(*(int*)b);
+		GCHandle gcharg = (GCHandle)value;
+		gcharg.Free();
+		*(int*)b = 0;
+	}
+
+	internal static unsafe CDockableDlgTSMain.delegate_proxy_type GetDelegateProxy(dz* b, CDockableDlgTSMain* pNativeTarget)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 4));
+		GCHandle gcharg = (GCHandle)value;
+		if (gcharg.Target == null)
+		{
+			CDockableDlgTSMain.delegate_proxy_type proxy = new CDockableDlgTSMain.delegate_proxy_type(pNativeTarget);
+			IntPtr value2 = new IntPtr(*(int*)((byte*)b + 4));
+			GCHandle gcharg2 = (GCHandle)value2;
+			gcharg2.Target = proxy;
+		}
+		return (CDockableDlgTSMain.delegate_proxy_type)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target;
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static unsafe void ReleaseHandle(ec* b)
+	{
+		IntPtr value = new IntPtr(*(int*)b);
+		GCHandle gcharg = (GCHandle)value;
+		gcharg.Free();
+		*(int*)b = 0;
+	}
+
+	internal static unsafe void DestroyWnd(Microsoft.VisualC.MFC.em* b)
+	{
+		egi((CWnd*)b);
+	}
+
+	internal static unsafe AFX_MSGMAP* GetMessageMap(CDockableDlgTSTools* b)
+	{
+		return cme();
+	}
+
+	internal static unsafe void OnSize(CDockableDlgTSTools* b, uint nType, int cx, int cy)
+	{
+		cmr((Microsoft.VisualC.MFC.el*)b, nType, cx, cy);
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		DockableDlg.DockableToolstripTools dockableToolstripTools = (DockableDlg.DockableToolstripTools)gcharg.Target;
+		if (cx > cy)
+		{
+			dockableToolstripTools.SetToolStripLayoutStyle(ToolStripLayoutStyle.HorizontalStackWithOverflow);
+		}
+		else
+		{
+			dockableToolstripTools.SetToolStripLayoutStyle(ToolStripLayoutStyle.VerticalStackWithOverflow);
+		}
+		RedrawWindow(*(int*)((byte*)b + 32), 0, 0, 389u);
+	}
+
+	internal static unsafe void SelectSelectionTool(CDockableDlgTSTools* b)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		((DockableDlg.DockableToolstripTools)gcharg.Target).SelectSelectionTool();
+	}
+
+	internal static unsafe void Localize(CDockableDlgTSTools* b)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
+		GCHandle gcharg = (GCHandle)value;
+		((DockableDlg.DockableToolstripTools)gcharg.Target).Localize();
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static unsafe void ReleaseHandle(eg* b)
+	{
+		IntPtr value = new IntPtr(*(int*)b);
+		GCHandle gcharg = (GCHandle)value;
+		gcharg.Free();
+		*(int*)b = 0;
+	}
+
+	internal static unsafe CDockableDlgTSTools.delegate_proxy_type GetDelegateProxy(ea* b, CDockableDlgTSTools* pNativeTarget)
+	{
+		IntPtr value = new IntPtr(*(int*)((byte*)b + 4));
+		GCHandle gcharg = (GCHandle)value;
+		if (gcharg.Target == null)
+		{
+			CDockableDlgTSTools.delegate_proxy_type proxy = new CDockableDlgTSTools.delegate_proxy_type(pNativeTarget);
+			IntPtr value2 = new IntPtr(*(int*)((byte*)b + 4));
+			GCHandle gcharg2 = (GCHandle)value2;
+			gcharg2.Target = proxy;
+		}
+		return (CDockableDlgTSTools.delegate_proxy_type)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target;
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static unsafe void ReleaseHandle(ed* b)
+	{
+		IntPtr value = new IntPtr(*(int*)b);
+		GCHandle gcharg = (GCHandle)value;
+		gcharg.Free();
+		*(int*)b = 0;
+	}
+
+	internal static unsafe void OnUpdateCmdUI(CDockableToolBar* b, CFrameWnd* pTarget, int bDisableIfNoHndler)
+	{
+	}
+
+	internal static unsafe CPoint* GetPoint(CDockableToolBar* b, CPoint* point)
+	{
+		return point;
+	}
+
+	internal static unsafe void DestroyPane(CExtStatusControlBar._STATUSBAR_PANE_* b)
+	{
+		egv((ATL.af*)((byte*)b + 16));
+	}
+
+	internal static unsafe void DestroyProgressCtrl(CExtStatusBarProgressCtrl* b)
+	{
+		elo((CProgressCtrl*)b);
+	}
+
+	internal static unsafe AFX_MSGMAP* GetMessageMap(CExtStatusControlBar* b)
+	{
+		return cno();
+	}
+
+	internal static unsafe int OnCreate(CExtStatusControlBar* b, tagCREATESTRUCTW* lpCreateStruct)
+	{
+		int num = -1;
+		if (elj((CControlBar*)b, lpCreateStruct) != -1)
+		{
+			num = ~num;
+		}
+		return num;
+	}
+
+	internal static unsafe void OnDestroy(CExtStatusControlBar* b)
+	{
+		uint num = (uint)(*(int*)((byte*)b + 156));
+		if (num != 0u)
+		{
+			CExtStatusBarProgressCtrl* ptr = (CExtStatusBarProgressCtrl*)num;
+			if (*(int*)((byte*)ptr + 84) != 0)
+			{
+				KillTimer(*(int*)((byte*)ptr + 32), 2764u);
+				*(int*)((byte*)ptr + 88) = -1;
+				SendMessageW(*(int*)((byte*)ptr + 32), 1026u, 0u, 0);
+				*(int*)((byte*)ptr + 84) = 0;
+			}
+		}
+		eli((CControlBar*)b);
+	}
+
+	internal static unsafe void StopProgress(CExtStatusControlBar* b)
+	{
+		uint num = (uint)(*(int*)((byte*)b + 156));
+		if (num != 0u)
+		{
+			CExtStatusBarProgressCtrl* ptr = (CExtStatusBarProgressCtrl*)num;
+			if (*(int*)((byte*)ptr + 84) != 0)
+			{
+				KillTimer(*(int*)((byte*)ptr + 32), 2764u);
+				*(int*)((byte*)ptr + 88) = -1;
+				SendMessageW(*(int*)((byte*)ptr + 32), 1026u, 0u, 0);
+				*(int*)((byte*)ptr + 84) = 0;
+			}
+		}
+	}
+
+	internal static unsafe void StartProgress(CExtStatusControlBar* b)
+	{
+		CExtStatusBarProgressCtrl* progressCtrl = (CExtStatusBarProgressCtrl*)(*(int*)((byte*)b + 156));
+		if (*(int*)((byte*)progressCtrl + 84) == 0)
+		{
+			SetTimer(*(int*)((byte*)progressCtrl + 32), 2764u, 50u, 0);
+			*(int*)((byte*)progressCtrl + 88) = 2764;
+			*(int*)((byte*)progressCtrl + 84) = 1;
+		}
+	}
+
+	internal static unsafe int StatusBarWindowProc(CExtStatusControlBar* b, uint message, uint wParam, int lParam)
+	{
+		int result = ejm((CControlBar*)b, message, wParam, lParam);
+		if (message == 5u)
+		{
+			cnw(b);
+		}
+		return result;
+	}
+
+	internal static unsafe int SetPaneInfo(CExtStatusControlBar* b, int nIndex, CExtStatusControlBar._STATUSBAR_PANE_* pPane)
+	{
+		if (nIndex < *(int*)((byte*)b + 116) && nIndex >= 0)
+		{
+			uint num = (uint)(*(int*)((byte*)pPane + 8));
+			elp((CStatusBar*)b, nIndex, (uint)(*(int*)pPane), num, *(int*)((byte*)pPane + 4));
+			int num2 = ~((int)num >> 26) & 1;
+			cnh(b, nIndex, num2);
+			elb((CStatusBar*)b, nIndex, ehb((bw*)((byte*)pPane + 16)), 1);
+			return 1;
+		}
+		return 0;
+	}
+
+	internal static unsafe void Serialize(fd* b, CArchive* archive)
+	{
+		if ((*(int*)((byte*)archive + 24) & 1) == 0)
+		{
+			ela(archive, (uint)(*(int*)((byte*)b + 8)));
+		}
+		else
+		{
+			uint num = ekz(archive);
+			coh(b, (int)num, -1);
+		}
+		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_CTRL_***)((byte*)b + 4), *(int*)((byte*)b + 8));
+	}
+
+	internal static unsafe void Serialize(fe* b, CArchive* archive)
+	{
+		if ((*(int*)((byte*)archive + 24) & 1) == 0)
+		{
+			ela(archive, (uint)(*(int*)((byte*)b + 8)));
+		}
+		else
+		{
+			uint num = ekz(archive);
+			coj(b, (int)num, -1);
+		}
+		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_***)((byte*)b + 4), *(int*)((byte*)b + 8));
+	}
+
+	internal static unsafe void SerializeElements(CArchive* ar, CExtStatusControlBar._STATUSBAR_PANE_CTRL_** pElements, int nCount)
+	{
+		if (nCount != 0 && pElements == null)
+		{
+			AfxThrowInvalidArgException();
+		}
+		if ((*(int*)((byte*)ar + 24) & 1) == 0)
+		{
+			uint num = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_CTRL_** ptr = pElements;
+			if ((uint)nCount > 0u)
+			{
+				do
+				{
+					uint num2;
+					if (num < 536870911u)
+					{
+						num2 = num;
+					}
+					else
+					{
+						num2 = 536870911u;
+					}
+					ehd(ar, (void*)ptr, num2 * 4u);
+					num -= num2;
+					ptr = (CExtStatusControlBar._STATUSBAR_PANE_CTRL_**)((int)(num2 * 4u) + (byte*)ptr);
+				}
+				while (num > 0u);
+			}
+		}
+		else
+		{
+			uint num3 = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_CTRL_** ptr2 = pElements;
+			while (num3 > 0u)
+			{
+				uint num4;
+				if (num3 < 536870911u)
+				{
+					num4 = num3;
+				}
+				else
+				{
+					num4 = 536870911u;
+				}
+				if (eha(ar, (void*)ptr2, num4 * 4u) != num4 * 4u)
+				{
+					AfxThrowArchiveException(3, null);
+					break;
+				}
+				num3 -= num4;
+				ptr2 = (CExtStatusControlBar._STATUSBAR_PANE_CTRL_**)((int)(num4 * 4u) + (byte*)ptr2);
+			}
+		}
+	}
+
+	internal static unsafe void SerializeElements(CArchive* ar, CExtStatusControlBar._STATUSBAR_PANE_** pElements, int nCount)
+	{
+		if (nCount != 0 && pElements == null)
+		{
+			AfxThrowInvalidArgException();
+		}
+		if ((*(int*)((byte*)ar + 24) & 1) == 0)
+		{
+			uint num = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_** ptr = pElements;
+			if ((uint)nCount > 0u)
+			{
+				do
+				{
+					uint num2;
+					if (num < 536870911u)
+					{
+						num2 = num;
+					}
+					else
+					{
+						num2 = 536870911u;
+					}
+					ehd(ar, (void*)ptr, num2 * 4u);
+					num -= num2;
+					ptr = (CExtStatusControlBar._STATUSBAR_PANE_**)((int)(num2 * 4u) + (byte*)ptr);
+				}
+				while (num > 0u);
+			}
+		}
+		else
+		{
+			uint num3 = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_** ptr2 = pElements;
+			while (num3 > 0u)
+			{
+				uint num4;
+				if (num3 < 536870911u)
+				{
+					num4 = num3;
+				}
+				else
+				{
+					num4 = 536870911u;
+				}
+				if (eha(ar, (void*)ptr2, num4 * 4u) != num4 * 4u)
+				{
+					AfxThrowArchiveException(3, null);
+					break;
+				}
+				num3 -= num4;
+				ptr2 = (CExtStatusControlBar._STATUSBAR_PANE_**)((int)(num4 * 4u) + (byte*)ptr2);
+			}
+		}
+	}
+
+	internal static unsafe void CopyMemoryChecked(void* _S1, uint _S1max, void* _S2, uint _N)
+	{
+		int num = memcpy_s(_S1, _S1max, _S2, _N);
+		switch (num)
+		{
+		case 0:
+		case 80:
+			break;
+		case 12:
+			AfxThrowMemoryException();
+			break;
+		default:
+			AfxThrowInvalidArgException();
+			break;
+		}
+	}
+
+	internal static unsafe void MoveMemoryChecked(void* _S1, uint _S1max, void* _S2, uint _N)
+	{
+		int num = memmove_s(_S1, _S1max, _S2, _N);
+		switch (num)
+		{
+		case 0:
+		case 80:
+			break;
+		case 12:
+			AfxThrowMemoryException();
+			break;
+		default:
+			AfxThrowInvalidArgException();
+			break;
+		}
+	}
+
+	internal static unsafe CSWProDoc* GetDocument(CSWProView* view)
+	{
+		return (CSWProDoc*)(*(int*)((byte*)view + 84));
+	}
+
+	internal static unsafe CObject* CreateMainFrame()
+	{
+		CMainFrame* cmainFrame = (CMainFrame*)@new(408u);
+		bool constructed = false;
+		CMainFrame* result;
+		try
+		{
+			if (cmainFrame != null)
+			{
+				result = cox(cmainFrame);
+			}
+			else
+			{
+				result = null;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cfb), (void*)cmainFrame);
+			}
+		}
+		return (CObject*)result;
+	}
+
+	internal static unsafe CRuntimeClass* GetMainFrameRuntimeClass()
+	{
+		return eni();
+	}
+
+	internal static unsafe AFX_MSGMAP* GetMessageMap(CMainFrame* b)
+	{
+		return cou();
+	}
+
+	internal static unsafe int PreCreateWindow(CMainFrame* b, tagCREATESTRUCTW* cs)
+	{
+		int result;
+		if (emo((CFrameWnd*)b, cs) != 0)
+		{
+			result = 1;
+		}
+		else
+		{
+			result = 0;
+		}
+		return result;
+	}
+
+	internal static unsafe AutoZLift.MainForm GetMainForm(ch* b)
+	{
+		return (AutoZLift.MainForm)((GCHandle)new IntPtr(*(int*)((byte*)b + 200))).Target;
+	}
+
+	internal static unsafe int InsertMenuItem(CMenu* b, uint nPosition, uint nFlags, uint nIDNewItem, char* lpszNewItem)
+	{
+		return InsertMenuW(*(int*)((byte*)b + 4), nPosition, nFlags, nIDNewItem, lpszNewItem);
+	}
+
+	internal static unsafe HMENU__* GetMenuHandle(CMenu* b)
+	{
+		int result;
+		if (b == null)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = *(int*)((byte*)b + 4);
+		}
+		return (HMENU__*)result;
+	}
+
+	internal static unsafe int RemoveMenuItem(CMenu* b, uint nPosition, uint nFlags)
+	{
+		return DeleteMenu(*(int*)((byte*)b + 4), nPosition, nFlags);
+	}
+
+	internal static unsafe CMenu* GetSubMenuAt(CMenu* b, int nPos)
+	{
+		return emq(GetSubMenu(*(int*)((byte*)b + 4), nPos));
+	}
+
+	internal static unsafe int LoadMenuResource(CMenu* b, uint nIDResource)
+	{
+		ushort num = (ushort)nIDResource;
+		return emr(b, LoadMenuW(AfxFindResourceHandle(num, 4), num));
+	}
+
+	internal static unsafe er* InitNullComPtr(er* b, int @null)
+	{
+		*(int*)b = 0;
+		if (@null != 0)
+		{
+			_com_issue_error(-2147467261);
+		}
+		return b;
+	}
+
+	internal static unsafe int MessageBox(HWND__* hWnd, char* lpText, char* lpCaption, uint uType)
+	{
+		return MessageBoxW(hWnd, lpText, lpCaption, uType);
+	}
+
+	internal static unsafe int GetMarkersCount(MarkersManagerUnmanaged* b)
+	{
+		return ((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).GetCount();
+	}
+
+	internal static unsafe void SelectMarkerUnit(MarkersManagerUnmanaged* b, int index)
+	{
+		if (index > 0)
+		{
+			((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).SelectedUnit = index - 1;
+			return;
+		}
+		((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).SelectedUnit = 0;
+	}
+
+	internal static unsafe int SwitchOffAll(MarkersManagerUnmanaged* b)
+	{
+		return ((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).SwitchOffAll();
+	}
+
+	internal static unsafe int SwitchOnAimingDiode(MarkersManagerUnmanaged* b)
+	{
+		return ((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).SwitchOnAimingDiode();
+	}
+
+	internal static unsafe int SwitchOnPositioning(MarkersManagerUnmanaged* b, int fileNumber)
+	{
+		return ((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).SwitchOnPositioning(fileNumber);
+	}
+
+	internal static unsafe int SendMarkerCommand(MarkersManagerUnmanaged* b, byte ucCommand, byte ucFileNumber)
+	{
+		return ((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).SendCommand(ucCommand, ucFileNumber);
+	}
+
+	internal static unsafe int StopMarking(MarkersManagerUnmanaged* b)
+	{
+		return ((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).StopMarking();
+	}
+
+	internal static unsafe int SwitchOnPulse(MarkersManagerUnmanaged* b)
+	{
+		return ((SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target).SwitchOnPulse();
+	}
+
+	internal static unsafe SWPro.MarkersManager GetMarkersManager(MarkersManagerUnmanaged* b)
+	{
+		return (SWPro.MarkersManager)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target;
+	}
+
+	[System.Diagnostics.DebuggerStepThrough]
+	internal static unsafe void ReleaseHandle(fo* b)
+	{
+		IntPtr value = new IntPtr(*(int*)b);
+		GCHandle gcharg = (GCHandle)value;
+		gcharg.Free();
+		*(int*)b = 0;
+	}
+
+	internal static unsafe PointD* InitPointD(PointD* b, CPoint* point)
+	{
+		*(double*)b = *(int*)point;
+		*(double*)((byte*)b + 8) = *(int*)((byte*)point + 4);
+		return b;
+	}
+
+	internal static unsafe CPoint* RoundToPoint(PointD* b)
+	{
+		byte* ptr;
+		if (*(double*)b > 0.0)
+		{
+			ptr = (byte*)b + 16;
+			*(int*)ptr = (int)(*(double*)b + 0.5);
+		}
+		else
+		{
+			ptr = (byte*)b + 16;
+			*(int*)ptr = (int)(*(double*)b - 0.5);
+		}
+		if (*(double*)((byte*)b + 8) > 0.0)
+		{
+			*(int*)((byte*)b + 20) = (int)(*(double*)((byte*)b + 8) + 0.5);
+		}
+		else
+		{
+			*(int*)((byte*)b + 20) = (int)(*(double*)((byte*)b + 8) - 0.5);
+		}
+		return (CPoint*)ptr;
+	}
+
+	internal static unsafe ushort GetParamVarType(CMethodParamInfo* b)
+	{
+		return *(ushort*)((byte*)b + 4);
+	}
+
+	internal static unsafe void DestroyPtrArray(gd* b)
+	{
+		enr((CPtrArray*)b);
+	}
+}

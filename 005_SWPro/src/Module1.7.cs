@@ -1,0 +1,1302 @@
+using System.Runtime.InteropServices;
+internal unsafe partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ddg(CSWProItem* b)
+    {
+        return b->Unknown_0x13D != 0;
+    }
+    
+    internal static void ddo(CSWProItem* b, int dispID, tagVARIANT* propType)
+    {
+        dkc(b->Unknown_0x1C8, dispID, propType);
+    }
+    
+    internal static void ddr(CSWProItem* b, OLE_NOTIFICATION wNotification, uint dwParam)
+    {
+        exa((COleClientItem*)b, wNotification, dwParam);
+        if (wNotification != OLE_NOTIFICATION.OLE_CHANGED)
+        {
+            if (wNotification > OLE_NOTIFICATION.OLE_RENAMED && wNotification <= OLE_NOTIFICATION.OLE_CHANGED_ASPECT)
+            {
+                ews(b->field_0x20, 0, 1, (CObject*)b);
+            }
+            
+        }
+        else
+        {
+            ews(b->field_0x20, 0, 1, (CObject*)b);
+            if (b->Unknown_0x28 != null)
+            {
+                deh(b);
+            }
+            
+        }
+        
+    }
+    
+    internal static void ddv(CSWProItem* b)
+    {
+        ewy((COleClientItem*)b);
+    }
+    
+    internal static void ddw(CSWProItem* b)
+    {
+    }
+    
+    internal static void ddx(CSWProItem* b, int bUndoable)
+    {
+        ewx((COleClientItem*)b, bUndoable);
+        if (ddy(b) == 0)
+        {
+            eww((COleClientItem*)b, tagOLECLOSE.OLECLOSE_SAVEIFDIRTY);
+        }
+        
+    }
+    
+    internal static void deb(CSWProItem* b, CArchive* ar)
+    {
+    }
+    
+    internal static void dec(CSWProItem* b, CArchive* ar)
+    {
+    }
+    
+    internal static void ded(CSWProItem* b, CArchive* ar)
+    {
+    }
+    
+    internal static CInterfaceInfo* def(CSWProItem* b)
+    {
+        return b->_pInterfaceMap;
+    }
+    
+    internal static void deg(CSWProItem* b, int dispid, tagDISPPARAMS* pdpParams)
+    {
+    }
+    
+    internal static void dei(CSWProItem* b)
+    {
+        ews(b->field_0x20, 0, 1, (CObject*)b);
+    }
+    
+    internal static int dfr(CSWProItem.XPropertyNotifySink* b, int dispid)
+    {
+        return 0;
+    }
+    
+    internal static int dfs(CSWProItem.XPropertyNotifySink* b, int dispid)
+    {
+        return 0;
+    }
+    
+    internal static void dft(CSWProItem* b, CRect* rect)
+    {
+        ews(b->field_0x20, 0, 1, (CObject*)b);
+    }
+    
+    internal static void dfv(CSWProItem* b)
+    {
+        dfv(b, 0);
+    }
+    
+    internal static IPersistStreamInit* djb(jf* b)
+    {
+        if (b->_Pointer == null)
+        {
+            _com_issue_error(-2147467261);
+        }
+        
+        return b->_Pointer;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool djc(jf* b, int @null)
+    {
+        if (@null != 0)
+        {
+            _com_issue_error(-2147467261);
+        }
+        
+        return b->_Pointer == null;
+    }
+    
+    internal static IStream* djh(ji* b)
+    {
+        if (b->_Pointer == null)
+        {
+            _com_issue_error(-2147467261);
+        }
+        
+        return b->_Pointer;
+    }
+    
+    internal static jf* djn(jf* b, IOleObject* p)
+    {
+        int hr = djr(b, p);
+        if (hr < 0 && hr != -2147467262)
+        {
+            _com_issue_error(hr);
+        }
+        
+        return b;
+    }
+    
+    internal static jh* djo(jh* b, IOleObject* p)
+    {
+        int hr = djs(b, p);
+        if (hr < 0 && hr != -2147467262)
+        {
+            _com_issue_error(hr);
+        }
+        
+        return b;
+    }
+    
+    internal static jg* djp(jg* b, IOleObject* p)
+    {
+        int hr = dju(b, p);
+        if (hr < 0 && hr != -2147467262)
+        {
+            _com_issue_error(hr);
+        }
+        
+        return b;
+    }
+    
+    internal static jj* djq(jj* b, IUnknown* p)
+    {
+        int hr = djv(b, p);
+        if (hr < 0 && hr != -2147467262)
+        {
+            _com_issue_error(hr);
+        }
+        
+        return b;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dkd(CMethodInfo* b)
+    {
+        return b->Unknown_0x3C != 0;
+    }
+    
+    internal static _bstr_t* dkf(_bstr_t* b, char* s)
+    {
+        _bstr_t.Data_t* Data = (_bstr_t.Data_t*)@new(12u);
+        bool bOK = false;
+        _bstr_t.Data_t* pRetVal;
+        try
+        {
+            if (Data != null)
+            {
+                Data->_str = null;
+                Data->_RefCount = 1;
+                char* bstr = SysAllocString(s);
+                Data->_bstr = bstr;
+                if (bstr == null && s != null)
+                {
+                    _com_issue_error(-2147024882);
+                }
+                
+                pRetVal = Data;
+            }
+            else
+            {
+                pRetVal = null;
+            }
+            
+            bOK = true;
+        }
+        finally
+        {
+            if (!bOK)
+            {
+                delete(Data);
+            }
+            
+        }
+        
+        b->_Data = pRetVal;
+        if (pRetVal == null)
+        {
+            _com_issue_error(-2147024882);
+        }
+        
+        return b;
+    }
+    
+    internal static CObject* dkh()
+    {
+        CSWProView* pObject = (CSWProView*)@new(456u);
+        bool bOK = false;
+        CSWProView* pRetVal;
+        try
+        {
+            if (pObject != null)
+            {
+                pRetVal = dkm(pObject);
+            }
+            else
+            {
+                pRetVal = null;
+            }
+            
+            bOK = true;
+        }
+        finally
+        {
+            if (!bOK)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cfb), pObject);
+            }
+            
+        }
+        
+        return (CObject*)(pRetVal);
+    }
+    
+    internal static CRuntimeClass* dki()
+    {
+        return ezy();
+    }
+    
+    internal static AFX_MSGMAP* dkk(CSWProView* b)
+    {
+        return dkl();
+    }
+    
+    internal static void dko(kl* b)
+    {
+        ezq((CObList*)b);
+    }
+    
+    internal static void dkp(km* b)
+    {
+        ezq((CObList*)b);
+    }
+    
+    internal static int dkr(CSWProView* b, tagCREATESTRUCTW* cs)
+    {
+        return ezp((CView*)b, cs);
+    }
+    
+    internal static int dkw(CSWProView* b, CPrintInfo* pInfo)
+    {
+        return ezm((CView*)b, pInfo);
+    }
+    
+    internal static void dld(CSWProView* b, int hitTest)
+    {
+        char* cursorName = (char*)32512;
+        switch (hitTest)
+        {
+            case 0:
+            case 2:
+                cursorName = (char*)32642;
+                break;
+            case 1:
+            case 3:
+                cursorName = (char*)32643;
+                break;
+            case 4:
+            case 6:
+                cursorName = (char*)32645;
+                break;
+            case 5:
+            case 7:
+                cursorName = (char*)32644;
+                break;
+            case 8:
+                cursorName = (char*)32646;
+                break;
+        }
+        
+        SetCursor(LoadCursorW(null, cursorName));
+    }
+    
+    internal static void dlh(CSWProView* b, ATL.af* str, int index)
+    {
+        SWPro.MarkingObject markingObj;
+        string newName;
+        CObList.CNode* objListNode;
+        CSWProDoc* pDoc = b->_pDocument;
+        int sheetIndex = pDoc->_activeSheetIndex;
+        objListNode = (CObList.CNode*)(euy(&pDoc->Unknown_0x54, index));
+        if (objListNode == null)
+        {
+            AfxThrowInvalidArgException();
+        }
+        
+        CSWProItem* pObj = objListNode->_data;
+        newName = new string(ehb((ATL.bw*)str));
+        markingObj = dbl(sheetIndex, index);
+        markingObj.Name = string.Copy(newName);
+        markingObj[0] = string.Copy(newName);
+        markingObj.UpdateMarkingProperties();
+        markingObj.GetControlPropHolder(newName).SetControlName(str);
+        egf(&pObj->field_0x150, str);
+        dni(b);
+    }
+    
+    internal static void dli(CSWProView* b, int index)
+    {
+        CObList.CNode* objListNode = (CObList.CNode*)(euy(&b->_pDocument->Unknown_0x54, index));
+        if (objListNode == null)
+        {
+            AfxThrowInvalidArgException();
+        }
+        
+        dll(b, objListNode->_data, false);
+        dni(b);
+    }
+    
+    internal static PointD* dly(CSWProView* b, PointD* e, PointD* point)
+    {
+        double num = b->_scaleAngle;
+        *(double*)(e) = *(double*)(point) * 100d / num;
+        *(double*)((nint)e + (nint)8) = *(double*)((nint)point + (nint)8) * 100d / num;
+        return e;
+    }
+    
+    internal static PointD* dlz(CSWProView* b, PointD* e, PointD* point)
+    {
+        double num = b->_scaleAngle;
+        *(double*)(e) = *(double*)(point) * num / 100d;
+        *(double*)((nint)e + (nint)8) = *(double*)((nint)point + (nint)8) * num / 100d;
+        return e;
+    }
+    
+    internal static void dmr(CSWProView* b, CDC* pDC, CPrintInfo* pInfo)
+    {
+    }
+    
+    internal static void dms(CSWProView* b, CDC* pDC, CPrintInfo* pInfo)
+    {
+    }
+    
+    internal static int dnk(CSWProView* b)
+    {
+        return b->_nBitsColor;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dnu(CSWProView* b, int* calculatedValue, CSize* clientSize)
+    {
+        int zoomValue;
+        int minZoomValue;
+        int cx = clientSize->cx;
+        int cy;
+        cy = clientSize->cy;
+        int minValue;
+        if (cx < cy)
+        {
+            minValue = cx;
+        }
+        else
+        {
+            minValue = cy;
+        }
+        
+        zoomValue = (int)((double)(minValue) * 100d / (double)((b->_yResDpi << 1)) + 0.5);
+        *calculatedValue = zoomValue;
+        minZoomValue = b->_zoomValueMinimum;
+        if (zoomValue < minZoomValue)
+        {
+            *calculatedValue = minZoomValue;
+        }
+        
+        return true;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool dnw(CSWProView* b, uint nFlags, CPoint* point)
+    {
+        CSWProItem* pObj;
+        bool bCaptured = false;
+        pObj = dkx(b, nFlags, *point);
+        if (pObj != null)
+        {
+            if ((nFlags & 12) != 0)
+            {
+                dlm(b, pObj, 1);
+            }
+            else
+            {
+                dll(b, pObj, true);
+            }
+            
+        }
+        else if (IsEqualGUID(&b->_trackingOwner, &b->ClassId) == 0)
+        {
+            bCaptured = true;
+        }
+        
+        return bCaptured;
+    }
+    
+    internal static uint doi(CSWProView* b, COleDataObject* pDataObject, uint dwKeyState, CPoint point)
+    {
+        return 1;
+    }
+    
+    internal static uint doj(CSWProView* b, COleDataObject* pDataObject, uint dwKeyState, CPoint point)
+    {
+        return 1;
+    }
+    
+    internal static void dow(CSWProView* b)
+    {
+        dkv(b);
+        dni(b);
+    }
+    
+    internal static int dpd(CSWProView* b, char* str)
+    {
+        int index;
+        char* lpsz = str;
+        if (*(short*)(str) != 0)
+        {
+            do
+            {
+                lpsz = lpsz + 1;
+            } while (*(short*)(lpsz) != 0);
+        }
+        
+        int count = (int)((nint)lpsz - (nint)str) >> 1;
+        index = 0;
+        if (0 < count)
+        {
+            do
+            {
+                if (iswprint((ushort)str[index]) != 0)
+                {
+                    return 1;
+                }
+                
+                index = index + 1;
+            } while (index < count);
+        }
+        
+        return 0;
+    }
+    
+    internal static int dpl(CSWProView* b, _iobuf* file, int delimiter, sbyte* s)
+    {
+        int c;
+        int i = 0;
+        do
+        {
+            c = fgetc(file);
+            *(sbyte*)(s + (nint)i) = (sbyte)(c);
+            i = i + 1;
+            if (c == delimiter)
+            {
+                break;
+            }
+            
+            if (c == 13)
+            {
+                break;
+            }
+            
+        } while (c != 10 && (c != -1 && i < 512));
+        
+        if (c == 13 || c == 10)
+        {
+            c = fgetc(file);
+            if (c != 10 && c != 13)
+            {
+                c = ungetc(c, file);
+            }
+            
+        }
+        
+        *(sbyte*)(s + (nint)i - 1) = (sbyte)(0);
+        if (c == delimiter)
+        {
+            return 1;
+        }
+        
+        int result;
+        if (c != -1)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        
+        return result;
+    }
+    
+    internal static int dpl(CSWProView* b, _iobuf* file, int delimiter, char* s)
+    {
+        int c;
+        int i = 0;
+        do
+        {
+            c = fgetwc(file);
+            s[i] = (char)(c);
+            i = i + 1;
+            if (c == delimiter)
+            {
+                break;
+            }
+            
+            if (c == 13)
+            {
+                break;
+            }
+            
+        } while (c != 10 && (c != -1 && c != 65535 && i < 512));
+        
+        if (c == 13 || c == 10)
+        {
+            c = fgetwc(file);
+            if (c != 10 && c != 13)
+            {
+                c = ungetwc((ushort)(c), file);
+            }
+            
+        }
+        
+        *(short*)((nint)s + (nint)i * 2 - (nint)2) = 0;
+        if (c != -1 && c != 65535)
+        {
+            return 1;
+        }
+        else
+        {
+            return 0;
+        }
+        
+    }
+    
+    internal static void dpr(CSWProView* b)
+    {
+        dao(b->_pDocument);
+    }
+    
+    internal static void dps(CSWProView* b)
+    {
+        dap(b->_pDocument);
+    }
+    
+    internal static void dpt(CSWProView* b)
+    {
+        dlv(b, 24);
+    }
+    
+    internal static void dpu(CSWProView* b)
+    {
+        dlv(b, 25);
+    }
+    
+    internal static void dpv(CSWProView* b)
+    {
+        dlv(b, 26);
+    }
+    
+    internal static void dpw(CSWProView* b)
+    {
+        dlv(b, 27);
+    }
+    
+    internal static void dpx(CSWProView* b)
+    {
+        dlv(b, 28);
+    }
+    
+    internal static void dpy(CSWProView* b)
+    {
+        dlv(b, 29);
+    }
+    
+    internal static void dqc(ATL.kn* b)
+    {
+        void* p;
+        p = b->_p;
+        if (p != null)
+        {
+            p = (void*)((nint)p - (nint)8);
+            if (*(int*)(p) == 56797)
+            {
+                free(p);
+            }
+            
+        }
+        
+        b->_p = null;
+    }
+    
+    internal static IUnknown** dqd(ATL.kn* b)
+    {
+        return b->_p;
+    }
+    
+    internal static ATL.ko* dqe(ATL.ko* b, _GUID* p)
+    {
+        b->_p = p;
+        return b;
+    }
+    
+    internal static void dqf(ATL.ko* b)
+    {
+        void* p;
+        p = b->_p;
+        if (p != null)
+        {
+            p = (void*)((nint)p - (nint)8);
+            if (*(int*)(p) == 56797)
+            {
+                free(p);
+            }
+            
+        }
+        
+        b->_p = null;
+    }
+    
+    internal static int dqi(ix* b)
+    {
+        return b->_dwSize;
+    }
+    
+    internal static void dqj(ix* b)
+    {
+        _GUID* desc = b->_desc;
+        if (desc != null)
+        {
+            ege(desc);
+            b->_desc = null;
+        }
+        
+        b->_m_nMaxSize = 0;
+        b->_dwSize = 0;
+    }
+    
+    internal static _GUID* dqk(ix* b, int nIndex)
+    {
+        if (nIndex >= 0 && nIndex < b->_dwSize)
+        {
+            return (_GUID*)((nint)b->_desc + (nint)nIndex * (nint)16);
+        }
+        
+        AfxThrowInvalidArgException();
+        return null;
+    }
+    
+    internal static void dql(ix* b, int nIndex, int nCount)
+    {
+        int nUpperIndex = nIndex + nCount;
+        if (nIndex >= 0 && nCount >= 0)
+        {
+            if (nUpperIndex <= b->_dwSize && nUpperIndex >= nIndex && nUpperIndex >= nCount)
+            {
+                uint nMoveBytes;
+                int nLeftoverElems = b->_dwSize - nUpperIndex;
+                if (nLeftoverElems != 0)
+                {
+                    nMoveBytes = (uint)(nLeftoverElems * 16);
+                    _GUID* pDesc = b->_desc;
+                    com(pDesc + nIndex, nMoveBytes, pDesc + nUpperIndex, nMoveBytes);
+                }
+                
+                b->_dwSize = b->_dwSize - nCount;
+                return;
+            }
+            
+        }
+        
+        AfxThrowInvalidArgException();
+    }
+    
+    internal static void dqn(ix* b, CArchive* e)
+    {
+        if ((e->_nMode & 1) == 0)
+        {
+            ela(e, (uint)(b->_dwSize));
+        }
+        else
+        {
+            uint nNewSize = ekz(e);
+            djx(b, (int)nNewSize, -1);
+        }
+        
+        dqp(e, b->_desc, b->_dwSize);
+    }
+    
+    internal static void dqp(CArchive* ar, _GUID* pElements, int nCount)
+    {
+        if (nCount != 0 && pElements == null)
+        {
+            AfxThrowInvalidArgException();
+        }
+        
+        uint dwNumElements;
+        uint dwChunk;
+        uint dwGuidsToSerialize;
+        uint dwGuidsToRead;
+        uint dwBytesToSerialize;
+        if ((ar->_nMode & 1) == 0)
+        {
+            dwGuidsToSerialize = (uint)(nCount);
+            _GUID* src = pElements;
+            if ((uint)(nCount) > 0)
+            {
+                do
+                {
+                    if (dwGuidsToSerialize < 134217727)
+                    {
+                        dwChunk = dwGuidsToSerialize;
+                    }
+                    else
+                    {
+                        dwChunk = 134217727;
+                    }
+                    
+                    uint dwBytesSerializing = dwChunk * 16;
+                    ehd(ar, src, dwBytesSerializing);
+                    dwGuidsToSerialize = dwGuidsToSerialize - dwChunk;
+                    src = (_GUID*)((nint)dwBytesSerializing + (nint)src);
+                } while (dwGuidsToSerialize > 0);
+            }
+            
+        }
+        else
+        {
+            dwGuidsToRead = (uint)(nCount);
+            _GUID* dest = pElements;
+            if ((uint)(nCount) > 0)
+            {
+                do
+                {
+                    if (dwGuidsToRead < 134217727)
+                    {
+                        dwNumElements = dwGuidsToRead;
+                    }
+                    else
+                    {
+                        dwNumElements = 134217727;
+                    }
+                    
+                    dwBytesToSerialize = dwNumElements * 16;
+                    if (eha(ar, dest, dwBytesToSerialize) != dwBytesToSerialize)
+                    {
+                        AfxThrowArchiveException(3, null);
+                        return;
+                    }
+                    
+                    dwGuidsToRead = dwGuidsToRead - dwNumElements;
+                    dest = (_GUID*)((nint)dwBytesToSerialize + (nint)dest);
+                } while (dwGuidsToRead > 0);
+            }
+            
+        }
+        
+    }
+    
+    internal static void dqq(COleDataObject* b)
+    {
+        eyo(b);
+    }
+    
+    internal static int dqr(CMenu* b, uint nFlags, uint nIDNewItem, char* lpszNewItem)
+    {
+        return AppendMenuW(b->m_hMenu, nFlags, nIDNewItem, lpszNewItem);
+    }
+    
+    internal static void dqs(CRect* b)
+    {
+        int top;
+        int bottom;
+        int left = b->left;
+        int right;
+        right = b->right;
+        if (left > right)
+        {
+            int temp = left;
+            b->left = right;
+            b->right = temp;
+        }
+        
+        top = b->top;
+        bottom = b->bottom;
+        if (top > bottom)
+        {
+            b->top = bottom;
+            b->bottom = top;
+        }
+        
+    }
+    
+    internal static int dqt(_GUID* guidOne, _GUID* guidOther)
+    {
+        return IsEqualGUID(guidOne, guidOther) == 0 ? 1 : 0;
+    }
+    
+    internal static int dqu(CRect* b)
+    {
+        int num;
+        if (b->left == 0 && b->right == 0 && b->top == 0 && b->bottom == 0)
+        {
+            num = 1;
+        }
+        else
+        {
+            num = 0;
+        }
+        
+        return num;
+    }
+    
+    internal static void drb(CZControlClientUnmanaged* b)
+    {
+        nint target = (nint)((nuint)b->_handle);
+        GCHandle handle = (GCHandle)(target);
+        ((System.Windows.Forms.Control)(handle.Target)).Show();
+    }
+    
+    internal static void drc(CZControlClientUnmanaged* b)
+    {
+        nint target = (nint)((nuint)b->_handle);
+        GCHandle handle = (GCHandle)(target);
+        ((System.Windows.Forms.Control)(handle.Target)).Hide();
+    }
+    
+    internal static void drd(CZControlClientUnmanaged* b, int nTotalObjects)
+    {
+        nint target = (nint)((nuint)b->_handle);
+        GCHandle handle = (GCHandle)(target);
+        ((SWPro.ZControlClient)(handle.Target)).Start(nTotalObjects);
+    }
+    
+    internal static void dre(CZControlClientUnmanaged* b)
+    {
+        nint target = (nint)((nuint)b->_handle);
+        GCHandle handle = (GCHandle)(target);
+        ((SWPro.ZControlClient)(handle.Target)).Stop();
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool drf(CZControlClientUnmanaged* b)
+    {
+        nint target = (nint)((nuint)b->_handle);
+        GCHandle handle = (GCHandle)(target);
+        return ((SWPro.ZControlClient)(handle.Target)).IsBusyThread();
+    }
+    
+    [System.Diagnostics.DebuggerStepThrough()]
+    internal static void drg(hy* b)
+    {
+        nint target = (nint)((nuint)b->_p);
+        GCHandle handle = (GCHandle)(target);
+        handle.Free();
+        b->_p = null;
+    }
+    
+    internal static CRuntimeClass* drh()
+    {
+        return egz();
+    }
+    
+    internal static void drl(CAutoDownloadDlg* b, CDataExchange* pDX)
+    {
+        DDX_Control(pDX, 1120, (CWnd*)(&b->_zStaticSeparator));
+    }
+    
+    internal static AFX_MSGMAP* drm(CAutoDownloadDlg* b)
+    {
+        return drn();
+    }
+    
+    internal static AFX_MSGMAP* drt(CButtonCtrl* b)
+    {
+        return dru();
+    }
+    
+    internal static void drv(CButtonCtrl* b, uint nFlags, CPoint point)
+    {
+        ehq((CWnd*)b);
+        if (b->Unknown_0x54 != 0)
+        {
+            if (b->Unknown_0x58 != 0)
+            {
+                duu((CRotaryChuckDialog*)ein(GetParent(b->_hWnd)));
+            }
+            else
+            {
+                duv((CRotaryChuckDialog*)ein(GetParent(b->_hWnd)));
+            }
+            
+        }
+        
+    }
+    
+    internal static void drw(CButtonCtrl* b, uint nFlags, CPoint point)
+    {
+        ehq((CWnd*)b);
+        if (b->Unknown_0x54 != 0)
+        {
+            duz((CRotaryChuckDialog*)ein(GetParent(b->_hWnd)));
+        }
+        
+    }
+    
+    internal static CRuntimeClass* dry()
+    {
+        return egz();
+    }
+    
+    internal static void dsd(CFlyMarkingDlg* b, CDataExchange* pDX)
+    {
+        DDX_Text(pDX, 1044, (&b->Unknown_0x8C));
+        DDX_Text(pDX, 1063, (&b->Unknown_0x98));
+        DDX_Text(pDX, 1045, (float*)(&b->Unknown_0x84));
+        DDX_Text(pDX, 1079, (float*)(&b->Unknown_0xA0));
+        DDX_Control(pDX, 1060, (CWnd*)(&b->Unknown_0xA8));
+        float* pX;
+        float num;
+        float num2;
+        int unknown_0x88;
+        pX = (float*)((nint)b + (nint)144);
+        DDX_Text(pDX, 1046, pX);
+        unknown_0x88 = b->Unknown_0x88;
+        if (unknown_0x88 != 0)
+        {
+            num2 = 50;
+        }
+        else
+        {
+            num2 = 1500;
+        }
+        
+        if (unknown_0x88 != 0)
+        {
+            num = 1;
+        }
+        else
+        {
+            num = 25;
+        }
+        
+        DDV_MinMaxFloat(pDX, pX, num, num2);
+        int* pZ;
+        int zmax;
+        pZ = (int*)((nint)b + (nint)148);
+        DDX_Text(pDX, 1058, pZ);
+        int* pY;
+        pY = (int*)((nint)b + (nint)124);
+        if (*pY == 0)
+        {
+            zmax = 12500;
+        }
+        else
+        {
+            zmax = 50000;
+        }
+        
+        DDV_MinMaxInt(pDX, *pZ, 100, zmax);
+        DDX_Check(pDX, 1064, (int*)((nint)b + (nint)120));
+        DDX_Control(pDX, 1063, (CWnd*)(&b->Unknown_0x150));
+        DDX_Control(pDX, 1046, (CWnd*)(&b->Unknown_0x1A4));
+        DDX_Radio(pDX, 1073, pY);
+        DDX_Radio(pDX, 1065, (int*)((nint)b + (nint)128));
+        DDX_Control(pDX, 1043, (CWnd*)(&b->Unknown_0x1F8));
+    }
+    
+    internal static AFX_MSGMAP* dse(CFlyMarkingDlg* b)
+    {
+        return dsf();
+    }
+    
+    internal static void dsh(CFlyMarkingDlg* b)
+    {
+        b->Unknown_0x80 = 0;
+    }
+    
+    internal static void dsi(CFlyMarkingDlg* b)
+    {
+        b->Unknown_0x80 = 1;
+    }
+    
+    internal static void dsk(CFlyMarkingDlg* b)
+    {
+        b->Unknown_0x9C = 0;
+        SendMessageW(b->Unknown_0x218, 334u, (nuint)0, 0);
+        eid((CWnd*)b, 0);
+    }
+    
+    internal static void dsl(CFlyMarkingDlg* b)
+    {
+        b->Unknown_0x9C = 1;
+        SendMessageW(b->Unknown_0x218, 334u, (nuint)1, 0);
+        eid((CWnd*)b, 0);
+    }
+    
+    internal static void dsm(CFlyMarkingDlg* b)
+    {
+        b->Unknown_0x9C = 2;
+        SendMessageW(b->Unknown_0x218, 334u, (nuint)2, 0);
+        eid((CWnd*)b, 0);
+    }
+    
+    internal static void dsn(CFlyMarkingDlg* b)
+    {
+        b->Unknown_0x9C = 3;
+        SendMessageW(b->Unknown_0x218, 334u, (nuint)3, 0);
+        eid((CWnd*)b, 0);
+    }
+    
+    internal static void dso(CFlyMarkingDlg* b)
+    {
+        eid((CWnd*)b, 1);
+    }
+    
+    internal static void dsu(CFlyMarkingDlg* b, uint nIDEvent)
+    {
+        AfxGetModuleState();
+        ehq((CWnd*)b);
+    }
+    
+    internal static CRuntimeClass* dsw()
+    {
+        return egz();
+    }
+    
+    internal static void dta(CMinMaxDialog* b, CDataExchange* pDX)
+    {
+        DDX_Text(pDX, 1099, (&b->xMin));
+        DDX_Text(pDX, 1100, (&b->yMin));
+        DDX_Text(pDX, 1101, (&b->xmin2));
+        DDX_Text(pDX, 1102, (&b->ymin2));
+        DDX_Text(pDX, 1103, (&b->xMax));
+        DDX_Text(pDX, 1104, (&b->yMax));
+        DDX_Text(pDX, 1105, (&b->xMin_1));
+        DDX_Text(pDX, 1106, (&b->YMin_1));
+        DDX_Text(pDX, 1107, (&b->XMax_1));
+        DDX_Text(pDX, 1108, (&b->YMax_1));
+        DDX_Text(pDX, 1109, (&b->xmaxlaser));
+        DDX_Text(pDX, 1111, (&b->xmin_1));
+    }
+    
+    internal static AFX_MSGMAP* dtb(CMinMaxDialog* b)
+    {
+        return dtc();
+    }
+    
+    internal static void dtd(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dte(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dtf(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dtg(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dth(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dti(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dtj(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dtk(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dtl(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dtm(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dtn(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static void dto(CMinMaxDialog* b)
+    {
+    }
+    
+    internal static AFX_MSGMAP* dts(CNumSpinCtrl* b)
+    {
+        return dtt();
+    }
+    
+    internal static void dtw(CNumSpinCtrl* b, double lower, double upper, double delta)
+    {
+        int* pRange;
+        b->Unknown_0x58 = lower;
+        b->Unknown_0x60 = upper;
+        b->Unknown_0x68 = delta;
+        if (delta != 0)
+        {
+            double absValue;
+            absValue = System.Math.Abs((upper - lower) / delta);
+            if (absValue > 32767)
+            {
+                pRange = (int*)((nint)b + (nint)112);
+                *pRange = 32767;
+            }
+            else
+            {
+                pRange = (int*)((nint)b + (nint)112);
+                *(uint*)(pRange) = (uint)(absValue);
+            }
+            
+            SendMessageW(b->_hWnd, 1135u, (nuint)0, *pRange);
+            dtx(b, dtv(b));
+        }
+        
+    }
+    
+    internal static void dtx(CNumSpinCtrl* b, double pos)
+    {
+        int* pRange;
+        if (b->Unknown_0x60 != b->Unknown_0x58)
+        {
+            int position;
+            if (pos < b->Unknown_0x58)
+            {
+                position = 0;
+            }
+            else
+            {
+                pRange = (int*)((nint)b + (nint)112);
+                if (pos > b->Unknown_0x60)
+                {
+                    position = *pRange;
+                }
+                else
+                {
+                    position = (int)(((pos - b->Unknown_0x58) / (b->Unknown_0x60 - b->Unknown_0x58) * (double)((uint)(*pRange))) + 0.5);
+                }
+                
+            }
+            
+            SendMessageW(b->_hWnd, 1127u, (nuint)0, (ushort)(position));
+        }
+        
+    }
+    
+    internal static int dty(CNumSpinCtrl* b, tagNMHDR* pNMHDR, int* pResult)
+    {
+        double bound;
+        double tolerance;
+        double newPos;
+        newPos = dtv(b) + (b->Unknown_0x68 * *(int*)((nint)pNMHDR + (nint)16));
+        bool wrap;
+        wrap = ((byte)ele((CWnd*)b) & 1) != 0;
+        if (*(int*)((nint)pNMHDR + (nint)16) < 0)
+        {
+            if (newPos > b->Unknown_0x58)
+            {
+                bound = newPos;
+            }
+            else
+            {
+                bound = b->Unknown_0x58;
+            }
+            
+            tolerance = System.Math.Abs(bound * 1E-09);
+            if (tolerance < 1E-09)
+            {
+                tolerance = 1E-09;
+            }
+            
+            if (b->Unknown_0x58 - newPos > tolerance)
+            {
+                if (wrap)
+                {
+                    newPos = b->Unknown_0x60;
+                }
+                else
+                {
+                    newPos = b->Unknown_0x58;
+                }
+                
+            }
+            
+        }
+        else
+        {
+            if (newPos > b->Unknown_0x60)
+            {
+                bound = newPos;
+            }
+            else
+            {
+                bound = b->Unknown_0x60;
+            }
+            
+            tolerance = System.Math.Abs(bound * 1E-09);
+            if (tolerance < 1E-09)
+            {
+                tolerance = 1E-09;
+            }
+            
+            if (newPos - b->Unknown_0x60 > tolerance)
+            {
+                if (wrap)
+                {
+                    newPos = b->Unknown_0x58;
+                }
+                else
+                {
+                    newPos = b->Unknown_0x60;
+                }
+                
+            }
+            
+        }
+        
+        dtu(b, newPos);
+        *pResult = 0;
+        return 0;
+    }
+    
+    internal static int dtz(CNumSpinCtrl* b, tagCREATESTRUCTW* lpCreateStruct)
+    {
+        if (ehq((CWnd*)b) == -1)
+        {
+            return -1;
+        }
+        
+        dtw(b, b->Unknown_0x58, b->Unknown_0x60, b->Unknown_0x68);
+        return 0;
+    }
+    
+    internal static void dua(CNumSpinCtrl* b)
+    {
+        efi((CWnd*)b);
+        dtw(b, b->Unknown_0x58, b->Unknown_0x60, b->Unknown_0x68);
+    }
+    
+    internal static void duf(CPasswordDlg* b, CDataExchange* pDX)
+    {
+        DDX_Control(pDX, 1000, (CWnd*)(&b->Unknown_0x74));
+        DDX_Control(pDX, 1001, (CWnd*)(&b->Unknown_0xC8));
+    }
+    
+    internal static CRuntimeClass* dui()
+    {
+        return egz();
+    }
+}

@@ -1,0 +1,964 @@
+using System;
+using System.Threading;
+using System.Diagnostics;
+using System.Runtime;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+internal unsafe partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ccq()
+    {
+        return __native_dllmain_reason == unchecked((uint)(-1)) || __native_vcclrit_reason != unchecked((uint)(-1)) || (__native_dllmain_reason != 1 && __native_dllmain_reason != 0);
+    }
+
+    internal static int ccr(void* cookie)
+    {
+        GC.KeepAlive((object)0x7FFFFFFF);
+        return 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ccu()
+    {
+        return ccs() && !mg || cct() && !mi && (int)__native_startup_state == 0;
+    }
+
+    internal static void ccw()
+    {
+        ly = 0;
+    }
+
+    internal static void ccx()
+    {
+        ln = 0;
+    }
+
+    internal static void ccy()
+    {
+        lt = false;
+    }
+
+    internal static void ccz()
+    {
+        mb = c.Progress.State.Uninitialized;
+    }
+
+    internal static void cda()
+    {
+        lw = c.Progress.State.Uninitialized;
+    }
+
+    internal static void cdb()
+    {
+        me = c.Progress.State.Uninitialized;
+    }
+
+    internal static void cdc()
+    {
+        lr = c.Progress.State.Uninitialized;
+    }
+
+    internal static void cde(c.LanguageSupport* support)
+    {
+        cdu((g*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        ccv();
+    }
+
+    [DebuggerStepThrough]
+    internal static void cdi(c.LanguageSupport* support)
+    {
+        cdu((g*)support, "The C++ module failed to load during registration for the unload events.\n");
+        ecz(new EventHandler(cdn));
+    }
+
+    internal static void cdk()
+    {
+        _app_exit_callback();
+    }
+
+    internal static int cdl(void* cookie)
+    {
+        _exit_callback();
+        mg = false;
+        if (mm)
+        {
+            _cexit();
+            __native_startup_state = __enative_startup_state.uninitialized;
+            mm = false;
+        }
+
+        mi = false;
+        return 0;
+    }
+
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [PrePrepareMethod]
+    internal static void cdn(object source, EventArgs arguments)
+    {
+        if (ly != 0 && Interlocked.Exchange(ref ln, 1) == 0)
+        {
+            bool lastReference = Interlocked.Decrement(ref mj) == 0;
+            _app_exit_callback();
+            if (lastReference)
+                cdm();
+        }
+    }
+
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [DebuggerStepThrough]
+    internal static void cdo(c.LanguageSupport* support, Exception innerException)
+    {
+        try
+        {
+            bool lastReference = Interlocked.Decrement(ref mj) == 0;
+            cdk();
+            if (lastReference)
+                cdm();
+        }
+        catch (Exception ex)
+        {
+            ecy(innerException, ex);
+        }
+        catch
+        {
+            ecy(innerException, null);
+        }
+    }
+
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [DebuggerStepThrough]
+    internal static void cdp(c.LanguageSupport* support)
+    {
+        bool registered = false;
+        RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            cdu((g*)support, "The C++ module failed to load.\n");
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                Interlocked.Increment(ref mj);
+                registered = true;
+            }
+
+            cdj(support);
+        }
+        catch (Exception e)
+        {
+            if (registered)
+                cdo(support, e);
+
+            ecw(cdv((g*)support), e);
+        }
+        catch
+        {
+            if (registered)
+                cdo(support, null);
+
+            ecw(cdv((g*)support), (Exception)null);
+        }
+    }
+
+    internal static c.LanguageSupport* cdq(c.LanguageSupport* support)
+    {
+        cds((g*)support);
+        return support;
+    }
+
+    internal static void cdr(c.LanguageSupport* support)
+    {
+        cdt((g*)support);
+    }
+
+    [DebuggerStepThrough]
+    internal static g* cds(g* cookie)
+    {
+        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        *(int*)cookie = handle.ToInt32();
+        return cookie;
+    }
+
+    [DebuggerStepThrough]
+    internal static void cdt(g* cookie)
+    {
+        IntPtr pointer = new IntPtr(*(int*)cookie);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Free();
+        *(int*)cookie = 0;
+    }
+
+    [DebuggerStepThrough]
+    internal static g* cdu(g* cookie, string message)
+    {
+        IntPtr pointer = new IntPtr(*(int*)cookie);
+        GCHandle handle = (GCHandle)pointer;
+        handle.Target = message;
+
+        return cookie;
+    }
+
+    internal static string cdv(g* cookie)
+    {
+        IntPtr pointer = new IntPtr(*(int*)cookie);
+        GCHandle handle = (GCHandle)pointer;
+        return (string)handle.Target;
+    }
+
+    [DebuggerStepThrough]
+    internal static ValueType cdx()
+    {
+        if (mt != null)
+        {
+            IntPtr pointer = new IntPtr(mt);
+
+            return (ValueType)GCHandle.FromIntPtr(pointer);
+        }
+
+        return null;
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ceb()
+    {
+        return cdz() != null;
+    }
+
+    [DebuggerStepThrough]
+    internal static void cec()
+    {
+        if (!ceb())
+        {
+            object lockObject = new object();
+            mt = 0;
+            cdy(lockObject);
+            mu = 0;
+        }
+
+        mu += 1;
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ced()
+    {
+        bool locked = false;
+        if (ceb())
+        {
+            Monitor.Enter(cdz());
+            locked = true;
+        }
+
+        return locked;
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cee()
+    {
+        bool unlocked = false;
+        if (ceb())
+        {
+            Monitor.Exit(cdz());
+            unlocked = true;
+        }
+
+        return unlocked;
+    }
+
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cef()
+    {
+        cec();
+        return ceb();
+    }
+
+    [DebuggerStepThrough]
+    internal static void ceg()
+    {
+        mu -= 1;
+        if (mu == 0)
+            cea();
+    }
+
+    [DebuggerStepThrough]
+    internal static int _initatexit_m()
+    {
+        bool expected = true;
+        int result = 0;
+        if (cef() == expected)
+        {
+            IntPtr buffer = Marshal.AllocHGlobal(128);
+            mr = (delegate*<void>*)_encode_pointer(buffer.ToPointer());
+            ms = mr;
+            mq = 0x20;
+            result = 1;
+        }
+
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    internal static int _initatexit_app_domain()
+    {
+        bool expected = true;
+        if (cef() == expected)
+        {
+            IntPtr buffer = Marshal.AllocHGlobal(128);
+            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(buffer.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 0x20;
+        }
+
+        return 1;
+    }
+
+    [DebuggerStepThrough]
+    internal static ModuleHandle ceh()
+    {
+        return typeof(c.ThisModule).Module.ModuleHandle;
+    }
+
+    [DebuggerStepThrough]
+    internal static delegate*<void*> cei(delegate*<void*> methodToken)
+    {
+        ModuleHandle module = ceh();
+        RuntimeMethodHandle method = module.ResolveMethodHandle((int)methodToken);
+        IntPtr functionPointer = method.GetFunctionPointer();
+        return (delegate*<void*>)functionPointer.ToPointer();
+    }
+
+    internal static CRuntimeClass* cej()
+    {
+        return egz();
+    }
+
+    internal static void ceo(CAdminLoginDlg* dialog, CDataExchange* pDX)
+    {
+        DDX_Control(pDX, 1052, (CWnd*)((nint)dialog + 128));
+        DDX_Control(pDX, 1051, (CWnd*)((nint)dialog + 212));
+    }
+
+    internal static AFX_MSGMAP* cep(CAdminLoginDlg* dialog)
+    {
+        return ceq();
+    }
+
+    internal static void cer(CAdminLoginDlg* dialog)
+    {
+        if (egc((CWnd*)((nint)dialog + 212)) > 1)
+        {
+            cet(dialog);
+        }
+        else
+        {
+            *(int*)((nint)dialog + 120) = 0;
+            *(int*)((nint)dialog + 124) = 0;
+            egb((CDialog*)dialog, 1);
+        }
+    }
+
+    internal static void ces(CAdminLoginDlg* dialog)
+    {
+        *(int*)((nint)dialog + 120) = 0;
+        *(int*)((nint)dialog + 124) = 0;
+        egb((CDialog*)dialog, 1);
+    }
+
+    internal static int ceu(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
+    {
+        return ceu(dialog, (ushort)nIDTemplate, pParentWnd);
+    }
+
+    internal static void cev(CWnd* wnd)
+    {
+        EnableWindow(wnd->m_hWnd, 1);
+    }
+
+    internal static void cew(CWnd* wnd)
+    {
+        EnableWindow(wnd->m_hWnd, 0);
+    }
+
+    internal static void cex(CObject* obj, CDumpContext* dc)
+    {
+    }
+
+    internal static void cey(CObject* obj)
+    {
+    }
+
+    internal static void cez(CObject* obj, CArchive* ar)
+    {
+    }
+
+    internal static void cfa(CWnd* wnd, CDataExchange* pDX)
+    {
+    }
+
+    internal static void cfb(void* p)
+    {
+        delete(p);
+    }
+
+    internal static CRuntimeClass* cff()
+    {
+        return ehj();
+    }
+
+    internal static void cfn(ATL.cd* data)
+    {
+        if (!(*(sbyte**)data == (sbyte*)((nint)data + 4)))
+        {
+            cfp(data);
+        }
+    }
+
+    internal static void cfo(ATL.ce* data)
+    {
+        if (!(*(char**)data == (char*)((nint)data + 4)))
+        {
+            cfq(data);
+        }
+    }
+
+    internal static void cfp(ATL.cd* data)
+    {
+        free(*(sbyte**)data);
+    }
+
+    internal static void cfq(ATL.ce* data)
+    {
+        free(*(char**)data);
+    }
+
+    internal static void cfr(ATL.cd* data, uint nBytes)
+    {
+        sbyte* buffer = (sbyte*)malloc(nBytes);
+        if (buffer == null)
+        {
+            cft(-2147024882);
+        }
+
+        *(sbyte**)data = buffer;
+    }
+
+    internal static void cfs(ATL.ce* data, uint nBytes)
+    {
+        char* buffer = (char*)malloc(nBytes);
+        if (buffer == null)
+        {
+            cft(-2147024882);
+        }
+
+        *(char**)data = buffer;
+    }
+
+    internal static void cft(int hr)
+    {
+        if (hr == -2147024882)
+        {
+            AfxThrowMemoryException();
+        }
+        AfxThrowOleException(hr);
+    }
+
+    internal static void cfw(COleVariant* variant)
+    {
+        VariantClear((tagVARIANT*)variant);
+    }
+
+    internal static COleVariant* cfx(COleVariant* variant)
+    {
+        AfxVariantInit((tagVARIANT*)variant);
+        return variant;
+    }
+
+    internal static void* cfy(uint nSize)
+    {
+        return @new(nSize);
+    }
+
+    internal static void cfz(Microsoft.VisualC.MFC.CControlCreationInfoEx* info)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)info + 4));
+        handle.Free();
+        *(int*)((nint)info + 4) = 0;
+    }
+
+    internal static void cgd(Microsoft.VisualC.MFC.ci* dialog)
+    {
+        egi((CWnd*)dialog);
+    }
+
+    internal static int cgg(CAutoZLiftWrapperDlg* dialog)
+    {
+        int result = cgq((Microsoft.VisualC.MFC.ch*)dialog);
+        ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
+        ehv((CWnd*)dialog, 0x101u, 4u, 0u);
+        msclr.delegate_map.@internal.ck* proxies = (msclr.delegate_map.@internal.ck*)((nint)dialog + 204);
+        GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((AutoZLift.MainForm)mainFormHandle.Target).MoveCompleted += new EventHandler(cgm(proxies, dialog).OnMoveCompleted);
+        mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((AutoZLift.MainForm)mainFormHandle.Target).PreferenceChanged += new EventHandler(cgm(proxies, dialog).OnPreferenceChanged);
+        ehu((CWnd*)dialog, 100, 100, 530, 550, 0);
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cgh(CAutoZLiftWrapperDlg* dialog, float fPosition, [MarshalAs(UnmanagedType.U1)] bool IsRelative)
+    {
+        GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        return ((AutoZLift.MainForm)mainFormHandle.Target).StartMoving(fPosition, IsRelative);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cgi(CAutoZLiftWrapperDlg* dialog)
+    {
+        GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((AutoZLift.MainForm)mainFormHandle.Target).StopMoving();
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cgj(CAutoZLiftWrapperDlg* dialog)
+    {
+        GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        return ((AutoZLift.MainForm)mainFormHandle.Target).GetConnection();
+    }
+
+    [DebuggerStepThrough]
+    internal static void cgk(cj* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
+        handle.Free();
+        *(int*)holder = 0;
+    }
+
+    internal static CAutoZLiftWrapperDlg.delegate_proxy_type cgm(msclr.delegate_map.@internal.ck* proxies, CAutoZLiftWrapperDlg* pNativeTarget)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)proxies + 4));
+        if (handle.Target == null)
+        {
+            CAutoZLiftWrapperDlg.delegate_proxy_type proxy = new CAutoZLiftWrapperDlg.delegate_proxy_type(pNativeTarget);
+            GCHandle targetHandle = (GCHandle)new IntPtr(*(int*)((nint)proxies + 4));
+            targetHandle.Target = proxy;
+        }
+
+        GCHandle resultHandle = (GCHandle)new IntPtr(*(int*)((nint)proxies + 4));
+        return (CAutoZLiftWrapperDlg.delegate_proxy_type)resultHandle.Target;
+    }
+
+    [DebuggerStepThrough]
+    internal static void cgo(cl* holder)
+    {
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
+        handle.Free();
+        *(int*)holder = 0;
+    }
+
+    internal static CPoint* cgx(CRect* rect)
+    {
+        return (CPoint*)rect;
+    }
+
+    internal static CPoint* cgy(CPoint* point)
+    {
+        return point;
+    }
+
+    internal static int cgz(CRect* rect)
+    {
+        return ((tagRECT*)rect)->right - ((tagRECT*)rect)->left;
+    }
+
+    internal static int cha(CRect* rect)
+    {
+        return ((tagRECT*)rect)->bottom - ((tagRECT*)rect)->top;
+    }
+
+    internal static void chb(CWnd* wnd, tagRECT* lpRect)
+    {
+        GetClientRect(wnd->m_hWnd, lpRect);
+    }
+
+    internal static CRect* chc(CRect* rect)
+    {
+        return rect;
+    }
+
+    internal static int chd(CWnd* wnd, uint message, uint wParam, int lParam)
+    {
+        return PostMessageW(wnd->m_hWnd, message, wParam, lParam);
+    }
+
+    internal static uint chf(CTCBindHost* host)
+    {
+        *(int*)((nint)host + 4) = *(int*)((nint)host + 4) + 1;
+        return (uint)(*(int*)((nint)host + 4));
+    }
+
+    internal static int chi(CTCBindHost* host, char* pszName, IBindCtx* pBindCtx, IMoniker** ppMoniker, uint dwReserved)
+    {
+        if (ppMoniker == null)
+        {
+            return -2147467261;
+        }
+
+        *ppMoniker = null;
+
+        if (pszName == null)
+        {
+            return -2147024809;
+        }
+
+        int hr = CreateURLMoniker(null, pszName, ppMoniker);
+        return hr >= 0 ? 0 : hr;
+    }
+
+    internal static int chj(CTCBindHost* host, IMoniker* pMoniker, IBindCtx* pBindCtx, IBindStatusCallback* pBSC, _GUID* iid, void** ppObject)
+    {
+        if (ppObject == null)
+        {
+            return -2147467261;
+        }
+
+        *ppObject = null;
+        return -2147467263;
+    }
+
+    internal static int IsEqualGUID(_GUID* rguid1, _GUID* rguid2)
+    {
+        sbyte* first = (sbyte*)rguid1;
+        sbyte* second = (sbyte*)rguid2;
+        for (int index = 0; index < 16; index++)
+        {
+            if (first[index] != second[index])
+            {
+                return 0;
+            }
+        }
+
+        return 1;
+    }
+
+    internal static ATL.de* chm(ATL.de* str, char* psz)
+    {
+        *(char**)str = psz;
+        return str;
+    }
+
+    internal static HWND__* chs(CWnd* wnd)
+    {
+        HWND__* handle;
+        if (wnd == null)
+        {
+            handle = null;
+        }
+        else
+        {
+            handle = wnd->m_hWnd;
+        }
+
+        return handle;
+    }
+
+    internal static CRectFloat* cht(CRectFloat* rect)
+    {
+        return rect;
+    }
+
+    internal static CMeasurement* chu(CMeasurement* measurement, int dpi)
+    {
+        *(int*)((nint)measurement + 4) = dpi;
+        *(float*)((nint)measurement + 8) = (float)((float)dpi / 25.4);
+        return measurement;
+    }
+
+    internal static float chv(CMeasurement* measurement)
+    {
+        return (float)((double)(*(float*)((nint)measurement + 8)) * (double)(float)(*(int*)measurement) / 1000d);
+    }
+
+    internal static void chw(CMeasurement* measurement, int micron)
+    {
+        *(int*)measurement = micron;
+    }
+
+    internal static void chz(CMeasurement* measurement, float value, int type)
+    {
+        switch (type)
+        {
+            case 0:
+                *(int*)measurement = (int)Math.Round(value * 1000d, 0);
+                break;
+
+            case 1:
+                *(int*)measurement = (int)Math.Round(value * 25400d, 0);
+                break;
+
+            default:
+                *(int*)measurement = (int)Math.Round((double)(float)(int)value / (double)(*(float*)((nint)measurement + 8)) * 1000d, 0);
+                break;
+        }
+    }
+
+    internal static float cia(CMeasurement* measurement, int type)
+    {
+        float result;
+        switch (type)
+        {
+            case 0:
+                result = (float)Math.Round((float)(*(int*)measurement) / 1000d, 3);
+                break;
+
+            case 1:
+                result = (float)Math.Round((float)(*(int*)measurement) / 25400d, 4);
+                break;
+
+            default:
+                result = (int)Math.Round((double)(*(float*)((nint)measurement + 8)) * (double)(float)(*(int*)measurement) / 1000d, 0);
+                break;
+        }
+
+        return result;
+    }
+
+    internal static void cid(MyRectTracker* tracker, int xPos, int yPos)
+    {
+        int gridX = *(int*)((nint)tracker + 92);
+        *(int*)((nint)tracker + 76) = xPos - xPos / gridX * gridX;
+        int gridY = *(int*)((nint)tracker + 96);
+        *(int*)((nint)tracker + 80) = yPos - yPos / gridY * gridY;
+    }
+
+    internal static void cie(MyRectTracker* tracker, int nHandle, tagRECT* lpRect)
+    {
+        if (*(int*)((nint)tracker + 88) != 0 && nHandle == 8)
+        {
+            int left = lpRect->left;
+            int width = lpRect->right - left;
+            int top = lpRect->top;
+            int height = lpRect->bottom - top;
+            int gridX = *(int*)((nint)tracker + 92);
+            lpRect->left = left / gridX * gridX + *(int*)((nint)tracker + 76);
+            int gridY = *(int*)((nint)tracker + 96);
+            lpRect->top = top / gridY * gridY + *(int*)((nint)tracker + 80);
+            lpRect->right = lpRect->left + width;
+            lpRect->bottom = height + lpRect->top;
+        }
+
+        if (*(int*)((nint)tracker + 84) != 0)
+        {
+            float aspectRatio = *(float*)((nint)tracker + 72);
+            switch (nHandle)
+            {
+                case 4:
+                case 6:
+                    lpRect->right = (int)((double)(float)(lpRect->bottom - lpRect->top) * (double)aspectRatio) + lpRect->left;
+                    break;
+
+                case 5:
+                case 7:
+                    lpRect->bottom = (int)((double)(float)(lpRect->right - lpRect->left) / (double)aspectRatio) + lpRect->top;
+                    break;
+            }
+        }
+
+        eiy((CRectTracker*)tracker, nHandle, lpRect);
+    }
+
+    internal static IDispatch* cii(er* pointer)
+    {
+        if (*(IDispatch**)pointer == null)
+        {
+            _com_issue_error(-2147467261);
+        }
+
+        return *(IDispatch**)pointer;
+    }
+
+    internal static void cik(_bstr_t* bstr)
+    {
+        _bstr_t.Data_t* data = *(_bstr_t.Data_t**)bstr;
+
+        if (data != null)
+        {
+            cil(data);
+            *(_bstr_t.Data_t**)bstr = null;
+        }
+    }
+
+    internal static uint cil(_bstr_t.Data_t* data)
+    {
+        uint refCount = (uint)InterlockedDecrement((int*)((nint)data + 8));
+        if (refCount == 0 && data != null)
+        {
+            char* wideString = *(char**)data;
+            if (wideString != null)
+            {
+                SysFreeString(wideString);
+            }
+
+            sbyte* narrowString = *(sbyte**)((nint)data + 4);
+            if (narrowString != null)
+            {
+                ege(narrowString);
+            }
+
+            delete((void*)data);
+        }
+
+        return refCount;
+    }
+
+    internal static void cim(CWnd* wnd, int bErase)
+    {
+        InvalidateRect(wnd->m_hWnd, null, bErase);
+    }
+
+    internal static int cin(CDockableBar* bar)
+    {
+        uint dockMode = (uint)(*(int*)((nint)bar + 312));
+        switch (dockMode)
+        {
+            case 0xE81B:
+            case 0xE81E:
+                return 1;
+        }
+
+        return 0;
+    }
+
+    internal static AFX_MSGMAP* cir(CDockableBar* bar)
+    {
+        return cis();
+    }
+
+    internal static void cit(CDockableBar* bar, CFrameWnd* pTarget, int bDisableIfNoHndler)
+    {
+        eke((CWnd*)bar, (CCmdTarget*)pTarget, bDisableIfNoHndler);
+    }
+
+    internal static int ciy(CDockableBar* bar, CWnd* pWnd, uint nHitTest, uint message)
+    {
+        int result = 1;
+        switch (nHitTest)
+        {
+            case 2:
+                SetCursor(LoadCursorW(null, (char*)32646));
+                break;
+
+            case 4:
+                if (cin(bar) != 0)
+                {
+                    SetCursor(LoadCursorW(null, (char*)32645));
+                }
+                else
+                {
+                    SetCursor(LoadCursorW(null, (char*)32644));
+                }
+                break;
+
+            default:
+                result = ehq((CWnd*)bar);
+                break;
+        }
+
+        return result;
+    }
+
+    internal static void cjh(CDockableBar* bar, CWnd* pWnd)
+    {
+        if (*(byte*)((nint)bar + 308) != 0 && (nint)pWnd != (nint)bar)
+        {
+            cjl(bar, (CRect*)((nint)bar + 208));
+            LockWindowUpdate(null);
+            *(byte*)((nint)bar + 308) = 0;
+            ReleaseCapture();
+        }
+
+        ehq((CWnd*)bar);
+    }
+
+    internal static CPoint* cjm(CDockableBar* bar, CPoint* point)
+    {
+        uint dockMode = (uint)(*(int*)((nint)bar + 312));
+        int captionSize = *(int*)((nint)bar + 280);
+        if (dockMode == 0xE81E)
+        {
+            point->y = point->y + captionSize;
+        }
+        else if (dockMode == 0xE81D)
+        {
+            point->x = point->x + captionSize;
+        }
+
+        return point;
+    }
+
+    internal static int cjo(CRect* rect, tagPOINT point)
+    {
+        return PtInRect((tagRECT*)rect, point);
+    }
+
+    internal static CPoint* cgy(CPoint* point, int initX, int initY)
+    {
+        point->x = initX;
+        point->y = initY;
+        return point;
+    }
+
+    internal static CRect* chc(CRect* rect, int l, int t, int r, int b)
+    {
+        tagRECT* bounds = (tagRECT*)rect;
+        bounds->left = l;
+        bounds->top = t;
+        bounds->right = r;
+        bounds->bottom = b;
+        return rect;
+    }
+
+    internal static void cju(Microsoft.VisualC.MFC.ei* dialog)
+    {
+        egi((CWnd*)dialog);
+    }
+
+    internal static AFX_MSGMAP* cjw(CDockableDlg* dialog)
+    {
+        return cjx();
+    }
+
+    internal static int cjy(CDockableDlg* dialog)
+    {
+        int result = ckn((Microsoft.VisualC.MFC.eh*)dialog);
+        ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
+        ehv((CWnd*)dialog, 0x101u, 4u, 0u);
+        msclr.delegate_map.@internal.dw* proxies = (msclr.delegate_map.@internal.dw*)((nint)dialog + 204);
+        GCHandle controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectSelectChanged += new EventHandler(ckj(proxies, dialog).OnObjectSelectChanged);
+        controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectCheckChanged += new EventHandler(ckj(proxies, dialog).OnObjectCheckChanged);
+        controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectDeletePressed += new EventHandler(ckj(proxies, dialog).ObjectDeletePressed);
+        controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).OnPropertyChanged += new EventHandler(ckj(proxies, dialog).OnPropertyChanged);
+        controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectNameChanged += new EventHandler(ckj(proxies, dialog).OnObjectNameChanged);
+        return result;
+    }
+
+    internal static void cjz(CDockableDlg* dialog, uint nType, int cx, int cy)
+    {
+        cko((Microsoft.VisualC.MFC.eh*)dialog, nType, cx, cy);
+        RedrawWindow(((CWnd*)dialog)->m_hWnd, null, null, 0x185u);
+    }
+}

@@ -1,0 +1,999 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+internal partial class Module1
+{
+    internal static unsafe void csx(CRMIProtocol* b)
+    {
+    }
+    internal static unsafe void csy(CRMIProtocol* b)
+    {
+    }
+    internal static unsafe void csz(CRMIProtocol* b)
+    {
+    }
+    internal static unsafe void ctb(CRMIProtocol* b)
+    {
+    }
+    internal static unsafe void ctf(CRMISocket* b, int nErrorCode)
+    {
+        Module1.cti(b, -1, 0);
+        Module1.eoj((CAsyncSocket*)b, nErrorCode);
+    }
+    internal static unsafe void ctg(CRMISocket* b, int nErrorCode)
+    {
+        Module1.eoi((CAsyncSocket*)b, nErrorCode);
+    }
+    internal static unsafe int ctj(CRMISocket* b, void* lpBuf, int nBufLen, int nFlags)
+    {
+        return Module1.eof((CSocket*)b, lpBuf, nBufLen, nFlags);
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void ctk(gn* b)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        gCHandle.Free();
+        *(int*)b = 0;
+    }
+    internal static unsafe CObject* ctl()
+    {
+        CRMISocketThread* ptr = (CRMISocketThread*)Module1.@new(140u);
+        bool flag = false;
+        CRMISocketThread* result;
+        try
+        {
+            if (ptr != null)
+            {
+                result = Module1.ctp(ptr);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+            }
+        }
+        return (CObject*)result;
+    }
+    internal static unsafe CRuntimeClass* ctm()
+    {
+        return Module1.epb();
+    }
+    internal static unsafe int cts(CRMISocketThread* b)
+    {
+        CRMISocket* ptr = (CRMISocket*)Module1.@new(36u);
+        bool flag = false;
+        CRMISocket* result;
+        try
+        {
+            if (ptr != null)
+            {
+                result = Module1.ctc(ptr);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+            }
+        }
+        *(int*)((nint)b + 76) = (int)result;
+        CRMISocketThread* ptr2 = (CRMISocketThread*)((nint)b + 68);
+        *(int*)((nint)result + 20) = (int)ptr2;
+        Module1.SetTimer(0, 100u, 1000u, null);
+        return 1;
+    }
+    internal static unsafe void cud(ATL.gr* b)
+    {
+        sbyte* result = (sbyte*)*(int*)b;
+        if ((nint)result != (nint)b + 4)
+        {
+            Module1.free((void*)result);
+        }
+    }
+    internal static unsafe void cue(ATL.gr* b, char* psz, uint nConvertCodePage)
+    {
+        if (psz == null)
+        {
+            *(int*)b = 0;
+        }
+        else
+        {
+            int num;
+            int num2 = Module1.lstrlenW(psz) + 1;
+            num = num2 << 2;
+            Module1.cuf((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
+            if (0 == Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
+            {
+                if (Module1.GetLastError() == 122u)
+                {
+                    num = Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, 0, 0, 0, 0);
+                    Module1.cuf((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
+                    if (0 != Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
+                    {
+                        return;
+                    }
+                }
+                Module1.cug();
+                return;
+            }
+        }
+    }
+    internal static unsafe void cuf(sbyte** ppBuff, int nLength, sbyte* pszFixedBuffer, int nFixedBufferLength)
+    {
+        if (ppBuff == null)
+        {
+            Module1.cft(-2147024809);
+        }
+        if (nLength < 0)
+        {
+            Module1.cft(-2147024809);
+        }
+        if (pszFixedBuffer == null)
+        {
+            Module1.cft(-2147024809);
+        }
+        uint num = (uint)(*(int*)ppBuff);
+        if ((int)num != (nint)pszFixedBuffer)
+        {
+            if (nLength > nFixedBufferLength)
+            {
+                sbyte* ptr = (sbyte*)Module1._recalloc((void*)num, (uint)nLength, 1u);
+                if (ptr == null)
+                {
+                    Module1.cft(-2147024882);
+                }
+                *(int*)ppBuff = (int)ptr;
+            }
+            else
+            {
+                Module1.free((void*)num);
+                *(int*)ppBuff = (int)pszFixedBuffer;
+            }
+        }
+        else
+        {
+            if (nLength > nFixedBufferLength)
+            {
+                *(int*)ppBuff = (int)Module1.calloc((uint)nLength, 1u);
+            }
+            else
+            {
+                *(int*)ppBuff = (int)pszFixedBuffer;
+            }
+        }
+        if (*(int*)ppBuff == 0)
+        {
+            Module1.cft(-2147024882);
+        }
+    }
+    internal static void cug()
+    {
+        uint lastError = Module1.GetLastError();
+        uint num;
+        if ((int)lastError <= 0)
+        {
+            num = lastError;
+        }
+        else
+        {
+            num = ((lastError & 65535u) | 2147942400u);
+        }
+        Module1.cft((int)num);
+    }
+    internal static unsafe AFX_MSGMAP* cul(CRulerBar* b)
+    {
+        return Module1.cum();
+    }
+    internal static unsafe void cvc(CRulerBar* b, int enumValue)
+    {
+        *(int*)((nint)b + 148) = enumValue;
+        Module1.InvalidateRect(*(int*)((nint)b + 32), null, 1);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cvh(SingleMutex* b, ATL.af* name)
+    {
+        _SECURITY_ATTRIBUTES* ptr = (_SECURITY_ATTRIBUTES*)Module1.@new(12u);
+        bool result = false;
+        if (ptr != null)
+        {
+            *(int*)ptr = 12;
+            *(int*)((nint)ptr + 4) = 0;
+            *(int*)((nint)ptr + 8) = 0;
+            void* ptr2 = Module1.CreateMutexW(ptr, 1, Module1.ehb((ATL.bw*)name));
+            *(int*)b = (int)ptr2;
+            if (ptr2 != null && Module1.GetLastError() != 183u)
+            {
+                result = true;
+            }
+            Module1.delete(ptr);
+        }
+        return result;
+    }
+    internal static unsafe void cvq()
+    {
+        Module1._atexit_m((delegate*<void>)(&Module1.cvr));
+    }
+    internal static unsafe CSWProDocHelper* cvu(CSWProDoc* b)
+    {
+        return (CSWProDocHelper*)*(int*)((nint)b + 252);
+    }
+    internal static unsafe int cvv(CSWProDocHelper* b)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        return ((System.Collections.ArrayList)gCHandle.Target).Count;
+    }
+    internal static unsafe System.Collections.ArrayList cvw(CSWProDocHelper* b)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        return (System.Collections.ArrayList)gCHandle.Target;
+    }
+    internal static unsafe System.Collections.ArrayList cvx(CSWProDocHelper* b)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        return (System.Collections.ArrayList)gCHandle.Target;
+    }
+    internal static unsafe AFX_MSGMAP* cvz(CSWProApp* b)
+    {
+        return Module1.cwa();
+    }
+    internal static unsafe void cwk(CSWProApp* b)
+    {
+        string specialFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
+        specialFolder = specialFolder + "\\CALROREX\\Symbol Writer Pro";
+        System.IO.Directory.CreateDirectory(specialFolder);
+        specialFolder = specialFolder + "\\SecuritySetting.xml";
+        System.Xml.XmlTextWriter xmlTextWriter = new System.Xml.XmlTextWriter(specialFolder, System.Text.Encoding.ASCII);
+        xmlTextWriter.Formatting = System.Xml.Formatting.Indented;
+        xmlTextWriter.WriteStartDocument(false);
+        xmlTextWriter.WriteComment("This file is the preference for Security Setting");
+        xmlTextWriter.WriteStartElement("SecuritySetting");
+        xmlTextWriter.WriteStartElement("m_StepSizeMin");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 300));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_StepSizeMax");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 304));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_PulsesMin");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 308));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_PulsesMax");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 312));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_PassesMin");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 316));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_PassesMax");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 320));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_CurrentMin");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 324));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_CurrentMax");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 328));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_FrequencyMin");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 332));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_FrequencyMax");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 336));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_SpeedMin");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 340));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_SpeedMax");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 344));
+        xmlTextWriter.Flush();
+        xmlTextWriter.Close();
+    }
+    internal static unsafe int cwn(CSWProApp* b, tagMSG* pMsg)
+    {
+        uint num = (uint)(*(int*)((nint)b + 3312));
+        if (num != 0u)
+        {
+            uint num2 = (uint)(*(int*)((nint)b + 3316));
+            if (num2 != 0u)
+            {
+                if (Module1.TranslateAcceleratorW(num2, num, pMsg) != 0)
+                {
+                    return 1;
+                }
+                if (*(int*)((nint)pMsg + 4) == 256)
+                {
+                    if (*(int*)((nint)pMsg + 8) == 27)
+                    {
+                        return 1;
+                    }
+                }
+            }
+        }
+        return Module1.eox((CWinThread*)b, pMsg);
+    }
+    internal static unsafe void cwo(CSWProApp* b)
+    {
+        string specialFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
+        specialFolder = specialFolder + "\\CALROREX\\Symbol Writer Pro";
+        System.IO.Directory.CreateDirectory(specialFolder);
+        specialFolder = specialFolder + "\\ChuckPreferences.xml";
+        System.Xml.XmlTextWriter xmlTextWriter = new System.Xml.XmlTextWriter(specialFolder, System.Text.Encoding.ASCII);
+        xmlTextWriter.Formatting = System.Xml.Formatting.Indented;
+        xmlTextWriter.WriteStartDocument(false);
+        xmlTextWriter.WriteComment("This file is the preference for Rotary Chuck");
+        xmlTextWriter.WriteStartElement("ChuckPreferences");
+        xmlTextWriter.WriteStartElement("MotorType");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 464));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("EnableRotaryChuck");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 500));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("ReverseMotor");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 508));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("BaudRate");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 468));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("KP");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 472));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("KD");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 476));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("KI");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 480));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("Acceleration");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 484));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("Velocity");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 488));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("Resolution");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 492));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("Diameter");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 496));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("LaserGuide");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 444));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyEnable");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 400));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlySensorType");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 404));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyEncoderType");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 408));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyAcceptableResolution");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 412));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyPositionCnt");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 416));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyGenFreq");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 424));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyDuration");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 420));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyDirectionIndex");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 428));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("FlyObjectDistance");
+        xmlTextWriter.WriteValue(*(float*)((nint)b + 432));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("RCDirection");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 516));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_LinesPerMark");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 448));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_RCShift");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 456));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("m_RCDelay");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 452));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.WriteStartElement("AbsolutePositionRotate");
+        xmlTextWriter.WriteValue(*(int*)((nint)b + 520));
+        xmlTextWriter.WriteEndElement();
+        xmlTextWriter.Flush();
+        xmlTextWriter.Close();
+    }
+    internal static unsafe int cwr(CSWProApp* b)
+    {
+        return Module1.esw((CWinApp*)b);
+    }
+    internal static unsafe void cxl(CAboutDlg* b, CDataExchange* pDX)
+    {
+    }
+    internal static unsafe void cxm(CAboutDlg* b, uint nFlags, CPoint point)
+    {
+        Module1.egb((CDialog*)b, 1);
+    }
+    internal static unsafe int cxn(CAboutDlg* b, tagCREATESTRUCTW* lpCreateStruct)
+    {
+        if (Module1.ehq((CWnd*)b) == -1)
+        {
+            return -1;
+        }
+        Module1.eim((CWnd*)b, null, 0, 0, 594, 328, 2u);
+        return 0;
+    }
+    internal static unsafe AFX_MSGMAP* cxp(CAboutDlg* b)
+    {
+        return Module1.cxq();
+    }
+    internal static unsafe void cyq(CSWProApp* b)
+    {
+        Module1.esq((CWinApp*)b);
+    }
+    internal static unsafe void cyt(CSWProApp* b)
+    {
+    }
+    internal static unsafe int cyy(CSWProApp* b)
+    {
+        byte b2;
+        if (*(int*)((nint)b + 3324) == 0)
+        {
+            b2 = (byte)(0);
+        }
+        else
+        {
+            b2 = (byte)(1);
+        }
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 752)));
+        float f = *(float*)((nint)b + 3320);
+        return ((AutoZLift.MainForm)gCHandle.Target).StartMoving(f, b2 != 0) ? 1 : 0;
+    }
+    internal static unsafe System.Collections.ArrayList cyz(hx* b)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        return (System.Collections.ArrayList)gCHandle.Target;
+    }
+    internal static unsafe ATL.af* czj(CDocument* b)
+    {
+        return (ATL.af*)((nint)b + 36);
+    }
+    internal static unsafe void czk(CWnd* b)
+    {
+        Module1.UpdateWindow(*(int*)((nint)b + 32));
+    }
+    internal static unsafe void czm(CSWProItem* b, int scale)
+    {
+        *(int*)((nint)b + 312) = scale;
+    }
+    internal static unsafe void czn(CSWProDoc* b)
+    {
+    }
+    internal static unsafe CObject* czq()
+    {
+        CSWProDoc* ptr = (CSWProDoc*)Module1.@new(264u);
+        bool flag = false;
+        CSWProDoc* result;
+        try
+        {
+            if (ptr != null)
+            {
+                result = Module1.czw(ptr);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+            }
+        }
+        return (CObject*)result;
+    }
+    internal static unsafe CRuntimeClass* czr()
+    {
+        return Module1.evh();
+    }
+    internal static unsafe void czy(ir* b)
+    {
+        Module1.evb((CObArray*)b);
+    }
+    internal static unsafe void dac(CSWProDoc* b, CArchive* ar)
+    {
+    }
+    internal static unsafe DockableDlg.DockableDlgControl dba(Microsoft.VisualC.MFC.eh* b)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 200)));
+        return (DockableDlg.DockableDlgControl)gCHandle.Target;
+    }
+    internal static unsafe void dbb(CDocument* b, int bModified)
+    {
+        *(int*)((nint)b + 72) = bModified;
+    }
+    internal static unsafe int dbc(CDocument* b)
+    {
+        return *(int*)((nint)b + 72);
+    }
+    internal static unsafe void dbe(CSWProItem* b, ATL.af* @alias)
+    {
+        Module1.egf((ATL.af*)((nint)b + 340), @alias);
+    }
+    internal static unsafe int dbj(CSWProDocHelper* b, object markingObject)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        return ((System.Collections.ArrayList)gCHandle.Target).Add(markingObject);
+    }
+    internal static unsafe void dbn(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlNode markingObjects)
+    {
+        string value = "MarkingObject";
+        string text = "MarkingProperties";
+        int num = 0;
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)gCHandle.Target).GetEnumerator();
+        System.IDisposable disposable;
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                object current = enumerator.Current;
+                int value2 = num;
+                string obj = value + value2.ToString();
+                System.Xml.XmlElement xmlElement = xmlDocument.CreateElement(obj);
+                markingObjects.AppendChild(xmlElement);
+                SWPro.MarkingObject markingObject = (SWPro.MarkingObject)current;
+                xmlElement.SetAttribute("Name", markingObject.Name);
+                xmlElement.SetAttribute("DimX", markingObject.DimX.ToString());
+                xmlElement.SetAttribute("DimY", markingObject.DimY.ToString());
+                System.Xml.XmlElement node2 = xmlDocument.CreateElement(text);
+                xmlElement.AppendChild(node2);
+                Module1.dbp(b, xmlDocument, node2, markingObject);
+                Module1.dbr(b, xmlDocument, xmlElement, markingObject);
+                num = num + 1;
+            }
+        }
+        finally
+        {
+            disposable = (object)enumerator as System.IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+    }
+    internal static unsafe void dbp(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlElement markingProperies, SWPro.MarkingObject markingObject)
+    {
+        CSWProMarkingPropHolder markingPropHolder = markingObject.GetMarkingPropHolder();
+        System.Collections.ICollection keys = markingPropHolder.Keys;
+        int count = keys.Count;
+        if (count != 0)
+        {
+            string value = "Key";
+            string value2 = "Value";
+            string value3 = "MarkingProperty";
+            object[] array = new object[count];
+            keys.CopyTo(array, 0);
+            int num = 0;
+            int num2 = 0;
+            if (0 < array.Length)
+            {
+                do
+                {
+                    object value4 = array[num2];
+                    object value5 = markingPropHolder[value4];
+                    int value6 = num;
+                    string obj = value3 + value6.ToString();
+                    System.Xml.XmlElement xmlElement = xmlDocument.CreateElement(obj);
+                    markingProperies.AppendChild(xmlElement);
+                    num = num + 1;
+                    xmlElement.SetAttribute(value, value4.ToString());
+                    if (value5.GetType().IsEnum)
+                    {
+                        int value7 = (int)value5;
+                        xmlElement.SetAttribute(value2, value7.ToString());
+                    }
+                    else
+                    {
+                        xmlElement.SetAttribute(value2, value5.ToString());
+                    }
+                    num2 = num2 + 1;
+                }
+                while (num2 < array.Length);
+            }
+        }
+    }
+    internal static unsafe void dbv(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlElement controlElement, CSWProPositionPropHolder positioningPropHolder)
+    {
+        System.Collections.ICollection keys = positioningPropHolder.Keys;
+        int count = keys.Count;
+        if (count != 0)
+        {
+            string value = "PositioningProperties";
+            string value2 = "PositioningProperty";
+            string value3 = "Key";
+            string value4 = "Value";
+            System.Xml.XmlElement xmlElement = xmlDocument.CreateElement(value);
+            controlElement.AppendChild(xmlElement);
+            object[] array = new object[count];
+            keys.CopyTo(array, 0);
+            int num = 0;
+            if (0 < array.Length)
+            {
+                do
+                {
+                    object value5 = array[num];
+                    object value6 = positioningPropHolder[value5];
+                    int value7 = num;
+                    string obj = value2 + value7.ToString();
+                    System.Xml.XmlElement xmlElement2 = xmlDocument.CreateElement(obj);
+                    xmlElement.AppendChild(xmlElement2);
+                    xmlElement2.SetAttribute(value3, value5.ToString());
+                    xmlElement2.SetAttribute(value4, value6.ToString());
+                    num = num + 1;
+                }
+                while (num < array.Length);
+            }
+        }
+    }
+    internal static unsafe void dbw(CSWProDocHelper* b, System.Xml.XmlNode markingObjectsNode)
+    {
+        System.Xml.XmlNodeList childNodes = markingObjectsNode.ChildNodes;
+        int count = childNodes.Count;
+        int num = 0;
+        if (0 < count)
+        {
+            do
+            {
+                System.Xml.XmlElement markingObject = (System.Xml.XmlElement)childNodes[num];
+                Module1.dbx(b, markingObject);
+                num = num + 1;
+            } while (num < count);
+        }
+        Module1.InvalidateRect(*(int*)((nint)Module1.daf(*(int*)((nint)b + 4)) + 32), null, 1);
+    }
+    internal static unsafe void dbx(CSWProDocHelper* b, System.Xml.XmlElement markingObject)
+    {
+        string name = null;
+        int num = 0;
+        int num2 = 0;
+        System.Collections.IEnumerator enumerator = markingObject.Attributes.GetEnumerator();
+        System.IDisposable disposable;
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                System.Xml.XmlAttribute xmlAttribute = (System.Xml.XmlAttribute)enumerator.Current;
+                if (xmlAttribute.Name == "Name")
+                {
+                    name = xmlAttribute.Value;
+                }
+                if (xmlAttribute.Name == "DimX")
+                {
+                    System.Int32.TryParse(xmlAttribute.Value, out num2);
+                }
+                if (xmlAttribute.Name == "DimY")
+                {
+                    System.Int32.TryParse(xmlAttribute.Value, out num);
+                }
+            }
+        }
+        finally
+        {
+            disposable = (object)enumerator as System.IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+        if (name != null && num2 > 0 && num > 0)
+        {
+            SWPro.MarkingObject newMarkingObject;
+            newMarkingObject = new SWPro.MarkingObject(name);
+            newMarkingObject.CreateMarkingPropertyTable();
+            newMarkingObject.DimX = num2;
+            newMarkingObject.DimY = num;
+            System.Xml.XmlNode xmlNode2 = markingObject.SelectSingleNode("MarkingProperties");
+            Module1.dby(b, newMarkingObject, xmlNode2);
+            newMarkingObject.CreateMarkingPropertyTable();
+            System.Xml.XmlNode xmlNode3 = markingObject.SelectSingleNode("Controls");
+            Module1.dca(b, newMarkingObject, xmlNode3);
+        }
+    }
+    internal static unsafe void dby(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperties)
+    {
+        System.Collections.IEnumerator enumerator = markingProperties.ChildNodes.GetEnumerator();
+        System.IDisposable disposable;
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                System.Xml.XmlNode xmlNode = (System.Xml.XmlNode)enumerator.Current;
+                Module1.dbz(b, pMarkingObject, xmlNode);
+            }
+        }
+        finally
+        {
+            disposable = (object)enumerator as System.IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+    }
+    internal static unsafe void dbz(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperty)
+    {
+        int num = 0;
+        string name = null;
+        string value = null;
+        System.Collections.IEnumerator enumerator = markingProperty.Attributes.GetEnumerator();
+        System.IDisposable disposable;
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                System.Xml.XmlAttribute xmlAttribute = (System.Xml.XmlAttribute)enumerator.Current;
+                if (xmlAttribute.Name == "Key")
+                {
+                    num = num + 1;
+                    name = xmlAttribute.Value;
+                }
+                if (xmlAttribute.Name == "Value")
+                {
+                    num = num + 1;
+                    value = xmlAttribute.Value;
+                }
+            }
+        }
+        finally
+        {
+            disposable = (object)enumerator as System.IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+        if (num < 2)
+        {
+            throw new System.Xml.XmlException();
+        }
+        pMarkingObject.SetMarkingProperty(name, value);
+    }
+    internal static unsafe void dca(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode controls)
+    {
+        System.Collections.IEnumerator enumerator = controls.ChildNodes.GetEnumerator();
+        System.IDisposable disposable;
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                System.Xml.XmlNode xmlNode = (System.Xml.XmlNode)enumerator.Current;
+                Module1.dcb(b, pMarkingObject, xmlNode);
+            }
+        }
+        finally
+        {
+            disposable = (object)enumerator as System.IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+    }
+    internal static unsafe void dce(CSWProDocHelper* b, CSWProItem* pItem, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode controlProperties)
+    {
+        if (controlProperties != null)
+        {
+            System.Collections.IEnumerator enumerator = controlProperties.ChildNodes.GetEnumerator();
+            System.IDisposable disposable;
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    System.Xml.XmlNode propValue = (System.Xml.XmlNode)enumerator.Current;
+                    Module1.dcg(b, pItem, controlPropHolder, propValue);
+                }
+            }
+            finally
+            {
+                disposable = (object)enumerator as System.IDisposable;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+            }
+        }
+        else
+        {
+            throw new System.Xml.XmlException();
+        }
+    }
+    internal static unsafe void dci(CSWProDocHelper* b, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode positioningProperties)
+    {
+        if (positioningProperties != null)
+        {
+            System.Collections.IEnumerator enumerator = positioningProperties.ChildNodes.GetEnumerator();
+            System.IDisposable disposable;
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    System.Xml.XmlNode propValue = (System.Xml.XmlNode)enumerator.Current;
+                    Module1.dck(b, controlPropHolder, propValue);
+                }
+            }
+            finally
+            {
+                disposable = (object)enumerator as System.IDisposable;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+            }
+        }
+        else
+        {
+            throw new System.Xml.XmlException();
+        }
+    }
+    internal static unsafe void dck(CSWProDocHelper* b, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode positioningProperty)
+    {
+        int num = 0;
+        string name = null;
+        string value = null;
+        System.Collections.IEnumerator enumerator = positioningProperty.Attributes.GetEnumerator();
+        System.IDisposable disposable;
+        try
+        {
+            while (enumerator.MoveNext())
+            {
+                System.Xml.XmlAttribute xmlAttribute = (System.Xml.XmlAttribute)enumerator.Current;
+                if (xmlAttribute.Name == "Key")
+                {
+                    num = num + 1;
+                    name = xmlAttribute.Value;
+                }
+                if (xmlAttribute.Name == "Value")
+                {
+                    num = num + 1;
+                    value = xmlAttribute.Value;
+                }
+            }
+        }
+        finally
+        {
+            disposable = (object)enumerator as System.IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+        if (num < 2)
+        {
+            throw new System.Xml.XmlException();
+        }
+        controlPropHolder.SetPositioningProperty(name, value);
+    }
+    internal static unsafe SWPro.MarkingObject dcl(CSWProDocHelper* b, int index)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        return (SWPro.MarkingObject)((System.Collections.ArrayList)gCHandle.Target)[index];
+    }
+    internal static unsafe SWPro.MarkingObject dcm(CSWProDocHelper* b, string controlName)
+    {
+        SWPro.MarkingObject result = null;
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)gCHandle.Target).GetEnumerator();
+        System.IDisposable disposable;
+        try
+        {
+            while (true)
+            {
+                if (enumerator.MoveNext())
+                {
+                    object item = enumerator.Current;
+                    SWPro.MarkingObject markingObject = (SWPro.MarkingObject)item;
+                    int i;
+                    int count = markingObject.Count;
+                    i = 0;
+                    while (i < count)
+                    {
+                        if (markingObject.GetControlNameAt(i) == controlName)
+                        {
+                            result = markingObject;
+                            break;
+                        }
+                        i = i + 1;
+                    }
+                    if (result == null)
+                    {
+                        continue;
+                    }
+                }
+                break;
+            }
+        }
+        finally
+        {
+            disposable = (object)enumerator as System.IDisposable;
+            if (disposable != null)
+            {
+                disposable.Dispose();
+            }
+        }
+        return result;
+    }
+    internal static unsafe void dcn(CSWProDocHelper* b, SWPro.MarkingObject markingObject)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        ((System.Collections.ArrayList)gCHandle.Target).Remove(markingObject);
+    }
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe void dcw(hx* b)
+    {
+        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        gCHandle.Free();
+        *(int*)b = 0;
+    }
+    internal static unsafe int DeleteFile(char* lpFileName)
+    {
+        return Module1.DeleteFileW(lpFileName);
+    }
+    internal static unsafe CObject* dcx()
+    {
+        CSWProItem* ptr = (CSWProItem*)Module1.@new(488u);
+        bool flag = false;
+        CSWProItem* result;
+        try
+        {
+            if (ptr != null)
+            {
+                result = Module1.ddb(ptr, 0);
+                flag = true;
+            }
+            else
+            {
+                result = null;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+            }
+        }
+        return (CObject*)result;
+    }
+    internal static unsafe CRuntimeClass* dcy()
+    {
+        return Module1.exj();
+    }
+    internal static unsafe void dde(CSWProItem* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool hidden)
+    {
+        *(bool*)((nint)b + 316) = hidden;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ddf(CSWProItem* b)
+    {
+        return *(byte*)((nint)b + 316) != 0;
+    }
+}
