@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ApplicationConfiguration;
@@ -7,38 +6,20 @@ using Xunit;
 
 namespace SWPro.Tests
 {
-    // A4: each case runs in an application domain of its own whose configuration file is the one laid out.
+    // A4: each case reads the configuration file of an application domain of its own.
     public class AppConfigTests
     {
         const string Declared =
             "<configSections><section name=\"activeXConfig\" type=\"ApplicationConfiguration.ActiveXConfigSection, ApplicationConfiguration\" /></configSections>";
 
-        static object RunWithConfig(string body, CrossAppDomainDelegate action)
-        {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".config");
-            File.WriteAllText(file, "<?xml version=\"1.0\"?><configuration>" + body + "</configuration>");
-            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = file };
-            AppDomain domain = AppDomain.CreateDomain("config", null, setup);
-            try
-            {
-                domain.DoCallBack(action);
-                return domain.GetData("result");
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-                File.Delete(file);
-            }
-        }
-
         [Fact]
         public void OpenConfigFile_ReadsEveryElement()
         {
-            object result = RunWithConfig(Declared +
+            object result = Isolated.Run(ReadSecond, Declared +
                 "<activeXConfig><activeXs>" +
                 "<add Name=\"Laser\" assemblyName=\"Interop.Laser\" assemblyFullName=\"Interop.Laser.dll\" versionIndependentProgID=\"Laser.Control\" />" +
                 "<add Name=\"Barcode\" assemblyName=\"Interop.Barcode\" assemblyFullName=\"Interop.Barcode.dll\" versionIndependentProgID=\"Barcode.Control\" />" +
-                "</activeXs></activeXConfig>", ReadSecond);
+                "</activeXs></activeXConfig>");
 
             Assert.Equal("2 Barcode.Control Interop.Barcode", result);
         }
@@ -47,13 +28,13 @@ namespace SWPro.Tests
         {
             AppConfig.OpenConfigFile();
             AppConfig.GetActiveXInfo("Barcode", out string progID, out string assemblyName);
-            AppDomain.CurrentDomain.SetData("result", AppConfig.Count + " " + progID + " " + assemblyName);
+            Isolated.Result(AppConfig.Count + " " + progID + " " + assemblyName);
         }
 
         [Fact]
         public void CreateTypeLibs_WithoutTheSection_WarnsAndThrows()
         {
-            object result = RunWithConfig("", CreateWithoutSection);
+            object result = Isolated.Run(CreateWithoutSection);
 
             Assert.Equal("SWPro NullReferenceException", result);
         }
@@ -82,7 +63,7 @@ namespace SWPro.Tests
                 thrown = ex.GetType().Name;
             }
             timer.Stop();
-            AppDomain.CurrentDomain.SetData("result", shown + " " + thrown);
+            Isolated.Result(shown + " " + thrown);
         }
     }
 }
