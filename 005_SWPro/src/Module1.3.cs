@@ -18,34 +18,23 @@ using PropertyClasses;
 #pragma warning disable 1591
 
 internal partial class Module1 {
-[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
 [SuppressUnmanagedCodeSecurity]
-[MethodImpl(MethodImplOptions.Unmanaged)]
-public static extern unsafe void delete(void* p0);
-
-[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
-[SuppressUnmanagedCodeSecurity]
-[MethodImpl(MethodImplOptions.Unmanaged)]
-public static extern unsafe void free(void* p0);
-
-[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
-[SuppressUnmanagedCodeSecurity]
-[MethodImpl(MethodImplOptions.Unmanaged)]
-public static extern void AfxThrowInvalidArgException();
+public static unsafe partial void delete(void* p0);
 
 [SuppressUnmanagedCodeSecurity]
-[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-public static extern void _com_issue_error(int p0);
+public static unsafe partial void free(void* p0);
 
-[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.StdCall)]
 [SuppressUnmanagedCodeSecurity]
-[MethodImpl(MethodImplOptions.Unmanaged)]
-public static extern unsafe void SysFreeString(char* p0);
+public static partial void AfxThrowInvalidArgException();
 
-[DllImport("", EntryPoint="", SetLastError=true, CallingConvention=CallingConvention.ThisCall)]
 [SuppressUnmanagedCodeSecurity]
-[MethodImpl(MethodImplOptions.Unmanaged)]
-public static extern unsafe void enr(CPtrArray* p0);
+public static partial void _com_issue_error(int p0);
+
+[SuppressUnmanagedCodeSecurity]
+public static unsafe partial void SysFreeString(char* p0);
+
+[SuppressUnmanagedCodeSecurity]
+public static unsafe partial void enr(CPtrArray* p0);
 
     /// <summary>
     /// Reads the 32-bit value at byte offset 4 of the record; crp and crr read offsets 8 and 20 the
@@ -128,7 +117,7 @@ public static extern unsafe void enr(CPtrArray* p0);
         uint v_old = *(uint*)b;
         if (v_old != 0u)
         {
-            cil(v_old);
+            cil((_bstr_t.Data_t*)v_old);
             *(uint*)b = 0;
         }
         _bstr_t.Data_t* v_deleter = (_bstr_t.Data_t*)@new(12u);

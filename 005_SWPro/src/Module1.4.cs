@@ -3,6 +3,7 @@ using PropertyClasses;
 
 internal partial class Module1
 {
+	private static bool aif;
 	/// <summary>
 	/// Registers the property, object and option texts for the Chinese language setting.
 	/// Runs only once.

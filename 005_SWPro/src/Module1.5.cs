@@ -2,6 +2,7 @@ using System;
 
 internal partial class Module1
 {
+    private static bool aig;
     internal static void SetTranslationGerman()
     {
         if (!aig)

@@ -5,11 +5,7 @@ using System.Windows.Forms;
 
 using System.Drawing.Design;
 
-using TalveLix.Utilities.Annotations;
-using TalveLix.Utilities;
 
-using Marking;
-using AxKontronLaser;
 
 
 
@@ -19,6 +15,7 @@ internal partial class Module1
     #region Языковая поддержка
 
     #region Начальная установка перевода - устанавливается только раз за сеанс приложения
+    static bool WasTranslationRussianSet;
     /// <summary>
     /// Если инициализация еще не проведена - проводит ее
     /// </summary>

@@ -334,7 +334,7 @@ internal unsafe partial class Module1
         markingObj.Name = string.Copy(newName);
         markingObj[0] = string.Copy(newName);
         markingObj.UpdateMarkingProperties();
-        markingObj.GetControlPropHolder(newName).SetControlName(str);
+        markingObj.GetControlPropHolder(newName).SetControlName((ATL.CStringW*)str);
         egf(&pObj->field_0x150, str);
         dni(b);
     }

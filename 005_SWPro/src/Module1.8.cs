@@ -1,8 +1,7 @@
 using System.Collections;
-using MFCMIFC80;
 using PropertyClasses;
 
-internal class CSWProMarkingPropHolder : CSWProPropHolder
+internal partial class CSWProMarkingPropHolder : CSWProPropHolder
 {
     protected int m_RasterOnly;
 
@@ -270,7 +269,7 @@ internal partial class CSWProObjectPropHolder : CSWProPropHolder
     }
 }
 
-internal class CSWProPositionPropHolder : CSWProPropHolder
+internal partial class CSWProPositionPropHolder : CSWProPropHolder
 {
     private double m_adjustedDACMovesBy;
     protected System.ValueType m_docSize;

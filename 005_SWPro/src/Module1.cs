@@ -944,15 +944,15 @@ internal unsafe partial class Module1
         ehv((CWnd*)dialog, 0x101u, 4u, 0u);
         msclr.delegate_map.@internal.dw* proxies = (msclr.delegate_map.@internal.dw*)((nint)dialog + 204);
         GCHandle controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
-        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectSelectChanged += new EventHandler(ckj(proxies, dialog).OnObjectSelectChanged);
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectSelectChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnObjectSelectChanged);
         controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
-        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectCheckChanged += new EventHandler(ckj(proxies, dialog).OnObjectCheckChanged);
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectCheckChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnObjectCheckChanged);
         controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
-        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectDeletePressed += new EventHandler(ckj(proxies, dialog).ObjectDeletePressed);
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectDeletePressed += new EventHandler(GetDelegateProxy(proxies, dialog).ObjectDeletePressed);
         controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
-        ((DockableDlg.DockableDlgControl)controlHandle.Target).OnPropertyChanged += new EventHandler(ckj(proxies, dialog).OnPropertyChanged);
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).OnPropertyChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnPropertyChanged);
         controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
-        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectNameChanged += new EventHandler(ckj(proxies, dialog).OnObjectNameChanged);
+        ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectNameChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnObjectNameChanged);
         return result;
     }
 

@@ -799,9 +799,9 @@ namespace Microsoft.VisualC.MFC
 [MiscellaneousBits(64)]
 [NativeCppClass]
 // 0xD4
-internal unsafe struct CAutoZLiftWrapperDlg
+internal unsafe partial struct CAutoZLiftWrapperDlg
 {
-    public class delegate_proxy_type
+    public partial class delegate_proxy_type
     {
         /// <summary>
         /// Raw pointer to the native dialog, set by the constructor. detach is the only thing that
@@ -826,14 +826,14 @@ internal unsafe struct CAutoZLiftWrapperDlg
 [DebugInfoInPDB]
 [MiscellaneousBits(64)]
 // 0xD4
-internal unsafe struct CDockableDlg
+internal unsafe partial struct CDockableDlg
 {
     /// <summary>
     /// Forwards four managed event handlers to native functions, passing the stored pointer. After
     /// detach, or if the proxy was constructed with null, every handler throws
     /// ArgumentNullException instead of calling native code.
     /// </summary>
-    public class delegate_proxy_type
+    public partial class delegate_proxy_type
     {
         private unsafe CDockableDlg* m_p_native_target;
 

@@ -14,6 +14,7 @@ namespace ElraRio
 {
 internal partial class Module1
 {
+    private static bool aii;
     internal static void SetTranslationPolish()
     {
         MarkingMLangType markingMLangType = default(MarkingMLangType);

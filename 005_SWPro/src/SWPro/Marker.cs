@@ -4,7 +4,7 @@ using PropertyClasses;
 
 namespace SWPro
 {
-    internal class Marker : MarkingSystemOpticalProperties
+    internal partial class Marker : MarkingSystemOpticalProperties
     {
         public bool m_bSelected;
         private string m_assignedName;

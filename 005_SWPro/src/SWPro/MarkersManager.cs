@@ -111,7 +111,7 @@ namespace SWPro
                 HWND__* _handle = m_hFrameWnd;
                 if (_handle!=null)
                 {
-                    Module1.PostMessageW(_handle, 0x111, 0x8d, 0);
+                    global::Module1.PostMessageW(_handle, 0x111, 0x8d, 0);
                 }
             }
         }

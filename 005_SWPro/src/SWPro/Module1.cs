@@ -1,12 +1,10 @@
 using System;
-using FPS = SWPro.AAA.FPS;
-using HA = SWPro.AAA.HA;
-using VA = SWPro.AAA.VA;
 
 namespace SWPro
 {
    internal partial class Module1
    {
+      private static bool TranslationSetted;
       internal static void SetTranslationJapanese()
       {
          if (!TranslationSetted)

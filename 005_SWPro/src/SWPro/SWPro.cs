@@ -20,7 +20,6 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 // These are dependent projects
 using ApplicationConfiguration;
-using DskAz;
 using AutoZLift;
 using PropertyClasses;
 using System.Threading;
@@ -57,7 +56,7 @@ namespace SWPro {
 			return true;
 		}
 
-		public unsafe void SetMOTF(SWPro.CSWProItem* pItem, _FILEHEADERREV4* pFileHeader, MarkingType theType)
+		public unsafe void SetMOTF(CSWProItem* pItem, _FILEHEADERREV4* pFileHeader, MarkingType theType)
 		{
 		}
 		[return: MarshalAs(UnmanagedType.U1)]

@@ -1,0 +1,83 @@
+/*
+ * Stand-in for the native ATL side: the CStringT family, its conversion buffers and the smart
+ * pointers the program's native-compiled code names. Every CStringT here is one 32-bit word, as
+ * ATL.CString is: in this stand-in that word is a pinned GCHandle of a zero-terminated char array
+ * (0 for the empty string), which the string helpers of Module1 (ehb, ehc, egf, ...) read and write.
+ */
+using System.Runtime.InteropServices;
+
+namespace ATL
+{
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    public struct af
+    {
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    public struct bw
+    {
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    public struct CStringW
+    {
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    public struct CSimpleStringW
+    {
+    }
+
+    /// <summary>
+    /// CComBSTR: the BSTR is its first word.
+    /// </summary>
+    public struct CComBSTR
+    {
+    }
+
+    /// <summary>
+    /// CTempBuffer&lt;char&gt; / CTempBuffer&lt;wchar_t&gt;: the buffer pointer, then inline storage at 4.
+    /// </summary>
+    public struct cd
+    {
+    }
+
+    public struct ce
+    {
+    }
+
+    /// <summary>
+    /// CW2W-like: the string pointer is its first word.
+    /// </summary>
+    public struct de
+    {
+    }
+
+    /// <summary>
+    /// CHeapPtr-like holder of a marked block.
+    /// </summary>
+    public struct gf
+    {
+    }
+
+    /// <summary>
+    /// CW2A: the narrow buffer pointer, then 128 bytes of inline storage.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 132)]
+    public struct gr
+    {
+    }
+
+    /// <summary>
+    /// CHeapPtr-like holders.
+    /// </summary>
+    public unsafe struct kn
+    {
+        public IUnknown** _p;
+    }
+
+    public unsafe struct ko
+    {
+        public _GUID* _p;
+    }
+}

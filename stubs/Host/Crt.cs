@@ -1,0 +1,231 @@
+/*
+ * Stand-in for the native C/C++ runtime and the C++/CLI module start-up that the program's
+ * native-compiled code calls: the heap (operator new/delete, malloc/free on Marshal.AllocHGlobal,
+ * zeroed), the checked memory copies, the FILE readers, and the start-up state and helpers of
+ * <CrtImplementationDetails>. Start-up and shut-down belong to the managed Program here, so those
+ * helpers only keep their state.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state;
+    internal static delegate*<void>* __onexitbegin_app_domain;
+    internal static delegate*<void>* __onexitend_app_domain;
+    internal static int __exit_list_size_app_domain;
+
+    // The <CrtImplementationDetails> state: initialization flags and progress, the reference count of
+    // the default domain (mj), the at-exit list (mr, ms, mq) and the GCHandle of the lock object (mt)
+    // with its use count (mu).
+    internal static bool mg, mi, mm, lt;
+    internal static int ly, ln, mj, mq, mt, mu;
+    internal static c.Progress.State mb, lw, me, lr;
+    internal static delegate*<void>* mr, ms;
+
+    public static void* @new(uint size)
+    {
+        return malloc(size);
+    }
+
+    public static unsafe partial void delete(void* p0)
+    {
+        free(p0);
+    }
+
+    public static void* malloc(uint size)
+    {
+        byte* block = (byte*)Marshal.AllocHGlobal((int)Math.Max(size, 1u));
+        for (uint i = 0; i < size; i++)
+        {
+            block[i] = 0;
+        }
+        return block;
+    }
+
+    public static void* calloc(uint count, uint size)
+    {
+        return malloc(count * size);
+    }
+
+    public static void* _recalloc(void* block, uint count, uint size)
+    {
+        if (block == null)
+        {
+            return calloc(count, size);
+        }
+        return (void*)Marshal.ReAllocHGlobal((IntPtr)block, (IntPtr)(count * size));
+    }
+
+    public static unsafe partial void free(void* p0)
+    {
+        if (p0 != null)
+        {
+            Marshal.FreeHGlobal((IntPtr)p0);
+        }
+    }
+
+    /// <summary>
+    /// operator delete[] of the native helpers.
+    /// </summary>
+    internal static void ege(void* p)
+    {
+        free(p);
+    }
+
+    internal static int memcpy_s(void* dest, uint destSize, void* src, uint count)
+    {
+        return memmove_s(dest, destSize, src, count);
+    }
+
+    /// <summary>
+    /// 0 on success, 22 (EINVAL) for a null buffer, 34 (ERANGE) when the destination is too small.
+    /// </summary>
+    internal static int memmove_s(void* dest, uint destSize, void* src, uint count)
+    {
+        if (count == 0)
+        {
+            return 0;
+        }
+        if (dest == null || src == null)
+        {
+            return 22;
+        }
+        if (count > destSize)
+        {
+            return 34;
+        }
+        Buffer.MemoryCopy(src, dest, destSize, count);
+        return 0;
+    }
+
+    /// <summary>
+    /// Checked::memmove_s of the GUID array helpers.
+    /// </summary>
+    internal static void com(_GUID* dest, uint destSize, _GUID* src, uint count)
+    {
+        MoveMemoryChecked(dest, destSize, src, count);
+    }
+
+    // No FILE is ever opened on this side, so every read is at its end.
+    internal static int fgetc(_iobuf* file)
+    {
+        return -1;
+    }
+
+    internal static int fgetwc(_iobuf* file)
+    {
+        return 0xFFFF;
+    }
+
+    internal static int ungetc(int c, _iobuf* file)
+    {
+        return -1;
+    }
+
+    internal static int ungetwc(ushort c, _iobuf* file)
+    {
+        return 0xFFFF;
+    }
+
+    internal static int iswprint(ushort c)
+    {
+        return char.IsControl((char)c) ? 0 : 1;
+    }
+
+    internal static void ___CxxCallUnwindDelDtor(delegate*<void*, void> pDtor, void* pThis)
+    {
+        pDtor(pThis);
+    }
+
+    internal static void* _encode_pointer(void* p)
+    {
+        return p;
+    }
+
+    internal static void _atexit_m(delegate*<void> func)
+    {
+        IntPtr function = (IntPtr)func;
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => ((delegate*<void>)function)();
+    }
+
+    internal static void _cexit()
+    {
+    }
+
+    internal static void _app_exit_callback()
+    {
+    }
+
+    internal static void _exit_callback()
+    {
+    }
+
+    /// <summary>
+    /// Destroys the static objects the start-up registered; this side has none.
+    /// </summary>
+    internal static void cvr()
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ccs()
+    {
+        return __native_startup_state == __enative_startup_state.initializing;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cct()
+    {
+        return __native_startup_state == __enative_startup_state.initialized;
+    }
+
+    internal static void ccv()
+    {
+    }
+
+    internal static void cdj(c.LanguageSupport* support)
+    {
+    }
+
+    internal static void cdm()
+    {
+    }
+
+    internal static void cdy(object lockObject)
+    {
+        mt = GCHandle.ToIntPtr(GCHandle.Alloc(lockObject)).ToInt32();
+    }
+
+    internal static object cdz()
+    {
+        return mt != 0 ? GCHandle.FromIntPtr(new IntPtr(mt)).Target : null;
+    }
+
+    internal static void cea()
+    {
+        if (mt != 0)
+        {
+            GCHandle.FromIntPtr(new IntPtr(mt)).Free();
+            mt = 0;
+        }
+    }
+
+    internal static void ecw(string message, Exception innerException)
+    {
+        throw new TypeLoadException(message, innerException);
+    }
+
+    internal static void ecy(Exception innerException, Exception nestedException)
+    {
+        throw new TypeLoadException(innerException?.Message, nestedException ?? innerException);
+    }
+
+    internal static void ecz(EventHandler unloadHandler)
+    {
+        AppDomain.CurrentDomain.DomainUnload += unloadHandler;
+        AppDomain.CurrentDomain.ProcessExit += unloadHandler;
+    }
+}
