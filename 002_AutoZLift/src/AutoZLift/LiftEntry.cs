@@ -397,8 +397,10 @@ namespace AutoZLift
 
                         }
 
-                        _advanceSetting.MaxRange = Convert.ToSingle(_advancePropertyTable["Max Range"]);
-                        _advanceSetting.MinRange = Convert.ToSingle(_advancePropertyTable["Min Range"]);
+                        // The table holds the shown lengths, millimetres in Inches mode: back to inches.
+                        float scale = _unitOfLength == UnitOfLength.Inches ? 25.4f : 1f;
+                        _advanceSetting.MaxRange = Convert.ToSingle(_advancePropertyTable["Max Range"]) / scale;
+                        _advanceSetting.MinRange = Convert.ToSingle(_advancePropertyTable["Min Range"]) / scale;
                         break;
                     }
 

@@ -927,10 +927,10 @@ namespace AutoZLift
                                 leadScrewPitch = 1;
                                 motor = 1;
                                 maxRange = 1;
-                                // The pitch is 12.7 for ET_2_5 and 4 for any other type.
+                                // The pitch is 12.7 for TYPE_2MM and 4 for any other type.
                                 // buttonSetFocal_Click repeats this choice, so the two must stay
                                 // in step.
-                                if (_propertyHolder.AdvanceSetting.LeadScrewType == AdvanceSettingProperties.ELEAD_TYPE.ET_2_5)
+                                if (_propertyHolder.AdvanceSetting.LeadScrewType == AdvanceSettingProperties.ELEAD_SCREW_TYPE.TYPE_2MM)
                                 {
                                     leadScrewPitch = (decimal)12.7;
                                 }
@@ -962,7 +962,7 @@ namespace AutoZLift
                                 // focal height: motor 4.00 and focal 1.50 give 2.50. Otherwise it
                                 // is max range minus both: with max range 10, that is 10 - 4 - 1.5
                                 // = 4.50.
-                                if (motorLocation == AdvanceSettingProperties.EMOTOR_LOCATION.EM_HOME_BOTTOM)
+                                if (motorLocation == AdvanceSettingProperties.EMOTOR_LOCATION.BOTTOM)
                                 {
                                     
                                     var partHeightRefer = partHeighAccumulate - motor;
@@ -1326,7 +1326,7 @@ namespace AutoZLift
         void buttonSetFocal_Click(object sender, EventArgs e)
         {
             decimal leadScrewPitch = 1;
-            if (_propertyHolder.AdvanceSetting.LeadScrewType == AdvanceSettingProperties.ELEAD_TYPE.ET_2_5)
+            if (_propertyHolder.AdvanceSetting.LeadScrewType == AdvanceSettingProperties.ELEAD_SCREW_TYPE.TYPE_2MM)
             {
                 leadScrewPitch = (decimal)12.7;
             }
@@ -1348,7 +1348,7 @@ namespace AutoZLift
                 maxRange *= (decimal)25.4;
             }
 
-            if (motorLocation == AdvanceSettingProperties.EMOTOR_LOCATION.EM_HOME_BOTTOM)
+            if (motorLocation == AdvanceSettingProperties.EMOTOR_LOCATION.BOTTOM)
             {
                 if (_tableHolder != null)
                 {
@@ -1366,6 +1366,8 @@ namespace AutoZLift
                     propertyGrid1.SelectedObject = _tableHolder.GetGeneralTable();
                 }
             }
+            // Mono's grid does not repaint when handed the object it already shows.
+            propertyGrid1.Refresh();
         }
 
         /// <summary>
@@ -1616,7 +1618,7 @@ namespace AutoZLift
 
         void MotorLocationChanged()
         {
-            if (_propertyHolder.AdvanceSetting.MotorLocation == AdvanceSettingProperties.EMOTOR_LOCATION.EM_HOME_BOTTOM)
+            if (_propertyHolder.AdvanceSetting.MotorLocation == AdvanceSettingProperties.EMOTOR_LOCATION.BOTTOM)
             {
             }
         }
