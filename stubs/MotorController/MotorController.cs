@@ -4,10 +4,12 @@
  * ending in a carriage return, keeps the motor position in steps (home is 0) and runs each move at
  * a fixed speed. Replies are what MainForm.StartReceive parses: PR P answers the position on a
  * line, and a line starting with Z reports a finished move or homing. ESC stops a move where it is,
- * without the Z line. Every command received is printed and kept in Commands.
+ * without the Z line. Every command received is kept in Commands and, with a log given (the
+ * program's console), written there with the replies.
  */
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -23,6 +25,7 @@ namespace MotorController
         const double StepsPerSecond = 100000;
 
         private readonly TcpListener _listener;
+        private readonly TextWriter _log;
         private readonly List<string> _commands = new List<string>();
         private Socket _client;
         private long _position;
@@ -36,10 +39,10 @@ namespace MotorController
         private int _runCurrent = 25;
         private string _saved = "";
 
-        public Controller(int port)
+        public Controller(int port, TextWriter log = null)
         {
+            _log = log;
             _listener = new TcpListener(IPAddress.Loopback, port);
-            _listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             _listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }
@@ -63,7 +66,7 @@ namespace MotorController
         static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 503;
-            new Controller(port);
+            new Controller(port, Console.Out);
             Console.WriteLine("Motor controller stand-in listening on 127.0.0.1:" + port + " (Ctrl+C stops it)");
             Thread.Sleep(Timeout.Infinite);
         }
@@ -80,11 +83,9 @@ namespace MotorController
                     }
                 }
             }
-            catch (SocketException)
+            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException || ex is InvalidOperationException)
             {
-            }
-            catch (ObjectDisposedException)
-            {
+                // Dispose stopped the listener.
             }
         }
 
@@ -180,7 +181,7 @@ namespace MotorController
                         break;
                     case "S":
                         _saved = "HC " + _holdCurrent + " RC " + _runCurrent + " EM " + _echoMode;
-                        Console.WriteLine("  saved: " + _saved);
+                        Print("  saved: " + _saved);
                         break;
                     default:
                         _error = 20;
@@ -217,16 +218,22 @@ namespace MotorController
 
         private void Reply(Socket client, string text)
         {
-            Console.WriteLine("  -> " + text);
+            Print("  -> " + text);
             byte[] bytes = Encoding.ASCII.GetBytes(text + "\r\n");
             client.Send(bytes);
         }
 
         private void Log(string command)
         {
-            Console.WriteLine(command);
+            Print(command);
             lock (_commands)
                 _commands.Add(command);
+        }
+
+        private void Print(string text)
+        {
+            if (_log != null)
+                _log.WriteLine(text);
         }
     }
 }
