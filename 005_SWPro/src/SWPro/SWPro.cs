@@ -20,7 +20,6 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 // These are dependent projects
 using ApplicationConfiguration;
-using AutoZLift;
 using PropertyClasses;
 using System.Threading;
 using System.Windows.Forms;
