@@ -810,6 +810,10 @@ namespace AutoZLift
             }
             if (MotorSocket != null)
             {
+                // Shut down first, as Disconnect does: under Mono a socket only closed still
+                // reports Connected, and the receive loop would never end.
+                if (MotorSocket.Connected)
+                    MotorSocket.Shutdown(SocketShutdown.Both);
                 MotorSocket.Close();
             }
             // Saves the selected lens, both checkbox states and the loaded settings to the file
