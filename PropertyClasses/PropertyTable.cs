@@ -1,6 +1,7 @@
 /*
  * The property table of one drawn object: a property bag whose values live in a hashtable keyed by
- * row name, named after the object's control.
+ * property name, named after the object's control. A row shown under its translated name reads and
+ * writes the value of the property whose translation it is.
  */
 using System.Collections;
 
@@ -35,14 +36,30 @@ namespace PropertyClasses
 
         protected override void OnGetValue(PropertySpecEventArgs e)
         {
-            e.Value = propValues[e.Property.Name];
+            e.Value = propValues[KeyOf(e.Property.Name)];
             base.OnGetValue(e);
         }
 
         protected override void OnSetValue(PropertySpecEventArgs e)
         {
-            propValues[e.Property.Name] = e.Value;
+            propValues[KeyOf(e.Property.Name)] = e.Value;
             base.OnSetValue(e);
+        }
+
+        /// <summary>
+        /// The property a row shows: its own name, else the property whose translation the name is.
+        /// </summary>
+        public string KeyOf(string rowName)
+        {
+            if (!propValues.ContainsKey(rowName))
+            {
+                foreach (string key in propValues.Keys)
+                {
+                    if (Translator.Translate(key) == rowName)
+                        return key;
+                }
+            }
+            return rowName;
         }
     }
 }

@@ -12,6 +12,7 @@ using PropertyClasses;
 using SWProEnums;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 //This class is base class for containing the PropertyTable for the SWP Object.  
 //It contains a Property Table and processes the change of property value events from the Property Table.
@@ -43,6 +44,63 @@ abstract class CSWProPropHolder : IDisposable
             // CSWProControlPropHolder.SetControlName can rename it later through its ControlName
             // property.
             m_propTable = new PropertyTable(controlName);
+            m_propTable.SetValue += delegate(object sender, PropertySpecEventArgs e) { SetProperty((PropertyTable)sender, e); };
+        }
+
+        public PropertyTable GetPropertyTable()
+        {
+            return m_propTable;
+        }
+
+        /// <summary>
+        /// Sets a property from outside the grid, such as a value read back from a document file. A
+        /// text is read as the type of the property's current value, and the numeric properties take
+        /// a comma as their decimal point too.
+        /// </summary>
+        public void SetProperty(string key, object value)
+        {
+            object current = m_propTable[key];
+            string text = value as string;
+            if (text != null && current != null && !(current is string))
+            {
+                if (CheckKeyName4ComaConversion(key))
+                {
+                    text = text.Replace(',', '.');
+                }
+                Type type = current.GetType();
+                value = type.IsEnum ? Enum.Parse(type, text) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+            }
+            m_propTable[key] = value;
+        }
+
+        /// <summary>
+        /// Adds the row of one property under its translated name. The property keeps the value it
+        /// holds, else it takes defaultValue, as a value of the row's type.
+        /// </summary>
+        protected void AddRow(String controlName, String key, Type type, String helpString, object defaultValue)
+        {
+            PropertySpec spec = null;
+            object value = m_propTable[key] ?? defaultValue;
+            if (type.IsEnum)
+            {
+                value = Enum.ToObject(type, Convert.ToInt32(value));
+                CreateEnumPropertySpec(controlName, key, type, helpString, Convert.ToInt32(value), ref spec);
+            }
+            else if (type == typeof(float))
+            {
+                value = Convert.ToSingle(value);
+                CreateSinglePropertySpec(controlName, key, helpString, (ValueType)value, ref spec);
+            }
+            else if (type == typeof(int))
+            {
+                CreateInt32PropertySpec(controlName, key, helpString, Convert.ToInt32(value), ref spec);
+            }
+            else
+            {
+                spec = new PropertySpec(Translator.IsTranslationEnabled() ? Translator.Translate(key) : key, type, controlName, helpString, value);
+            }
+            m_propTable.Properties.Add(spec);
+            m_propTable[key] = value;
         }
 
         /// <summary>

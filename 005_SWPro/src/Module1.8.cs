@@ -5,6 +5,44 @@ internal partial class CSWProMarkingPropHolder : CSWProPropHolder
 {
     protected int m_RasterOnly;
 
+    public CSWProMarkingPropHolder(string controlName) :
+        base(controlName)
+    {
+        return;
+    }
+
+    /// <summary>
+    /// Lays out the rows the getters below read. A property keeps its value when the table is laid
+    /// out again; while translation is enabled the enumerations are shown through their MLang types.
+    /// </summary>
+    public override void CreatePropertyTable(string controlName)
+    {
+        bool translated = Translator.IsTranslationEnabled();
+
+        m_propTable.Properties.Clear();
+        AddRow(controlName, "Marking Type", translated ? typeof(MarkingMLangType) : typeof(MarkingType),
+            "How the object is marked.", MarkingType.Vector);
+        AddRow(controlName, "Speed", typeof(int), "Marking speed.", 100);
+        AddRow(controlName, "Speed Units", translated ? typeof(SpeedUnitsMLang) : typeof(SpeedUnits),
+            "Unit of the marking speed.", SpeedUnits.PercentOfMaxSpeed);
+        AddRow(controlName, "Power (%)", typeof(float), "Laser power.", 100f);
+        AddRow(controlName, "Passes", typeof(int), "Number of passes.", 1);
+        AddRow(controlName, "Pulses", typeof(int), "Number of pulses.", 1);
+        AddRow(controlName, "Step Size", typeof(float), "Step between the raster lines.", 0.1f);
+        AddRow(controlName, "First Pulse Suppression Type",
+            translated ? typeof(FPS.FirstPulseSuppressionMLangType) : typeof(FPS.FirstPulseSuppressionType),
+            "Suppression of the first pulses.", FPS.FirstPulseSuppressionType.Off);
+        return;
+    }
+
+    /// <summary>
+    /// The table already holds the new value, and the getters read it from there.
+    /// </summary>
+    protected override unsafe bool SetProperty(PropertyTable sender, PropertySpecEventArgs e)
+    {
+        return true;
+    }
+
     public float GetCurrent()
     {
         float current;
@@ -149,6 +187,39 @@ internal partial class CSWProObjectPropHolder : CSWProPropHolder
         return;
     }
 
+    /// <summary>
+    /// Lays out a row for every property the control holds, in the order of their names.
+    /// </summary>
+    public override void CreatePropertyTable(string controlName)
+    {
+        ArrayList keys = new ArrayList(Keys);
+        keys.Sort();
+        m_propTable.Properties.Clear();
+        foreach (string key in keys)
+        {
+            object value = m_propTable[key];
+            AddRow(controlName, key, value.GetType(), key, value);
+        }
+        return;
+    }
+
+    /// <summary>
+    /// The rows of the control that the item holds, named after the item.
+    /// </summary>
+    public unsafe void CreatePropertyTable(CSWProItem* pItem, string typeLibName)
+    {
+        CreatePropertyTable(new string(Module1.ehb((ATL.bw*)&pItem->field_0x150)));
+        return;
+    }
+
+    /// <summary>
+    /// The table already holds the new value; SetControlProperties hands the values to the control.
+    /// </summary>
+    protected override unsafe bool SetProperty(PropertyTable sender, PropertySpecEventArgs e)
+    {
+        return true;
+    }
+
     protected unsafe bool CreateBoolPropertySpec(string objName, string propName,
         string helpString, tagVARIANT* propVal,
         ref PropertyClasses.PropertySpec propSpec)
@@ -275,6 +346,75 @@ internal partial class CSWProPositionPropHolder : CSWProPropHolder
     protected System.ValueType m_docSize;
     protected float m_dpiF;
     protected SWProEnums.RulerMeasurement m_measurement;
+
+    /// <summary>
+    /// The properties that the table holds in document pixels and the grid shows in measure units.
+    /// </summary>
+    private static readonly string[] m_pixelKeys = { "Position X", "Position Y", "Width", "Height" };
+
+    public CSWProPositionPropHolder(string controlName) :
+        base(controlName)
+    {
+        m_propTable.GetValue += new PropertySpecEventHandler(OnGetValue);
+        return;
+    }
+
+    public override void CreatePropertyTable(string controlName)
+    {
+        bool translated = Translator.IsTranslationEnabled();
+
+        m_propTable.Properties.Clear();
+        AddRow(controlName, "Position X", typeof(float), "Horizontal position.", 0f);
+        AddRow(controlName, "Position Y", typeof(float), "Vertical position.", 0f);
+        AddRow(controlName, "Width", typeof(float), "Width of the object.", 0f);
+        AddRow(controlName, "Height", typeof(float), "Height of the object.", 0f);
+        AddRow(controlName, "Align X", translated ? typeof(HA.HorizontalAlignmentMLang) : typeof(HA.HorizontalAlignment),
+            "Horizontal alignment.", HA.HorizontalAlignment.Left);
+        AddRow(controlName, "Align Y", translated ? typeof(VA.VerticalAlignmentMLang) : typeof(VA.VerticalAlignment),
+            "Vertical alignment.", VA.VerticalAlignment.Top);
+        AddRow(controlName, "Position Z", typeof(float), "Height of the Z axis.", 0f);
+        AddRow(controlName, "Z Movement", translated ? typeof(ZMOVEMENT.ZMovementMLang) : typeof(ZMOVEMENT.ZMovement),
+            "Absolute or relative Z movement.", ZMOVEMENT.ZMovement.Absolute);
+        return;
+    }
+
+    /// <summary>
+    /// A position or size typed in measure units is kept in document pixels.
+    /// </summary>
+    protected override unsafe bool SetProperty(PropertyTable sender, PropertySpecEventArgs e)
+    {
+        string key = sender.KeyOf(e.Property.Name);
+        if (System.Array.IndexOf(m_pixelKeys, key) >= 0)
+        {
+            sender[key] = MeasureUnits2DocPixels((float)e.Value);
+        }
+        return true;
+    }
+
+    private void OnGetValue(object sender, PropertySpecEventArgs e)
+    {
+        if (System.Array.IndexOf(m_pixelKeys, m_propTable.KeyOf(e.Property.Name)) >= 0)
+        {
+            e.Value = (float)System.Math.Round(DocPixels2MeasureUnits((float)e.Value), GetPrecision());
+        }
+        return;
+    }
+
+    public unsafe void UpdateControlPosition(CSWProItem* pItem)
+    {
+        CRectFloat* position = &pItem->_position;
+        SetPositionX(position->left);
+        SetPositionY(position->top);
+        SetWidth(position->right - position->left);
+        SetHeight(position->bottom - position->top);
+        return;
+    }
+
+    public void SetMeasuremetUnits(SWProEnums.RulerMeasurement measurement)
+    {
+        m_measurement = measurement;
+        return;
+    }
 
     public void SetPositionX(float posX)
     {

@@ -8,139 +8,6 @@ using System.Windows.Forms;
 using PropertyClasses;
 using SWProEnums;
 
-internal partial class CSWProMarkingPropHolder
-{
-    public CSWProMarkingPropHolder(string controlName) :
-        base(controlName)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public PropertyTable GetPropertyTable()
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public override void CreatePropertyTable(string controlName)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    protected override unsafe bool SetProperty(PropertyTable sender, PropertySpecEventArgs e)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public void SetProperty(string key, string value)
-    {
-        throw new System.NotImplementedException();
-    }
-}
-
-internal partial class CSWProObjectPropHolder
-{
-    public PropertyTable GetPropertyTable()
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public override void CreatePropertyTable(string controlName)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public unsafe void CreatePropertyTable(CSWProItem* pItem, string typeLibName)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    protected override unsafe bool SetProperty(PropertyTable sender, PropertySpecEventArgs e)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public void SetProperty(string key, object value)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public void SetProperty(string key, string value)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    protected unsafe void SetControlProperty(CSWProItem* pItem, object key, object value)
-    {
-        throw new System.NotImplementedException();
-    }
-}
-
-internal partial class CSWProPositionPropHolder
-{
-    public CSWProPositionPropHolder(string controlName) :
-        base(controlName)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public PropertyTable GetPropertyTable()
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public override void CreatePropertyTable(string controlName)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    protected override unsafe bool SetProperty(PropertyTable sender, PropertySpecEventArgs e)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public void SetProperty(string key, string value)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public unsafe void UpdateControlPosition(CSWProItem* pItem)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    public void SetMeasuremetUnits(RulerMeasurement measurement)
-    {
-        throw new System.NotImplementedException();
-    }
-}
-
-internal unsafe partial struct CAutoZLiftWrapperDlg
-{
-    public partial class delegate_proxy_type
-    {
-        public unsafe void OnMoveCompleted(object arg0, EventArgs arg1)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public unsafe void OnPreferenceChanged(object arg0, EventArgs arg1)
-        {
-            throw new System.NotImplementedException();
-        }
-    }
-}
-
-internal unsafe partial struct CDockableDlg
-{
-    public partial class delegate_proxy_type
-    {
-        public unsafe void OnPropertyChanged(object arg0, EventArgs arg1)
-        {
-            throw new System.NotImplementedException();
-        }
-    }
-}
-
 internal unsafe partial class Module1
 {
     internal static void ckd(CDockableDlg* b, object sender, EventArgs e)
@@ -188,32 +55,10 @@ internal unsafe partial class Module1
         throw new System.NotImplementedException();
     }
 
-    internal static void SetItemPosition(CSWProItem* pItem, float x, float y, float width, float height, int alignment)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static sbyte* CString2Char(ATL.CString* str)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static char* GetString(ATL.CSimpleStringW* str)
-    {
-        throw new System.NotImplementedException();
-    }
 }
 
 namespace SWPro
 {
-    partial class MarkingSystemOpticalProperties
-    {
-        public void CalculateOpticalProperties()
-        {
-            throw new System.NotImplementedException();
-        }
-    }
-
     partial class MarkersManager
     {
         public int SwitchOffAll()

@@ -227,3 +227,35 @@ internal unsafe partial class Module1
         return 0;
     }
 }
+
+internal unsafe partial class Module1
+{
+    // The native dialogs' handlers of the managed controls' events: the native side would act on
+    // them; here the main window's log shows that they arrived.
+    internal static void OnMoveCompleted(CAutoZLiftWrapperDlg* dialog, object sender, EventArgs e)
+    {
+        MainFrame.Report("Z move completed");
+    }
+
+    internal static void OnPreferenceChanged(CAutoZLiftWrapperDlg* dialog, object sender, EventArgs e)
+    {
+        MainFrame.Report("Z-lift preferences changed");
+    }
+
+    internal static void OnPropertyChanged(CDockableDlg* dialog, object sender, EventArgs e)
+    {
+        MainFrame.Report("Object property changed: " + sender);
+    }
+}
+
+internal partial class CSWProObjectPropHolder
+{
+    /// <summary>
+    /// Sets a property of the item's marking control, an ActiveX control on the native side; none
+    /// exists here, so the table keeps the value alone.
+    /// </summary>
+    protected unsafe void SetControlProperty(CSWProItem* pItem, object key, object value)
+    {
+        MainFrame.Report("Control property " + key + " = " + value);
+    }
+}

@@ -21,6 +21,11 @@ public unsafe struct CSWProItem
     /// </summary>
     [FieldOffset(0x150)]
     public ATL.af field_0x150;
+    /// <summary>
+    /// The item's place in document pixels.
+    /// </summary>
+    [FieldOffset(320)]
+    public CRectFloat _position;
     [FieldOffset(0x1C8)]
     public IDispatch* Unknown_0x1C8;
     [FieldOffset(464)]
@@ -123,6 +128,10 @@ public struct PointD
 
 public struct CRectFloat
 {
+    public float left;
+    public float top;
+    public float right;
+    public float bottom;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 100)]

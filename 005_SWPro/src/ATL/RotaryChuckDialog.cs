@@ -818,6 +818,26 @@ internal unsafe partial struct CAutoZLiftWrapperDlg
         {
             m_p_native_target = null;
         }
+
+        public unsafe void OnMoveCompleted(object arg0, EventArgs arg1)
+        {
+            CAutoZLiftWrapperDlg* target = m_p_native_target;
+            if ((target == null))
+            {
+                throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+            }
+            Module1.OnMoveCompleted(target, arg0, arg1);
+        }
+
+        public unsafe void OnPreferenceChanged(object arg0, EventArgs arg1)
+        {
+            CAutoZLiftWrapperDlg* target = m_p_native_target;
+            if ((target == null))
+            {
+                throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+            }
+            Module1.OnPreferenceChanged(target, arg0, arg1);
+        }
     }
 }
 
@@ -887,6 +907,16 @@ internal unsafe partial struct CDockableDlg
                 throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
             }
             Module1.ckg(target, arg0, arg1);
+        }
+
+        public unsafe void OnPropertyChanged(object arg0, EventArgs arg1)
+        {
+            CDockableDlg* target = m_p_native_target;
+            if ((target == null))
+            {
+                throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
+            }
+            Module1.OnPropertyChanged(target, arg0, arg1);
         }
     }
 }

@@ -36,6 +36,26 @@ namespace SWPro
             CalculateOpticalProperties();
         }
 
+        /// <summary>
+        /// Side of the square marking field that the galvo scanner spans, in micrometres.
+        /// </summary>
+        protected const double GalvoFieldSize = 110000;
+
+        /// <summary>
+        /// The galvo circle encloses the square field, the acceptance circle lies inside it and the
+        /// acceptance rectangle inside that circle. One DAC unit moves the beam by the field size over
+        /// the number of DAC units, which is also where the adjusted value starts.
+        /// </summary>
+        public void CalculateOpticalProperties()
+        {
+            m_galvoRectangleSize = GalvoFieldSize;
+            m_galvoCircleRadius = GalvoFieldSize / 2 * Math.Sqrt(2);
+            m_acceptanceCircleRadius = GalvoFieldSize / 2;
+            m_acceptanceRectangleSize = GalvoFieldSize / Math.Sqrt(2);
+            m_calculatedDACMovesBy = GalvoFieldSize / NumberOfDACUnits;
+            AdjustedDACMovesBy = m_calculatedDACMovesBy;
+        }
+
         public double AdjustedDACMovesBy 
         {
             get {
