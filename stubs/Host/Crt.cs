@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native C/C++ runtime and the C++/CLI module start-up that the program's
- * native-compiled code calls: the heap (operator new/delete, malloc/free on Marshal.AllocHGlobal,
- * zeroed), the checked memory copies, the FILE readers, and the start-up state and helpers of
+ * native-compiled code calls: the heap (operator new/delete, malloc/free; zeroed blocks in the low
+ * 4 GB, since that code is 32-bit and keeps pointers in 32-bit ints), the checked memory copies, the FILE readers, and the start-up state and helpers of
  * <CrtImplementationDetails>. Start-up and shut-down belong to the managed Program here, so those
  * helpers only keep their state.
  */
@@ -35,14 +35,25 @@ internal unsafe partial class Module1
         free(p0);
     }
 
+    [DllImport("libc")]
+    private static extern void* mmap(void* addr, nuint length, int prot, int flags, int fd, nint offset);
+
+    [DllImport("libc")]
+    private static extern int munmap(void* addr, nuint length);
+
+    /// <summary>
+    /// A zeroed block mapped with MAP_32BIT, behind a 16-byte header that holds the mapping's length.
+    /// </summary>
     public static void* malloc(uint size)
     {
-        byte* block = (byte*)Marshal.AllocHGlobal((int)Math.Max(size, 1u));
-        for (uint i = 0; i < size; i++)
+        nuint length = size + 16u;
+        byte* block = (byte*)mmap(null, length, 3, 0x62, -1, 0);
+        if ((nint)block == -1)
         {
-            block[i] = 0;
+            return null;
         }
-        return block;
+        *(nuint*)block = length;
+        return block + 16;
     }
 
     public static void* calloc(uint count, uint size)
@@ -52,18 +63,21 @@ internal unsafe partial class Module1
 
     public static void* _recalloc(void* block, uint count, uint size)
     {
-        if (block == null)
+        byte* result = (byte*)calloc(count, size);
+        if (block != null && result != null)
         {
-            return calloc(count, size);
+            Buffer.MemoryCopy(block, result, count * size, Math.Min(count * size, (uint)(*(nuint*)((byte*)block - 16) - 16u)));
+            free(block);
         }
-        return (void*)Marshal.ReAllocHGlobal((IntPtr)block, (IntPtr)(count * size));
+        return result;
     }
 
     public static unsafe partial void free(void* p0)
     {
         if (p0 != null)
         {
-            Marshal.FreeHGlobal((IntPtr)p0);
+            byte* block = (byte*)p0 - 16;
+            munmap(block, *(nuint*)block);
         }
     }
 
