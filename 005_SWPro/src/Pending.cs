@@ -110,23 +110,6 @@ namespace SWPro
         }
     }
 
-    public partial class ZControlClient
-    {
-        public void Start(int nTotalObjects)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        private void Do_Work(object sender, DoWorkEventArgs e)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
-            throw new System.NotImplementedException();
-        }
-    }
 }
 
 namespace SWProMFC

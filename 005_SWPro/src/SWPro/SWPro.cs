@@ -376,6 +376,8 @@ namespace SWPro {
 		#region Public Fields and methods
 		public ZControlClient() : base(){
 			InitializeComponent();
+			this.event_ZMoveDone = new System.Threading.AutoResetEvent(false);
+			this.event_MarkingDone = new System.Threading.AutoResetEvent(false);
 		}
 
 		public int CurrentIndex {
@@ -444,6 +446,17 @@ namespace SWPro {
 		#endregion
 
 		/// <summary>
+		/// Runs the worker over nTotalObjects objects from index 0. A signal that Stop left set
+		/// in the last run is cleared first.
+		/// </summary>
+		public void Start(int nTotalObjects) {
+			this.TotalObjects = nTotalObjects;
+			this.CurrentIndex = 0;
+			this.event_ZMoveDone.Reset();
+			this.event_MarkingDone.Reset();
+			this.backgroundWorker1.RunWorkerAsync();
+		}
+		/// <summary>
 		/// Both events are set after CancelAsync so a worker blocked on either one wakes up and can
 		/// see CancellationPending.
 		/// </summary>
@@ -481,6 +494,38 @@ namespace SWPro {
 		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e) {
 			this.Do_Work(sender, e);
 			e.Result = "ZClient is completed";
+		}
+		/// <summary>
+		/// For each object from CurrentIndex on, reports its index, waits for the Z move and then
+		/// for the marking; a cancel seen after a wait ends the run with CurrentIndex on that object.
+		/// </summary>
+		private void Do_Work(object sender, DoWorkEventArgs e) {
+			BackgroundWorker worker = (BackgroundWorker) sender;
+			for (; this.CurrentIndex < this.TotalObjects; this.CurrentIndex++) {
+				worker.ReportProgress(this.CurrentIndex, "ZMove");
+				this.event_ZMoveDone.WaitOne();
+				if (worker.CancellationPending) {
+					e.Cancel = true;
+					return;
+				}
+				this.event_MarkingDone.WaitOne();
+				if (worker.CancellationPending) {
+					e.Cancel = true;
+					return;
+				}
+			}
+		}
+		/// <summary>
+		/// Result is read only when the run was neither cancelled nor failed: otherwise reading it throws.
+		/// </summary>
+		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+			if (e.Cancelled) {
+				Debug.WriteLine("[RunWorkerCompleted] cancelled at " + this.CurrentIndex);
+			} else if (e.Error != null) {
+				Debug.WriteLine("[RunWorkerCompleted] error " + e.Error.Message);
+			} else {
+				Debug.WriteLine("[RunWorkerCompleted] " + (string) e.Result);
+			}
 		}
 		private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e) {
 			int watchMe = e.ProgressPercentage;
