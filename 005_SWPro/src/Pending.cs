@@ -35,26 +35,6 @@ internal unsafe partial class Module1
         throw new System.NotImplementedException();
     }
 
-    internal static void dbr(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlElement markingObjectElement, SWPro.MarkingObject markingObject)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static void dcb(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode control)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static void dcg(CSWProDocHelper* b, CSWProItem* pItem, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode propValue)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static CWnd* daf(int view)
-    {
-        throw new System.NotImplementedException();
-    }
-
 }
 
 namespace SWPro

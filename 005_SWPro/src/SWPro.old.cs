@@ -715,6 +715,7 @@ internal partial class Module1
             newMarkingObject.CreateMarkingPropertyTable();
             System.Xml.XmlNode xmlNode3 = markingObject.SelectSingleNode("Controls");
             Module1.dca(b, newMarkingObject, xmlNode3);
+            Module1.dbj(b, newMarkingObject);
         }
     }
     internal static unsafe void dby(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperties)
