@@ -59,57 +59,6 @@ internal unsafe partial class Module1
 
 namespace SWPro
 {
-    partial class MarkersManager
-    {
-        public int SwitchOffAll()
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public int SwitchOnAimingDiode()
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public int SwitchOnPositioning(int fileNumber)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public int SendCommand(byte ucCommand, byte ucFileNumber)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public int StopMarking()
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public int SwitchOnPulse()
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public unsafe void SendDataOnly(byte* pEngraveData)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        protected virtual void Dispose(bool disposing)
-        {
-            throw new System.NotImplementedException();
-        }
-    }
-
-    partial class Marker
-    {
-        public unsafe void GetStatus(byte ucCommand, byte ucFileNumber, int nSize, char* pBuffer)
-        {
-            throw new System.NotImplementedException();
-        }
-    }
-
     public partial class ZControlClient
     {
         public void Start(int nTotalObjects)

@@ -20,6 +20,22 @@ namespace SWPro
         unsafe public CRMIProtocol* m_lan;
         protected double m_adjustedDACMovesBy;
 
+        /// <summary>
+        /// Takes the units the protocol found on the LAN, in its order; each unit's enable event
+        /// comes to OnEnableMarkingButton.
+        /// </summary>
+        unsafe public MarkersManager(CRMIProtocol* lan)
+        {
+            m_lan = lan;
+            m_pMarkers = new ArrayList();
+            int count = global::Module1.RMIGetUnitCount(lan);
+            for (int i = 0; i < count; i++)
+            {
+                Marker marker = new Marker(lan, i);
+                marker.EnableMarkingButton += new EventHandler(OnEnableMarkingButton);
+                m_pMarkers.Add(marker);
+            }
+        }
 
         unsafe public void SetWindowHandle(HWND__* safehWnd)
         {
@@ -61,6 +77,67 @@ namespace SWPro
 
         public void CheckMarkingStatus(int markerIndex)
         {
+            ((Marker)m_pMarkers[markerIndex]).CheckMarkingStatus();
+        }
+
+        /// <summary>
+        /// Every unit switches its pulse, aiming diode and positioning off; the first refusal is
+        /// returned.
+        /// </summary>
+        unsafe public int SwitchOffAll()
+        {
+            int result = 0;
+            foreach (Marker marker in m_pMarkers)
+            {
+                int answer = global::Module1.RMISendCommand(m_lan, marker.m_nSerialNumber, RMICommand.SwitchOff, 0);
+                if (result == 0)
+                {
+                    result = answer;
+                }
+            }
+            return result;
+        }
+
+        public int SwitchOnAimingDiode()
+        {
+            return SendCommand(RMICommand.AimingDiode, 0);
+        }
+
+        public int SwitchOnPositioning(int fileNumber)
+        {
+            return SendCommand(RMICommand.Positioning, (byte)fileNumber);
+        }
+
+        /// <summary>
+        /// The selected unit takes the command and answers 0 or its error code; once it has started
+        /// marking, a thread waits for the end.
+        /// </summary>
+        unsafe public int SendCommand(byte ucCommand, byte ucFileNumber)
+        {
+            int answer = global::Module1.RMISendCommand(m_lan, ((Marker)m_pMarkers[selectedUnit]).m_nSerialNumber, ucCommand, ucFileNumber);
+            if (ucCommand == RMICommand.StartMarking && answer == 0)
+            {
+                CheckMarkingStatus(selectedUnit);
+            }
+            return answer;
+        }
+
+        public int StopMarking()
+        {
+            return SendCommand(RMICommand.StopMarking, 0);
+        }
+
+        public int SwitchOnPulse()
+        {
+            return SendCommand(RMICommand.Pulse, 0);
+        }
+
+        /// <summary>
+        /// The selected unit takes the records up to the end-of-data record, in place of those it held.
+        /// </summary>
+        unsafe public void SendDataOnly(byte* pEngraveData)
+        {
+            global::Module1.RMISendData(m_lan, ((Marker)m_pMarkers[selectedUnit]).m_nSerialNumber, pEngraveData);
         }
 
         public int SelectedUnit
@@ -117,6 +194,19 @@ namespace SWPro
         }
 
         #region IDisposable Members
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (Marker marker in m_pMarkers)
+                {
+                    marker.EnableMarkingButton -= new EventHandler(OnEnableMarkingButton);
+                    marker.Dispose();
+                }
+                m_pMarkers.Clear();
+            }
+        }
 
         public void Dispose()
         {
