@@ -1,8 +1,11 @@
 /*
  * The program's own helpers that its managed classes call on the native side: an item's position
- * set from the positioning table, and the characters of an ATL string as the managed code reads them.
+ * set from the positioning table, the characters of an ATL string as the managed code reads them,
+ * the marking objects of the active document, and the object tree's events acted on in the view.
  */
+using System;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 internal unsafe partial class Module1
 {
@@ -34,5 +37,69 @@ internal unsafe partial class Module1
     internal static char* GetString(ATL.CSimpleStringW* str)
     {
         return ehb((ATL.bw*)str);
+    }
+
+    /// <summary>
+    /// The marking object of the active document's item at index; the sheet's objects are the
+    /// document's, in the order of its items.
+    /// </summary>
+    internal static SWPro.MarkingObject dbl(int sheetIndex, int index)
+    {
+        return (SWPro.MarkingObject)cvw(cvu(MainFrame.ActiveView->_pDocument))[index];
+    }
+
+    /// <summary>
+    /// An object picked in the tree is selected in the view.
+    /// </summary>
+    internal static void ckd(CDockableDlg* b, object sender, EventArgs e)
+    {
+        dli(MainFrame.ActiveView, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
+    }
+
+    /// <summary>
+    /// Delete pressed in the tree: the object leaves the document, its marking object and the tree.
+    /// </summary>
+    internal static void cke(CDockableDlg* b, object sender, EventArgs e)
+    {
+        CSWProView* view = MainFrame.ActiveView;
+        int index = ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex;
+        CObList* items = &view->_pDocument->Unknown_0x54;
+        void* position = euy(items, index);
+        if (position == null)
+        {
+            AfxThrowInvalidArgException();
+        }
+        SWPro.MarkingObject markingObj = dbl(view->_pDocument->_activeSheetIndex, index);
+        RemoveAt(items, position);
+        dcn(cvu(view->_pDocument), markingObj);
+        RemoveControlFromTreeView(b, markingObj.Name);
+        dni(view);
+    }
+
+    /// <summary>
+    /// The tree's check box hides the object.
+    /// </summary>
+    internal static void ckf(CDockableDlg* b, object sender, EventArgs e)
+    {
+        CSWProView* view = MainFrame.ActiveView;
+        CObList.CNode* node = (CObList.CNode*)euy(&view->_pDocument->Unknown_0x54, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
+        if (node == null)
+        {
+            AfxThrowInvalidArgException();
+        }
+        dde(node->_data, ((TreeNode)sender).Checked);
+        dei(node->_data);
+    }
+
+    /// <summary>
+    /// A name edited in the tree renames the object.
+    /// </summary>
+    internal static void ckg(CDockableDlg* b, object sender, EventArgs e)
+    {
+        ATL.af name;
+        *(int*)&name = 0;
+        SetNativeString(&name, ((TreeNode)sender).Text);
+        dlh(MainFrame.ActiveView, &name, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
+        egv(&name);
     }
 }

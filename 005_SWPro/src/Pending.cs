@@ -8,35 +8,6 @@ using System.Windows.Forms;
 using PropertyClasses;
 using SWProEnums;
 
-internal unsafe partial class Module1
-{
-    internal static void ckd(CDockableDlg* b, object sender, EventArgs e)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static void cke(CDockableDlg* b, object sender, EventArgs e)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static void ckf(CDockableDlg* b, object sender, EventArgs e)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static void ckg(CDockableDlg* b, object sender, EventArgs e)
-    {
-        throw new System.NotImplementedException();
-    }
-
-    internal static SWPro.MarkingObject dbl(int sheetIndex, int index)
-    {
-        throw new System.NotImplementedException();
-    }
-
-}
-
 namespace SWProMFC
 {
     public partial class CPreferencesDlg

@@ -234,7 +234,7 @@ internal unsafe partial class Module1
     // them; here the main window's log shows that they arrived.
     internal static void OnMoveCompleted(CAutoZLiftWrapperDlg* dialog, object sender, EventArgs e)
     {
-        MainFrame.Report("Z move completed");
+        MainFrame.ZMoveCompleted();
     }
 
     internal static void OnPreferenceChanged(CAutoZLiftWrapperDlg* dialog, object sender, EventArgs e)

@@ -501,15 +501,61 @@ internal unsafe partial class Module1
     // Collections of the native documents and bars.
 
     /// <summary>
-    /// CObList::FindIndex: the native item lists stay empty here.
+    /// CObList::FindIndex: the node at nIndex, or null.
     /// </summary>
     internal static void* euy(CObList* list, int nIndex)
     {
-        return null;
+        CObList.CNode* node = (CObList.CNode*)*(int*)((byte*)list + 4);
+        for (int i = 0; node != null && i < nIndex; i++)
+        {
+            node = (CObList.CNode*)node->pNext;
+        }
+        return nIndex < 0 ? null : node;
     }
 
+    /// <summary>
+    /// CObList::AddTail.
+    /// </summary>
+    internal static void* AddTail(CObList* list, CSWProItem* item)
+    {
+        CObList.CNode* node = (CObList.CNode*)@new((uint)sizeof(CObList.CNode));
+        CObList.CNode* tail = (CObList.CNode*)*(int*)((byte*)list + 8);
+        node->pPrev = (int)tail;
+        node->_data = item;
+        if (tail == null)
+        {
+            *(int*)((byte*)list + 4) = (int)node;
+        }
+        else
+        {
+            tail->pNext = (int)node;
+        }
+        *(int*)((byte*)list + 8) = (int)node;
+        *(int*)((byte*)list + 12) += 1;
+        return node;
+    }
+
+    /// <summary>
+    /// CObList::RemoveAt.
+    /// </summary>
+    internal static void RemoveAt(CObList* list, void* position)
+    {
+        CObList.CNode* node = (CObList.CNode*)position;
+        *(int*)(node->pPrev == 0 ? (byte*)list + 4 : (byte*)node->pPrev) = node->pNext;
+        *(int*)(node->pNext == 0 ? (byte*)list + 8 : (byte*)node->pNext + 4) = node->pPrev;
+        *(int*)((byte*)list + 12) -= 1;
+        delete(node);
+    }
+
+    /// <summary>
+    /// CObList::RemoveAll.
+    /// </summary>
     internal static void ezq(CObList* list)
     {
+        while (*(int*)((byte*)list + 4) != 0)
+        {
+            RemoveAt(list, (void*)*(int*)((byte*)list + 4));
+        }
     }
 
     internal static void evb(CObArray* array)

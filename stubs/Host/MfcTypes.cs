@@ -154,11 +154,21 @@ public struct CArchive
     public int _nMode;
 }
 
+/// <summary>
+/// MFC's 32-bit layout: the head node at 4, the tail at 8 and the count at 12; a node holds the next
+/// and previous nodes, then its data.
+/// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 public struct CObList
 {
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
     public unsafe struct CNode
     {
+        [FieldOffset(0)]
+        public int pNext;
+        [FieldOffset(4)]
+        public int pPrev;
+        [FieldOffset(8)]
         public CSWProItem* _data;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -155,20 +156,27 @@ namespace SWPro.Tests
         }
 
         [Fact]
-        public void B7_HostMoveRaisesMoveCompletedOnce_AndAnUnknownUnitKeepsTheUnit()
+        public unsafe void B7_HostMoveThroughTheThunksEndsInMoveCompletedOnce_AndAnUnknownUnitKeepsTheUnit()
         {
             using (var motor = new Controller(503))
             using (var z = new ZLift())
             {
                 z.Connect(motor);
+                // The native dialog that hosts the panel: the panel's GCHandle at 200, the delegate
+                // map's handle at 204 + 4.
+                byte* dialog = (byte*)global::Module1.@new(212);
+                *(int*)(dialog + 200) = GCHandle.ToIntPtr(GCHandle.Alloc(z.Main)).ToInt32();
+                *(int*)(dialog + 208) = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt32();
+                global::Module1.cgg((CAutoZLiftWrapperDlg*)dialog);
                 int completed = 0;
                 z.Main.MoveCompleted += delegate { completed++; };
 
-                Assert.True(z.Main.StartMoving(0.5f, true));
+                Assert.True(global::Module1.cgh((CAutoZLiftWrapperDlg*)dialog, 0.5f, true));
                 z.Rows(1);
                 z.Click("btnUP");
                 z.Rows(2);
                 Assert.Equal(1, completed);
+                Assert.Equal("Z move completed", MainFrame.LastReport);
 
                 Assert.False(z.Main.SetUnitOfLength(2));
                 Assert.Equal(1, z.Boxes);
