@@ -128,5 +128,36 @@ namespace SWPro.Tests
             Assert.Equal(new object[] { 2, typeof(int), true, typeof(bool), 2, typeof(AlignmentType) },
                 new[] { intRead[2], intRead[3], intRead[4], intRead[5], intRead[6], intRead[7] });
         }
+
+        class Helper : MarkingHelper
+        {
+            public unsafe bool End(byte* record)
+            {
+                return EndOfData((tagMarkingInfo*)record);
+            }
+        }
+
+        // D6: control names shortened for the marker, and the end-of-data records.
+        [Fact]
+        public unsafe void MarkingHelper_ShortensNamesToThirteenCharacters_AndMarksTheEndOfData()
+        {
+            var helper = new Helper();
+            byte* record = stackalloc byte[9];
+            record[0] = 0x45;
+            *(float*)(record + 1) = -1f;
+            *(float*)(record + 5) = -1f;
+            bool end = helper.End(record);
+            *(float*)(record + 5) = 0f;
+            tagMarkingInfoInDACUnits dac;
+            helper.EndOfDataInDACUnits(&dac);
+
+            Assert.Equal("Barcode 12", helper.ConvertTo14CharName("Barcode 12"));
+            Assert.Equal("Marking~12345", helper.ConvertTo14CharName("MarkingControl12345"));
+            Assert.Equal("ThisIs~123456", helper.ConvertTo14CharName("ThisIsAVeryLongName123456"));
+            Assert.Equal("DataMatrixWit", helper.ConvertTo14CharName("DataMatrixWithoutDigits"));
+            Assert.True(end);
+            Assert.False(helper.End(record));
+            Assert.Equal(new[] { 0x45, -1, -1 }, new int[] { dac.chCmd_, dac.wX_, dac.wY_ });
+        }
     }
 }
