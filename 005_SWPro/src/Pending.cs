@@ -128,29 +128,3 @@ namespace SWPro
         }
     }
 }
-
-namespace SWProMFC
-{
-    public partial class CPreferencesDlg
-    {
-        private void ApplyChanges()
-        {
-            throw new System.NotImplementedException();
-        }
-
-        private void SetLocalizedText(Label label, uint stringId)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        private void inch_Click(object sender, EventArgs e)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        private void milimeter_Click(object sender, EventArgs e)
-        {
-            throw new System.NotImplementedException();
-        }
-    }
-}

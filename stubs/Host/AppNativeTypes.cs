@@ -228,10 +228,11 @@ public struct _FILEHEADERREV4
 /// The preference record the preferences dialog shows and writes back: grid (0, 4), marking type
 /// (12, one-based), lens, galvo, speed units, first pulse suppression (16..28), speed, pulses,
 /// passes, step size (32..44), current and frequency (48, 52), flags at 56/57, the pulse table
-/// (60..72), font size and point flag (80, 84), offsets (88, 92), the LAN address at 100, the LAN
-/// flag at 104, laser class, series (108, 112), flags at 116..133, alignments (136, 140), the
-/// first pulse suppression tables (144..180), the delays (188..220), the script folder at 228 and
-/// the default font name.
+/// (60..72), font size and point flag (80, 84), offsets (88, 92), the LAN address at 100 (a 32-bit
+/// pointer to a narrow string on the host heap, as a CStringA holds it: 4 bytes before the LAN flag
+/// at 104), laser class, series (108, 112), flags at 116..133, alignments (136, 140), the first pulse
+/// suppression tables (144..180), the delays (188..220), the script folder at 228 (MAX_PATH bytes)
+/// and the default font name (LF_FACESIZE bytes).
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 520)]
 public unsafe struct PreferenceData

@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     internal static CRuntimeClass* fdo() { return BaseRuntimeClass(); }
 
     [DllImport("user32.dll", CharSet = CharSet.Unicode)]
-    private static extern int LoadStringW(void* hInstance, uint uID, char* lpBuffer, int cchBufferMax);
+    internal static extern int LoadStringW(void* hInstance, uint uID, char* lpBuffer, int cchBufferMax);
 
     /// <summary>
     /// Shows the string nIDPrompt of the language module, with the icon MFC adds when nType has none.

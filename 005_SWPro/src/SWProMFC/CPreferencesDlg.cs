@@ -1951,7 +1951,7 @@ namespace SWProMFC
             
             radioButtonLAN.Checked = *((byte*)prefData + 104) == 0 ? false : true;
             radioButtonUSB.Checked = *((byte*)prefData + 104) == 0 ? true : false;
-            textBoxLanIP.Text = Venn26Functions.GetNarrowCharString(((byte*)prefData + 100));
+            textBoxLanIP.Text = Venn26Functions.GetNarrowCharString((byte*)*(uint*)((byte*)prefData + 100));
 
             if ((*(int*)((byte*)prefData + 108)) == 0)
             {
