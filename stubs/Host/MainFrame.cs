@@ -51,6 +51,12 @@ internal unsafe class MainFrame : Form
     internal readonly CSWProApp* app;
     internal readonly CSWProDoc* document;
 
+    /// <summary>
+    /// The program's preference record, and the measurement unit chosen with it.
+    /// </summary>
+    internal readonly PreferenceData* preferences;
+    private SWProEnums.RulerMeasurement units;
+
     private ToolStripButtonsEnum drawingTool = ToolStripButtonsEnum.ID_SELECT;
     private int objectNumber;
     private int selectedIndex = -1;
@@ -95,6 +101,13 @@ internal unsafe class MainFrame : Form
         {
             toolstripMain.AddMarker(global::Module1.GetMarkersManager(markersUnmanaged).GetMarkerName(i));
         }
+
+        preferences = (PreferenceData*)global::Module1.@new((uint)sizeof(PreferenceData));
+        *(int*)((byte*)preferences + 12) = 1;
+        *(int*)((byte*)preferences + 16) = 2;
+        *(int*)((byte*)preferences + 32) = 100;
+        *(int*)((byte*)preferences + 36) = 1;
+        *(int*)((byte*)preferences + 40) = 1;
 
         zClientUnmanaged = (CZControlClientUnmanaged*)global::Module1.@new((uint)sizeof(CZControlClientUnmanaged));
         zClientUnmanaged->_handle = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(zClient));
@@ -174,6 +187,7 @@ internal unsafe class MainFrame : Form
         file.DropDownItems.Add("&Save...", null, delegate { SaveDocument(); });
         file.DropDownItems.Add("E&xit", null, delegate { Close(); });
         ToolStripMenuItem tools = new ToolStripMenuItem("&Tools");
+        tools.DropDownItems.Add("&Preferences...", null, delegate { ShowPreferences(); });
         tools.DropDownItems.Add("Z-Lift &Motor Preferences...", null, delegate { new AutoZLift.PreferencesForm(zLift).ShowDialog(this); });
         ToolStripMenuItem z = new ToolStripMenuItem("&Z");
         z.DropDownItems.Add("&Move to the Object's Z", null, delegate { MoveToObjectZ(); });
@@ -237,6 +251,7 @@ internal unsafe class MainFrame : Form
         markingObject.CreateMarkingPropertyTable();
         CSWProControlPropHolder control = new CSWProControlPropHolder(name);
         control.SetDPI(96f);
+        control.SetMeasuremetUnits(units);
         control.UpdateControlPosition(item);
         control.CreatePositionPropertyTable();
         control.CreateObjectPropertyTable(item, null);
@@ -282,6 +297,34 @@ internal unsafe class MainFrame : Form
         CSWProControlPropHolder control = markingObject.GetControlPropHolder(markingObject.Name);
         markingGrid.SelectedObject = markingObject.GetMarkingPropTable();
         positionGrid.SelectedObject = control == null ? null : control.GetPositionPropTable();
+    }
+
+    /// <summary>
+    /// The preferences dialog over the program's record; a new measurement unit reaches the
+    /// positioning tables and the Z-lift panel.
+    /// </summary>
+    private void ShowPreferences()
+    {
+        SWProMFC.CPreferencesDlg dialog = new SWProMFC.CPreferencesDlg();
+        CWnd* parent = (CWnd*)global::Module1.@new(84u);
+        *(int*)((byte*)parent + 32) = (int)drawing.Handle;
+        dialog.prefData = preferences;
+        dialog.m_Measurements = units;
+        dialog.SetParentWindow(parent);
+        if (dialog.ShowDialog(this) == DialogResult.OK && dialog.m_Measurements != units)
+        {
+            units = dialog.m_Measurements;
+            global::Module1.GetMainForm((Microsoft.VisualC.MFC.ch*)zLiftDlg).SetUnitOfLength((int)units);
+            foreach (MarkingObject markingObject in global::Module1.cvw(global::Module1.cvu(document)))
+            {
+                for (int i = 0; i < markingObject.Count; i++)
+                {
+                    markingObject.GetControlPropHolder(markingObject[i]).SetMeasuremetUnits(units);
+                }
+            }
+            Report("Measurement unit: " + (units == 0 ? "mm" : "inch"));
+        }
+        global::Module1.delete(parent);
     }
 
     /// <summary>
