@@ -3,8 +3,8 @@
  * CRMISocket connections): the units found on the LAN, each addressed by its serial number, taking
  * the commands, marking data and status requests the markers manager sends. Each unit keeps its
  * state: the function switched on (pulse, aiming diode, positioning of a file), marking running
- * (one data record a millisecond) or stopped, the records received, and an error kept until the
- * next status request reads it. What a unit takes shows in the main window's log. The protocol
+ * (two seconds, time to press Stop, and a millisecond a data record) or stopped, the records
+ * received, and an error kept until the next status request reads it. What a unit takes shows in the main window's log. The protocol
  * object holds the GCHandle of its units at 0.
  */
 using System;
@@ -96,7 +96,7 @@ internal unsafe class RMIUnit
                     }
                     function = "off";
                     fileNumber = file;
-                    markingEnds = DateTime.UtcNow.AddMilliseconds(records);
+                    markingEnds = DateTime.UtcNow.AddMilliseconds(2000 + records);
                     break;
                 case RMICommand.StopMarking:
                     function = "off";

@@ -430,6 +430,7 @@ internal unsafe class MainFrame : Form
         }
         catch (XmlException ex)
         {
+            global::Module1.cvw(global::Module1.cvu(document)).Clear();
             MessageBox.Show(ex.Message, Text);
         }
         foreach (MarkingObject markingObject in global::Module1.cvw(global::Module1.cvu(document)))
@@ -471,8 +472,13 @@ internal unsafe class MainFrame : Form
         base.WndProc(ref m);
     }
 
+    /// <summary>
+    /// At exit the application object writes its security limits and chuck preferences.
+    /// </summary>
     protected override void OnFormClosed(FormClosedEventArgs e)
     {
+        global::Module1.cwk(app);
+        global::Module1.cwo(app);
         global::Module1.SwitchOffAll(markersUnmanaged);
         markers.Dispose();
         base.OnFormClosed(e);

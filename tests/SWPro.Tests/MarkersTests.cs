@@ -53,11 +53,14 @@ namespace SWPro.Tests
             int pulse = global::Module1.SwitchOnPulse(b);
             string pulsed = Status(global::Module1.GetMarkersManager(b), out _);
             int stop = global::Module1.StopMarking(b);
+            string stopped = Status(global::Module1.GetMarkersManager(b), out _);
+            int off = global::Module1.SwitchOnAimingDiode(b) + global::Module1.SwitchOffAll(b);
 
             var names = (ToolStripComboBox)((ToolStrip)bar.Controls[0]).Items["systemNamesDropDown"];
             Assert.Equal(new[] { "Select Marking System", "Laser Unit 1", "Laser Unit 2" }, names.Items.Cast<string>());
-            Assert.Equal(0, pulse + stop);
+            Assert.Equal(0, pulse + stop + off);
             Assert.Equal("Laser Unit 2: pulse, marking stopped, 0 records", pulsed);
+            Assert.Equal("Laser Unit 2: off, marking stopped, 0 records", stopped);
             Assert.Equal("Laser Unit 2: off, marking stopped, 0 records", Status(global::Module1.GetMarkersManager(b), out _));
         }
 
@@ -128,7 +131,7 @@ namespace SWPro.Tests
                 Pump(2000, () => frame.EnableMarkingCommands > 0);
                 markers.SendCommand(RMICommand.StartMarking, 1);
                 markers.SelectedUnit = 0;
-                Pump(600, () => frame.EnableMarkingCommands > 1);
+                Pump(2600, () => frame.EnableMarkingCommands > 1);
 
                 Assert.Equal(new[] { 0, 1 }, new[] { started, frame.EnableMarkingCommands });
             }
