@@ -52,6 +52,8 @@ namespace SWPro.Tests
             bar.SelectMarker(2);
             int pulse = global::Module1.SwitchOnPulse(b);
             string pulsed = Status(global::Module1.GetMarkersManager(b), out _);
+            char* first = stackalloc char[128];
+            new Marker(global::Module1.GetMarkersManager(b).m_lan, 0).GetStatus(RMICommand.Status, 0, 128, first);
             int stop = global::Module1.StopMarking(b);
             string stopped = Status(global::Module1.GetMarkersManager(b), out _);
             int off = global::Module1.SwitchOnAimingDiode(b) + global::Module1.SwitchOffAll(b);
@@ -60,6 +62,7 @@ namespace SWPro.Tests
             Assert.Equal(new[] { "Select Marking System", "Laser Unit 1", "Laser Unit 2" }, names.Items.Cast<string>());
             Assert.Equal(0, pulse + stop + off);
             Assert.Equal("Laser Unit 2: pulse, marking stopped, 0 records", pulsed);
+            Assert.Equal("Laser Unit 1: off, marking stopped, 0 records", new string(first));
             Assert.Equal("Laser Unit 2: off, marking stopped, 0 records", stopped);
             Assert.Equal("Laser Unit 2: off, marking stopped, 0 records", Status(global::Module1.GetMarkersManager(b), out _));
         }
