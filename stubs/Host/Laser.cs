@@ -4,8 +4,8 @@
  * the commands, marking data and status requests the markers manager sends. Each unit keeps its
  * state: the function switched on (pulse, aiming diode, positioning of a file), marking running
  * (two seconds, time to press Stop, and a millisecond a data record) or stopped, the records
- * received, and an error kept until the next status request reads it. What a unit takes shows in the main window's log. The protocol
- * object holds the GCHandle of its units at 0.
+ * received, and an error kept until the next status request reads it. What a unit takes shows in
+ * the main window's log. The protocol object holds the GCHandle of its units at 0.
  */
 using System;
 using System.Collections.Generic;
