@@ -129,8 +129,9 @@ internal unsafe class MainFrame : Form
         };
         objectTree.ObjectSelectChanged += new EventHandler(objectTree_ObjectSelectChanged);
         objectTree.ObjectCheckChanged += delegate { drawing.Invalidate(); };
-        objectTree.ObjectDeletePressed += delegate { selectedIndex = -1; ObjectsChanged(); };
+        objectTree.ObjectDeletePressed += delegate { selectedIndex = -1; markingGrid.SelectedObject = positionGrid.SelectedObject = null; ObjectsChanged(); };
         objectTree.ObjectNameChanged += delegate { drawing.Invalidate(); };
+        zLift.Load += delegate { global::Module1.GetMainForm((Microsoft.VisualC.MFC.ch*)zLiftDlg).SetUnitOfLength((int)units); };
     }
 
     /// <summary>
@@ -193,7 +194,16 @@ internal unsafe class MainFrame : Form
         z.DropDownItems.Add("&Move to the Object's Z", null, delegate { MoveToObjectZ(); });
         z.DropDownItems.Add("S&top Z", null, delegate { global::Module1.cgi(zLiftDlg); });
         z.DropDownItems.Add("&Connection", null, delegate { Report("Z connected: " + global::Module1.cgj(zLiftDlg)); });
-        z.DropDownItems.Add("&Start Z Control", null, delegate { global::Module1.drd(zClientUnmanaged, global::Module1.cvw(global::Module1.cvu(document)).Count); Report("Z control started"); });
+        z.DropDownItems.Add("&Start Z Control", null, delegate
+        {
+            if (global::Module1.drf(zClientUnmanaged))
+            {
+                Report("Z control busy: True");
+                return;
+            }
+            global::Module1.drd(zClientUnmanaged, global::Module1.cvw(global::Module1.cvu(document)).Count);
+            Report("Z control started");
+        });
         z.DropDownItems.Add("Stop Z C&ontrol", null, delegate { global::Module1.dre(zClientUnmanaged); Report("Z control busy: " + global::Module1.drf(zClientUnmanaged)); });
         menu.Items.AddRange(new ToolStripItem[] { file, tools, z });
 
@@ -338,6 +348,11 @@ internal unsafe class MainFrame : Form
             Report("No object selected");
             return;
         }
+        if (!global::Module1.GetMainForm((Microsoft.VisualC.MFC.ch*)zLiftDlg).GetEnableZControl())
+        {
+            Report("Z control is off");
+            return;
+        }
         MarkingObject markingObject = global::Module1.dbl(0, selectedIndex);
         CSWProPositionPropHolder position = markingObject.GetControlPropHolder(markingObject.Name).GetPositionPropHolder();
         *(float*)((byte*)app + 3320) = position.GetPositionZ();
@@ -412,6 +427,8 @@ internal unsafe class MainFrame : Form
         {
             global::Module1.cke(dockableDlg, null, new ObjectSelectionEventArg(0));
         }
+        selectedIndex = -1;
+        markingGrid.SelectedObject = positionGrid.SelectedObject = null;
         ObjectsChanged();
     }
 
@@ -428,7 +445,7 @@ internal unsafe class MainFrame : Form
         {
             global::Module1.OpenDocument(document, dialog.FileName);
         }
-        catch (XmlException ex)
+        catch (Exception ex) when (ex is XmlException || ex is FormatException)
         {
             global::Module1.cvw(global::Module1.cvu(document)).Clear();
             MessageBox.Show(ex.Message, Text);
@@ -440,6 +457,8 @@ internal unsafe class MainFrame : Form
             CSWProControlPropHolder control = markingObject.GetControlPropHolder(markingObject.Name);
             if (control != null)
             {
+                control.SetDPI(96f);
+                control.SetMeasuremetUnits(units);
                 control.SetItemPositioning(item);
             }
             global::Module1.AddTail(&document->Unknown_0x54, item);
