@@ -2,12 +2,13 @@
  * Stand-in for the program's native main frame (CMainFrame), its docking bars, its document and
  * view: a window that docks the managed controls the native bars hosted (main toolbar, tool palette,
  * object tree, Z-lift panel), makes the native objects whose fields the Module1 thunks read (zeroed
- * blocks holding each control's GCHandle at the offset the thunks use) and offers the menu commands
- * the jobs need. The drawing area only lists the document's items as rectangles: the native view
+ * blocks holding each control's GCHandle at the offset the thunks use; the application object reads
+ * its settings files as the native application did) and offers the menu commands the jobs need. The drawing area only lists the document's items as rectangles: the native view
  * that drew and edited them is not rebuilt. Its log shows what reaches the native side, where the
  * native frame would act.
  */
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -84,6 +85,7 @@ internal unsafe class MainFrame : Form
         global::Module1.cjy(dockableDlg);
         global::Module1.cgg(zLiftDlg);
         app = (CSWProApp*)global::Module1.@new((uint)sizeof(CSWProApp));
+        ReadSettings(app);
         *(int*)((byte*)app + 752) = HandleOf(zLift);
 
         document = (CSWProDoc*)global::Module1.czq();
@@ -156,6 +158,65 @@ internal unsafe class MainFrame : Form
         if (current != null)
         {
             current.zClient.ZMoveDone();
+        }
+    }
+
+    /// <summary>
+    /// The elements of the files that cwk and cwo write, each with the offset of the application
+    /// object's field it is written from; those in floatSettings are floats, the others ints.
+    /// </summary>
+    private static readonly Dictionary<string, int> settingOffsets = new Dictionary<string, int>
+    {
+        { "m_StepSizeMin", 300 }, { "m_StepSizeMax", 304 }, { "m_PulsesMin", 308 }, { "m_PulsesMax", 312 },
+        { "m_PassesMin", 316 }, { "m_PassesMax", 320 }, { "m_CurrentMin", 324 }, { "m_CurrentMax", 328 },
+        { "m_FrequencyMin", 332 }, { "m_FrequencyMax", 336 }, { "m_SpeedMin", 340 }, { "m_SpeedMax", 344 },
+        { "MotorType", 464 }, { "EnableRotaryChuck", 500 }, { "ReverseMotor", 508 }, { "BaudRate", 468 },
+        { "KP", 472 }, { "KD", 476 }, { "KI", 480 }, { "Acceleration", 484 }, { "Velocity", 488 },
+        { "Resolution", 492 }, { "Diameter", 496 }, { "LaserGuide", 444 }, { "FlyEnable", 400 },
+        { "FlySensorType", 404 }, { "FlyEncoderType", 408 }, { "FlyAcceptableResolution", 412 },
+        { "FlyPositionCnt", 416 }, { "FlyGenFreq", 424 }, { "FlyDuration", 420 }, { "FlyDirectionIndex", 428 },
+        { "FlyObjectDistance", 432 }, { "RCDirection", 516 }, { "m_LinesPerMark", 448 }, { "m_RCShift", 456 },
+        { "m_RCDelay", 452 }, { "AbsolutePositionRotate", 520 },
+    };
+
+    private static readonly string[] floatSettings =
+    {
+        "m_CurrentMin", "m_CurrentMax", "m_FrequencyMin", "m_FrequencyMax", "Diameter", "LaserGuide", "FlyPositionCnt",
+        "FlyGenFreq", "FlyObjectDistance",
+    };
+
+    /// <summary>
+    /// The native application loaded its security limits and chuck preferences at start: each
+    /// element of SecuritySetting.xml and ChuckPreferences.xml goes into the field that cwk and cwo
+    /// write it from. A missing file leaves its fields as they are.
+    /// </summary>
+    internal static void ReadSettings(CSWProApp* application)
+    {
+        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "CALROREX", "Symbol Writer Pro");
+        foreach (string file in new[] { "SecuritySetting.xml", "ChuckPreferences.xml" })
+        {
+            if (!File.Exists(Path.Combine(folder, file)))
+            {
+                continue;
+            }
+            XmlDocument settings = new XmlDocument();
+            settings.Load(Path.Combine(folder, file));
+            foreach (XmlNode element in settings.DocumentElement.ChildNodes)
+            {
+                int offset;
+                if (!settingOffsets.TryGetValue(element.Name, out offset))
+                {
+                    continue;
+                }
+                if (Array.IndexOf(floatSettings, element.Name) >= 0)
+                {
+                    *(float*)((byte*)application + offset) = XmlConvert.ToSingle(element.InnerText);
+                }
+                else
+                {
+                    *(int*)((byte*)application + offset) = XmlConvert.ToInt32(element.InnerText);
+                }
+            }
         }
     }
 

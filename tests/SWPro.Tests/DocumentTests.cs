@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SWPro.Tests
 {
-    // D2: the document helper's save and open; D7: the files written from the application's record.
+    // D2: the document helper's save and open; D7: the files written from the application's record and read back at start.
     [Collection("document")]
     public unsafe class DocumentTests
     {
@@ -101,9 +101,16 @@ namespace SWPro.Tests
         }
 
         [Fact]
-        public void SecurityAndChuckFilesHoldTheApplicationsValues()
+        public void SecurityAndChuckFilesHoldTheApplicationsValues_AndAStartReadsThemBack()
         {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "CALROREX", "Symbol Writer Pro");
+            string securityFile = Path.Combine(folder, "SecuritySetting.xml");
+            string chuckFile = Path.Combine(folder, "ChuckPreferences.xml");
+            Directory.CreateDirectory(folder);
+            File.Delete(securityFile);
+            File.Delete(chuckFile);
             CSWProApp* app = (CSWProApp*)global::Module1.@new(3328u);
+            MainFrame.ReadSettings(app);
             *(int*)((byte*)app + 300) = 5;
             *(float*)((byte*)app + 336) = 40.5f;
             *(int*)((byte*)app + 344) = 900;
@@ -113,15 +120,30 @@ namespace SWPro.Tests
             global::Module1.cwk(app);
             global::Module1.cwo(app);
 
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "CALROREX", "Symbol Writer Pro");
             var security = new XmlDocument();
-            security.Load(Path.Combine(folder, "SecuritySetting.xml"));
+            security.Load(securityFile);
             var chuck = new XmlDocument();
-            chuck.Load(Path.Combine(folder, "ChuckPreferences.xml"));
+            chuck.Load(chuckFile);
             Assert.Equal(new[] { "5", "40.5", "900" }, new[] { "m_StepSizeMin", "m_FrequencyMax", "m_SpeedMax" }
                 .Select(name => security.DocumentElement[name].InnerText));
             Assert.Equal(new[] { "2", "31.5", "1" }, new[] { "MotorType", "Diameter", "AbsolutePositionRotate" }
                 .Select(name => chuck.DocumentElement[name].InnerText));
+
+            // Every value, edited in the file, goes into its field at the next start and out again at exit.
+            int edited = 0;
+            foreach (XmlDocument file in new[] { security, chuck })
+                foreach (XmlElement element in file.DocumentElement.ChildNodes)
+                    element.InnerText = (++edited).ToString();
+            security.Save(securityFile);
+            chuck.Save(chuckFile);
+            CSWProApp* started = (CSWProApp*)global::Module1.@new(3328u);
+            MainFrame.ReadSettings(started);
+            global::Module1.cwk(started);
+            global::Module1.cwo(started);
+            security.Load(securityFile);
+            chuck.Load(chuckFile);
+            Assert.Equal(Enumerable.Range(1, edited).Select(n => n.ToString()),
+                new[] { security, chuck }.SelectMany(file => file.DocumentElement.ChildNodes.Cast<XmlElement>()).Select(element => element.InnerText));
         }
     }
 }
