@@ -3,9 +3,9 @@
  * view: a window that docks the managed controls the native bars hosted (main toolbar, tool palette,
  * object tree, Z-lift panel), makes the native objects whose fields the Module1 thunks read (zeroed
  * blocks holding each control's GCHandle at the offset the thunks use; the application object reads
- * its settings files as the native application did) and offers the menu commands the jobs need. The drawing area only lists the document's items as rectangles: the native view
- * that drew and edited them is not rebuilt. Its log shows what reaches the native side, where the
- * native frame would act.
+ * its settings files as the native application did) and offers the menu commands the jobs need. The
+ * drawing area only lists the document's items as rectangles: the native view that drew and edited
+ * them is not rebuilt. Its log shows what reaches the native side, where the native frame would act.
  */
 using System;
 using System.Collections.Generic;
