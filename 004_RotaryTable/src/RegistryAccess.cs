@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Win32;
 
 namespace RotaryTable
@@ -26,23 +27,23 @@ namespace RotaryTable
         /// <summary>
         /// Метод возвращает данные из реестра для выбранного ключа.
         /// Если ключ не найден, возвращает значение параметра "Lang".
-        /// Если раздел приложения не существует, то возвращает параметр defaultValue.
+        /// Если раздел приложения или параметр "Lang" не существует, то возвращает параметр defaultValue.
         /// </summary>
         /// <param name="key">Название ключа.</param>
         /// <param name="defaultValue">Указывает значение по умолчанию, которое 
         /// возвращается, если раздел приложения не существует.</param>
         /// <returns>Возвращает данные, выбранные из реестра.</returns>
         public static int GetStringRegistryValue(string key, int defaultValue) {
-            var k = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, false)
-                .OpenSubKey(COMPANY_NAME, false);
+            using var software = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, false);
+            using var k = software.OpenSubKey(COMPANY_NAME, false);
             if (k != null) {
-                var regkey = k.OpenSubKey(APPLICATION_NAME, true);
+                using var regkey = k.OpenSubKey(APPLICATION_NAME, true);
                 if (regkey != null) {
                     foreach (string name in regkey.GetValueNames()) {
                         if (name == key)
-                            return (int) regkey.GetValue(name);
+                            return Convert.ToInt32(regkey.GetValue(name));
                     }
-                    return (int) regkey.GetValue("Lang");
+                    return Convert.ToInt32(regkey.GetValue("Lang", defaultValue));
                 }
             }
             return defaultValue;
@@ -58,11 +59,11 @@ namespace RotaryTable
 		/// <param name="stringValue">Значение для записи.</param>
 		public static void SetStringRegistryValue(string key, string stringValue)
 		{
-			RegistryKey k = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, true);
-			RegistryKey r = k.CreateSubKey(COMPANY_NAME);
+			using RegistryKey k = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, true);
+			using RegistryKey r = k.CreateSubKey(COMPANY_NAME);
 			if (r!= null)
 			{
-				RegistryKey regkey2 = r.CreateSubKey(APPLICATION_NAME);
+				using RegistryKey regkey2 = r.CreateSubKey(APPLICATION_NAME);
 				if (regkey2 != null)
 				{
 					regkey2.SetValue(key, stringValue);

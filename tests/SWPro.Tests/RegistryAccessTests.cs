@@ -27,6 +27,10 @@ namespace SWPro.Tests
             Assert.Equal(1, RegistryAccess.GetStringRegistryValue("Units", 7));
             Assert.Equal(9, RegistryAccess.GetStringRegistryValue("Absent", 7));
 
+            using (var key = ApplicationKey())
+                key.SetValue("Units", 1, RegistryValueKind.DWord);
+            Assert.Equal(7, RegistryAccess.GetStringRegistryValue("Absent", 7));
+
             Registry.CurrentUser.DeleteSubKeyTree(Company);
             Assert.Equal(7, RegistryAccess.GetStringRegistryValue("Units", 7));
         }
@@ -38,9 +42,11 @@ namespace SWPro.Tests
             Registry.CurrentUser.DeleteSubKeyTree(Company, false);
 
             RegistryAccess.SetStringRegistryValue("Path", "C:\\Data");
+            RegistryAccess.SetStringRegistryValue("Units", "2");
 
             using (var key = Registry.CurrentUser.OpenSubKey(Company + @"\SWPro\SWPro"))
                 Assert.Equal("C:\\Data", key.GetValue("Path"));
+            Assert.Equal(2, RegistryAccess.GetStringRegistryValue("Units", 7));
             Registry.CurrentUser.DeleteSubKeyTree(Company);
         }
     }
