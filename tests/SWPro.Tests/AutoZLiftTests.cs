@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AutoZLift;
 using MotorController;
@@ -45,11 +48,21 @@ namespace SWPro.Tests
                     Assert.False(z.Main.GetConnection());
                     Assert.NotEqual(Color.Red.ToArgb(), ((Bitmap)led.Image).GetPixel(8, 8).ToArgb());
                     Assert.Equal(new[] { "EM 2", "ESC", "er 0", "cf", "PR P" }, motor.Commands);
+
+                    z.Click("btnConnect");
+                    z.Until(() => motor.Commands.Length == 6);
                 }
+                // The controller closed its end.
+                z.Until(() => !z.Main.GetConnection());
+                z.Click("btnDisconnect");
 
                 z.Click("btnConnect");
                 z.Until(() => z.Boxes == 1);
                 z.Until(() => z.Find<Label>("labelStatus").Text == "Disconnected. Please connect again");
+
+                z.Set("propertyGrid2", "Host IP Address", "abc");
+                z.Click("btnConnect");
+                z.Until(() => z.Boxes == 2);
             }
         }
 
@@ -64,11 +77,16 @@ namespace SWPro.Tests
 
                 z.Click("btnUP");
                 Assert.Equal("-0.50 / 1.00 / 0.50", z.Rows(1));
-                z.Click("btnHOME");
-                z.Rows(2);
+                // An empty line after the position adds no row.
+                ((Socket)typeof(Controller).GetField("_client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(motor)).Send(new byte[] { 13, 10 });
+                Thread.Sleep(300);
                 z.Click("btnGetPosition");
-                Assert.Equal("-1.00 / 1.00 / 0.00", z.Rows(3));
-                Assert.Equal(new[] { "EM 2", "MR 6350,1", "PR P", "ex 1", "PR P", "PR P" }, motor.Commands);
+                Assert.Equal("-0.50 / 1.00 / 0.50", z.Rows(2));
+                z.Click("btnHOME");
+                z.Rows(3);
+                z.Click("btnGetPosition");
+                Assert.Equal("-1.00 / 1.00 / 0.00", z.Rows(4));
+                Assert.Equal(new[] { "EM 2", "MR 6350,1", "PR P", "PR P", "ex 1", "PR P", "PR P" }, motor.Commands);
             }
         }
 

@@ -842,6 +842,7 @@ namespace AutoZLift
             int nIndex = 0;
             int nLastIndex = 0;
             string sNumber;
+            decimal position;
             int i_byteReceived;
             byte[] msg;
             string data;
@@ -862,6 +863,14 @@ namespace AutoZLift
                 {
                     // Blocks until data arrives, reading at most 100 bytes.
                     i_byteReceived = MotorSocket.Receive(bytes, 100, SocketFlags.None);
+                    // Zero bytes: the controller closed its end. Ours is shut down and closed as
+                    // Disconnect does, so Connected turns false and the loop ends.
+                    if (i_byteReceived == 0)
+                    {
+                        MotorSocket.Shutdown(SocketShutdown.Both);
+                        MotorSocket.Close();
+                        continue;
+                    }
                     if (i_byteReceived > 0 && i_byteReceived <= 100)
                     {
                         // Only a read whose last byte is a line feed is handled as a reply. A read
@@ -914,14 +923,14 @@ namespace AutoZLift
                                 nLastIndex = read.LastIndexOf('\n');
                                 sNumber = read.Remove(nIndex, nLastIndex + 1);
                                 // A reply that does not parse as a decimal is dropped without
-                                // touching the list. TryParse leaves m_nPosition at 0 in that
-                                // case.
-                                if (false == decimal.TryParse(sNumber, out m_nPosition))
+                                // touching the list or the last position.
+                                if (false == decimal.TryParse(sNumber, out position))
                                 {
                                     read = null;
                                     Array.Clear(bytes, 0, 100);
                                     continue;
                                 }
+                                m_nPosition = position;
                                 // The row index text is the row count at receive time, so each
                                 // reply normally adds a new row.
                                 isu.index = listView1.Items.Count.ToString();
@@ -996,12 +1005,13 @@ namespace AutoZLift
                                 // settings and then sets the status back to 1.
                                 m_nStatus = 2;
                                 miv = new System.Windows.Forms.MethodInvoker(UpdateListView);
-                                // BeginInvoke queues the list update without waiting. The thread
-                                // then waits up to 500 ms for JobDone, which the next command send
-                                // sets, before it reads again.
-                                BeginInvoke(miv);
+                                // Invoke waits until the list update has read the row and the
+                                // position. The thread then waits up to 500 ms for JobDone, which
+                                // the next command send sets, before it reads again.
+                                Invoke(miv);
                                 JobDone.WaitOne(500);
                                 read = null;
+                                Array.Clear(bytes, 0, 100);
                             }
                         }
 
@@ -1217,17 +1227,13 @@ namespace AutoZLift
 
         /// <summary>
         /// Runs on a worker thread, and every UI change goes through Invoke. On success it switches
-        /// the buttons to Connect and starts the receive thread. An exception from Connect shows
-        /// "Connection failed". The dialog is disposed in every case.
+        /// the buttons to Connect and starts the receive thread. An exception from the address or
+        /// Connect shows "Connection failed". The dialog is disposed in every case.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            MotorSocket.Close();
             MotorSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            // A malformed address throws here, before the try block. It then reaches
-            // backgroundWorker1_RunWorkerCompleted as e.Error instead of showing the failure
-            // message.
-            IPAddress serverAddr = IPAddress.Parse(_propertyHolder.AdvanceSetting.HostAddress);
-            IPEndPoint endPoint = new IPEndPoint(serverAddr, 503);
             Form frm = new ConnectionDialog();
 
             ThreadStart miv = null;
@@ -1241,6 +1247,9 @@ namespace AutoZLift
 
             try
             {
+                // A malformed address fails here, as a failed connect does.
+                IPAddress serverAddr = IPAddress.Parse(_propertyHolder.AdvanceSetting.HostAddress);
+                IPEndPoint endPoint = new IPEndPoint(serverAddr, 503);
                 MotorSocket.Connect(endPoint);
                 if (MotorSocket.Connected)
                 {
@@ -1740,8 +1749,8 @@ namespace AutoZLift
         {
             if (_unitOfLength == UnitOfLength.None)
             {
-                fdistance /= 25.4f;
                 labelStatus.Text = "Marker head is moving " + fdistance + " mm";
+                fdistance /= 25.4f;
             }
             else
             {
