@@ -104,15 +104,13 @@ abstract class CSWProPropHolder : IDisposable
         }
 
         /// <summary>
-        /// Tells whether key belongs to the fixed list of property names below, all of which are
+        /// Tells whether key is one of the fixed list of property names below, all of which are
         /// numeric or measurement properties.
         /// </summary>
         public bool CheckKeyName4ComaConversion(string key)
         {
-            // String.Contains tests for a substring of this single comma-separated text, not for a
-            // whole list entry. For example, "Position X" returns true, and so does "Font",
-            // because it occurs inside "FontHeight".
-            return "Length, FontHeight, ArrayYOffset, ArrayXOffset, Angle FillLineWidth, FillLineAngle, FillDistance, FillCrossAngle, FillDistance, FillCrossAngle, Flatness, TextOutline, CharSpace, LineSpace, CharWidth, Power (%), Step Size, Height, Position X, Position Y, Width, StartAngle, OutLineWidth, ShapeStartAngle, ShapeEndAngle, CornerRadius, ModuleWidth, QuietZoneWidth, ModuleWidthReduction, TextDistance, RowsHeight".Contains(key);
+            // A whole entry of this comma-separated text: "Position X" is one, "Font" is not.
+            return Array.IndexOf("Length, FontHeight, ArrayYOffset, ArrayXOffset, Angle, FillLineWidth, FillLineAngle, FillDistance, FillCrossAngle, FillDistance, FillCrossAngle, Flatness, TextOutline, CharSpace, LineSpace, CharWidth, Power (%), Step Size, Height, Position X, Position Y, Width, StartAngle, OutLineWidth, ShapeStartAngle, ShapeEndAngle, CornerRadius, ModuleWidth, QuietZoneWidth, ModuleWidthReduction, TextDistance, RowsHeight".Split(new string[] { ", " }, StringSplitOptions.None), key) >= 0;
         }
 
         public virtual ICollection Keys {

@@ -331,10 +331,11 @@ internal unsafe partial class Module1
         CSWProItem* pObj = objListNode->_data;
         newName = new string(ehb((ATL.bw*)str));
         markingObj = dbl(sheetIndex, index);
+        CSWProControlPropHolder controlPropHolder = markingObj.GetControlPropHolder(markingObj[0]);
         markingObj.Name = string.Copy(newName);
         markingObj[0] = string.Copy(newName);
         markingObj.UpdateMarkingProperties();
-        markingObj.GetControlPropHolder(newName).SetControlName((ATL.CStringW*)str);
+        controlPropHolder.SetControlName((ATL.CStringW*)str);
         egf(&pObj->field_0x150, str);
         dni(b);
     }

@@ -390,7 +390,7 @@ internal unsafe class MainFrame : Form
             {
                 for (int i = 0; i < markingObject.Count; i++)
                 {
-                    markingObject.GetControlPropHolder(markingObject[i]).SetMeasuremetUnits(units);
+                    markingObject.GetControlPropHolder(markingObject[i])?.SetMeasuremetUnits(units);
                 }
             }
             Report("Measurement unit: " + (units == 0 ? "mm" : "inch"));
@@ -415,7 +415,13 @@ internal unsafe class MainFrame : Form
             return;
         }
         MarkingObject markingObject = global::Module1.dbl(0, selectedIndex);
-        CSWProPositionPropHolder position = markingObject.GetControlPropHolder(markingObject.Name).GetPositionPropHolder();
+        CSWProControlPropHolder control = markingObject.GetControlPropHolder(markingObject.Name);
+        if (control == null)
+        {
+            Report("The object has no position");
+            return;
+        }
+        CSWProPositionPropHolder position = control.GetPositionPropHolder();
         *(float*)((byte*)app + 3320) = position.GetPositionZ();
         *(int*)((byte*)app + 3324) = position.GetMovementZ() == ZMOVEMENT.ZMovement.Relative ? 1 : 0;
         Report("Z move asked: " + global::Module1.cyy(app));

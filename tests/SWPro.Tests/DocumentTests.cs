@@ -43,6 +43,8 @@ namespace SWPro.Tests
             for (int i = 0; i < o.Count; i++)
             {
                 CSWProControlPropHolder holder = o.GetControlPropHolder(o.GetControlNameAt(i));
+                if (holder == null)
+                    continue;
                 text.Append(" | " + o.GetControlNameAt(i) + " " + holder.Name + " " + holder.GetObjectPropHolder()["Caption"]);
                 foreach (string key in holder.GetPositionPropHolder().Keys.Cast<string>().OrderBy(k => k))
                     text.Append(" " + key + "=" + holder.GetPositionPropHolder()[key]);

@@ -12,8 +12,6 @@ namespace SWPro.Tests
     // frame reaches it through the MarkersManagerUnmanaged thunks.
     public unsafe class MarkersTests
     {
-        const int E_FAIL = -2147467259;
-
         static MarkersManagerUnmanaged* Hosted(MarkersManager markers)
         {
             var b = (MarkersManagerUnmanaged*)global::Module1.@new(8);
@@ -80,7 +78,7 @@ namespace SWPro.Tests
             Status(markers, out int second);
             string last = Status(markers, out int none);
 
-            Assert.Equal(new[] { unknown, noData, E_FAIL }, new[] { first, second, none });
+            Assert.Equal(new[] { unknown, noData, 0 }, new[] { first, second, none });
             Assert.NotEqual(unknown, noData);
             Assert.StartsWith("Laser Unit 2", last);
         }

@@ -38,6 +38,7 @@ namespace SWPro.Tests
             Assert.Equal(MarkingType.Vector, marking.GetMarkingPropHolder().GetMarkingType());
             Assert.Equal(125f, marking.GetControlPropHolder(1).GetPositionPropHolder().GetPositionX());
             Assert.Equal(12.5f, Row(position, "Position X").GetValue(position));
+            Assert.Null(marking.GetControlPropHolder("Text 3"));
         }
 
         [Fact]
@@ -53,7 +54,9 @@ namespace SWPro.Tests
             Assert.Equal(0.25f, holder.GetStepSize());
             Assert.Equal(2, holder.GetSpeed());
             Assert.Equal(MarkingType.Raster, holder.GetMarkingType());
-            Assert.True(holder.CheckKeyName4ComaConversion("Font"));
+            Assert.True(holder.CheckKeyName4ComaConversion("Angle"));
+            Assert.False(holder.CheckKeyName4ComaConversion("Font"));
+            Assert.False(holder.CheckKeyName4ComaConversion(""));
             Assert.False(holder.CheckKeyName4ComaConversion("Speed Units"));
         }
 

@@ -94,6 +94,8 @@ namespace SWPro.Tests
                 Field<TextBox>(dialog, "speedEdit").Text = "75";
                 Field<ComboBox>(dialog, "lensCB").SelectedIndex = 5;
                 Field<TextBox>(dialog, "textBoxLanIP").Text = "127.0.0.2";
+                // Another window, then the dialog again.
+                typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog, new object[] { EventArgs.Empty });
                 Field<Button>(dialog, "button3").PerformClick();
             });
 

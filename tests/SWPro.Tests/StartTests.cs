@@ -37,6 +37,7 @@ namespace SWPro.Tests
         {
             Assert.Equal("Speed 100 Vector", Isolated.Run(English));
             Assert.Equal("Geschwindigkeit 100 Vektor", Isolated.Run(German));
+            Assert.Equal("上", Isolated.Run(Japanese));
         }
 
         static void English()
@@ -49,6 +50,12 @@ namespace SWPro.Tests
         {
             Program.SetTranslation(7);
             Isolated.Result(MarkingRows());
+        }
+
+        static void Japanese()
+        {
+            Program.SetTranslation(0x11);
+            Isolated.Result(TypeDescriptor.GetConverter(typeof(EnumTxtPlacementProxy)).ConvertToString(EnumTxtPlacementProxy.Above));
         }
 
         static string MarkingRows()

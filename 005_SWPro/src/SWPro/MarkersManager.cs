@@ -54,10 +54,9 @@ namespace SWPro
         unsafe public int GetStatus(byte ucCommand, byte ucFileNumber, int nSize, char* pBuffer)
         {
             int i;
-            // err keeps this starting value unless a MarkingError is caught. The first unit that
-            // throws ends the loop, and its error code is returned; other exception types
-            // propagate to the caller.
-            int err = -2147467259;
+            // err stays 0 unless a MarkingError is caught. The first unit that throws ends the
+            // loop, and its error code is returned; other exception types propagate to the caller.
+            int err = 0;
 
             try
             {

@@ -129,7 +129,7 @@ namespace SWPro
             PropertyClasses.Translator.AddTranslation("ModuleWidthReduction", "ﾓｼﾞｭﾙ部縮小");
             PropertyClasses.Translator.AddTranslation("Multiline Alignment: Left, Center, Right", "揃え位置:左､中央､右");
 
-            PropertyClasses.Translator.AddTranslation("Offset By The Number Of Days", "整列: 左､中心､右");
+            PropertyClasses.Translator.AddTranslation("Offset By The Number Of Days", "日数によるｵﾌｾｯﾄ");
             PropertyClasses.Translator.AddTranslation("OutlineType", "ｱｳﾄﾗｲﾝﾀｲﾌﾟ");
             PropertyClasses.Translator.AddTranslation("OutLineWidth", "線幅");
 
@@ -207,7 +207,7 @@ namespace SWPro
                "年の下2桁の設定｡ ﾌﾟﾘｱﾝﾌﾞﾙﾌﾟﾛﾊﾟﾃｨが\"はい\"に設定された時に");
             PropertyClasses.Translator.AddTranslation("Set print text above or below the bar code", "ﾊﾞｰｺｰﾄﾞ上部､下部文字入力設定");
             PropertyClasses.Translator.AddTranslation("Set radius for rounded rectangles", "四隅円形の直径設定");
-            PropertyClasses.Translator.AddTranslation("Set the brightness of the image", "ｵﾌﾞｼﾞｪｸﾄの線幅設定");
+            PropertyClasses.Translator.AddTranslation("Set the brightness of the image", "画像の明るさの設定");
             PropertyClasses.Translator.AddTranslation("Set the contrast of the image", "画 像コントラストの設定");
             PropertyClasses.Translator.AddTranslation("Set width of object's countour", "ｵﾌﾞｼﾞｪｸﾄｶｳﾝﾄｱｰの幅設定");
             PropertyClasses.Translator.AddTranslation("Set width of rectangle's counture", "四角形の線幅設定");
@@ -371,8 +371,8 @@ namespace SWPro
             PropertyClasses.Translator.AddTypeTranslation(enumTxtDirectionName, 1, "CounterClockwise", "反時計回り");
 
             string enumTxtPlacementName = "PropertyClasses.EnumTxtPlacementProxy";
-            PropertyClasses.Translator.AddTypeTranslation(enumTxtPlacementName, 1, "Above", "下");
-            PropertyClasses.Translator.AddTypeTranslation(enumTxtPlacementName, 0, "Below", "上");
+            PropertyClasses.Translator.AddTypeTranslation(enumTxtPlacementName, 1, "Above", "上");
+            PropertyClasses.Translator.AddTypeTranslation(enumTxtPlacementName, 0, "Below", "下");
 
             String enumPdf417ErrCorecName = "PropertyClasses.EnumPdf417ErrorCorectionProxy";
             PropertyClasses.Translator.AddTypeTranslation(enumPdf417ErrCorecName, -1, "Default", "初期設定値");

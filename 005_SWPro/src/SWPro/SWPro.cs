@@ -229,15 +229,16 @@ namespace SWPro {
 		}
 		/// <summary>
 		/// Scans holders in insertion order and stops at the first whose Name equals controlName,
-		/// using an ordinal, case-sensitive string comparison.
+		/// using an ordinal, case-sensitive string comparison; null when none has it.
 		/// </summary>
 		public CSWProControlPropHolder GetControlPropHolder(string controlName)
 		{
 			CSWProControlPropHolder retObject = null;
 			foreach(CSWProControlPropHolder o in m_controlsProperties) {
-				retObject = o;
-				if(((CSWProControlPropHolder)o).Name == controlName)
+				if(((CSWProControlPropHolder)o).Name == controlName) {
+					retObject = o;
 					break;
+				}
 			}
 			return retObject;
 		}

@@ -14,7 +14,7 @@ namespace SWProMFC
     {
         /// <summary>
         /// Builds the dialog. Before showing it the caller sets prefData (the preference record),
-        /// m_Measurements and the parent window (SetParentWindow): every activation reads the record.
+        /// m_Measurements and the parent window (SetParentWindow): showing it reads the record.
         /// </summary>
         public CPreferencesDlg()
         {
@@ -25,9 +25,6 @@ namespace SWProMFC
             speedUnitCB.Items.Add("Percent of Max Speed");
             firstPSCB.Items.AddRange(new object[] { "Off", "First Pulses", "All Pulses" });
             lensCB.Items.AddRange(new object[] { "60", "100", "163", "254", "330", "420" });
-            // Under an X display without a window manager no form is ever activated: the record is
-            // also read when the dialog is first shown.
-            Shown += new EventHandler(CPreferencesDlg_Activated);
         }
 
         /// <summary>
@@ -38,8 +35,7 @@ namespace SWProMFC
         private void ApplyChanges()
         {
             byte* pref = (byte*)prefData;
-            // Closing the message of a clamped value activates the dialog, which reads the record
-            // into the fields again: the ranged texts are taken first, the ranged values written last.
+            // The ranged texts are taken first, the ranged values written last.
             string[] ranged = { speedEdit.Text, ldcurrentEdit.Text, multipassEdit.Text, multipulseEdit.Text,
                 firstPulseEdit.Text, secondPulseEdit.Text, thirdPulseEdit.Text, fourthPulseEdit.Text };
 

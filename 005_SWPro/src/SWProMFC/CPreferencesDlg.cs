@@ -1822,7 +1822,7 @@ namespace SWProMFC
             this.Name = "CPreferencesDlg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Preferences";
-            this.Activated += new System.EventHandler(this.CPreferencesDlg_Activated);
+            this.Shown += new System.EventHandler(this.CPreferencesDlg_Activated);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
@@ -1874,7 +1874,7 @@ namespace SWProMFC
         }
         
         /// <summary>
-        /// Activated event
+        /// Shown event: the record is read into the fields once, when the dialog first comes up
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>       
