@@ -99,12 +99,15 @@ namespace ApplicationConfiguration
 
 					Microsoft.Win32.RegistryKey registryKeyCR =
 							Microsoft.Win32.Registry.ClassesRoot;
-					Microsoft.Win32.RegistryKey CLSIDKey =
+					using Microsoft.Win32.RegistryKey CLSIDKey =
 						registryKeyCR.OpenSubKey("CLSID");
-					Microsoft.Win32.RegistryKey guidKey =
+					using Microsoft.Win32.RegistryKey guidKey =
 						CLSIDKey.OpenSubKey(strGUID);
-					Microsoft.Win32.RegistryKey typeLibKey =
+					using Microsoft.Win32.RegistryKey typeLibKey =
 						guidKey.OpenSubKey("TypeLib");
+					// A class without a type library gives no assembly.
+					if (typeLibKey == null)
+						return (success);
 
 					string fileGuid = typeLibKey.GetValue(null).ToString();
 					Guid guid = new Guid(fileGuid);
