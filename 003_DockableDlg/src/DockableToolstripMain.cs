@@ -295,7 +295,7 @@ namespace DockableDlg
             {
                 int zoomRatio;
                 Int32.TryParse(match0.Value, out zoomRatio);
-                if (zoomRatio <= 9000)
+                if (zoomRatio > 0 && zoomRatio <= 9000)
                 {
                     ZoomEventArg zoomInfo = new ZoomEventArg();
                     zoomInfo.currentZoomRatio = zoomRatio;
