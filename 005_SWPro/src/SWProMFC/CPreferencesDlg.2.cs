@@ -35,9 +35,6 @@ namespace SWProMFC
         private void ApplyChanges()
         {
             byte* pref = (byte*)prefData;
-            // The ranged texts are taken first, the ranged values written last.
-            string[] ranged = { speedEdit.Text, ldcurrentEdit.Text, multipassEdit.Text, multipulseEdit.Text,
-                firstPulseEdit.Text, secondPulseEdit.Text, thirdPulseEdit.Text, fourthPulseEdit.Text };
 
             *(pref + 133) = (byte)(enablePositionAfterMarkCheckBox.Checked ? 1 : 0);
             *(float*)(pref + 80) = Convert.ToSingle(defaultFontSize.Text);
@@ -102,13 +99,14 @@ namespace SWProMFC
 
             // speed in percent of the maximum, power in percent, passes and pulses as many as the
             // fields hold, the pulse table's speed adjustment 0-7
-            *(int*)(pref + 32) = (int)ConvertToFloat(ranged[0], 1, 100);
-            *(float*)(pref + 48) = ConvertToFloat(ranged[1], 0, 100);
-            *(int*)(pref + 40) = (int)ConvertToFloat(ranged[2], 1, 99);
-            *(int*)(pref + 36) = (int)ConvertToFloat(ranged[3], 1, 999);
-            for (int i = 0; i < 4; i++)
+            *(int*)(pref + 32) = (int)ConvertToFloat(speedEdit.Text, 1, 100);
+            *(float*)(pref + 48) = ConvertToFloat(ldcurrentEdit.Text, 0, 100);
+            *(int*)(pref + 40) = (int)ConvertToFloat(multipassEdit.Text, 1, 99);
+            *(int*)(pref + 36) = (int)ConvertToFloat(multipulseEdit.Text, 1, 999);
+            TextBox[] pulses = { firstPulseEdit, secondPulseEdit, thirdPulseEdit, fourthPulseEdit };
+            for (int i = 0; i < pulses.Length; i++)
             {
-                *(int*)(pref + 60 + 4 * i) = (int)ConvertToFloat(ranged[4 + i], 0, 7);
+                *(int*)(pref + 60 + 4 * i) = (int)ConvertToFloat(pulses[i].Text, 0, 7);
             }
         }
 
