@@ -16,10 +16,8 @@ namespace ApplicationConfiguration
         {
             get
             {
-                ActiveXConfigElementsCollection activeXConfig =
-                    (ActiveXConfigElementsCollection)this["activeXs"];
-                return activeXConfig;
-        }
+                return (ActiveXConfigElementsCollection)this["activeXs"];
+            }
         }
 
         protected override void DeserializeSection(System.Xml.XmlReader reader)

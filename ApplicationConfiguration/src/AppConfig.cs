@@ -63,7 +63,7 @@ namespace ApplicationConfiguration
 					bool success2 =
 						CreateTypeLib(progID, asmName, pathValue);
 					
-					success = success == true ? success2 : success;
+					success = success && success2;
 				}
 			}
 			catch (NullReferenceException exp)
@@ -85,7 +85,6 @@ namespace ApplicationConfiguration
 			if (progID.Length > 0)
 			{
 				Guid typeLibGUID;
-				typeLibGUID = new Guid();
 
 				// Map the friendly ProgID to its CLSID
 				int iStatus = CLSIDFromProgID(progID, out typeLibGUID);
