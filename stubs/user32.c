@@ -4,7 +4,7 @@
  * file of lines "id=text" (Language/English.txt beside the program); other lines are skipped.
  * LoadLibraryW reads it into a string table and returns that table as the module handle: the host
  * stores it in DockableToolstripMain.hLang at start, as the native start set the resource handle.
- * Built by 003_DockableDlg/DockableDlg.csproj into libuser32.so, copied next to every output that
+ * Built by DockableDlg/DockableDlg.csproj into libuser32.so, copied next to every output that
  * references DockableDlg; Mono resolves [DllImport("user32.dll")] to it from any assembly beside it
  * (DockableDlg.dll.config maps the name as well). The host imports LoadLibraryW from "user32.dll".
  */
