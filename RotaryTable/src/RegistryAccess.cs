@@ -35,9 +35,9 @@ namespace RotaryTable
         /// <returns>Возвращает данные, выбранные из реестра.</returns>
         public static int GetStringRegistryValue(string key, int defaultValue) {
             using var software = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, false);
-            using var k = software.OpenSubKey(COMPANY_NAME, false);
-            if (k != null) {
-                using var regkey = k.OpenSubKey(APPLICATION_NAME, true);
+            using var company = software.OpenSubKey(COMPANY_NAME, false);
+            if (company != null) {
+                using var regkey = company.OpenSubKey(APPLICATION_NAME, true);
                 if (regkey != null) {
                     foreach (string name in regkey.GetValueNames()) {
                         if (name == key)
@@ -59,14 +59,14 @@ namespace RotaryTable
 		/// <param name="stringValue">Значение для записи.</param>
 		public static void SetStringRegistryValue(string key, string stringValue)
 		{
-			using RegistryKey k = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, true);
-			using RegistryKey r = k.CreateSubKey(COMPANY_NAME);
-			if (r!= null)
+			using RegistryKey software = Registry.CurrentUser.OpenSubKey(SOFTWARE_KEY, true);
+			using RegistryKey company = software.CreateSubKey(COMPANY_NAME);
+			if (company!= null)
 			{
-				using RegistryKey regkey2 = r.CreateSubKey(APPLICATION_NAME);
-				if (regkey2 != null)
+				using RegistryKey regkey = company.CreateSubKey(APPLICATION_NAME);
+				if (regkey != null)
 				{
-					regkey2.SetValue(key, stringValue);
+					regkey.SetValue(key, stringValue);
 				}
 			}
 		}
