@@ -29,7 +29,7 @@ namespace SWProMFC
 
         /// <summary>
         /// Writes every field back to the record at the offset and in the unit
-        /// CPreferencesDlg_Activated reads it from; speed, power, passes, pulses and the pulse table
+        /// CPreferencesDlg_Shown reads it from; speed, power, passes, pulses and the pulse table
         /// are clamped to their ranges by ConvertToFloat.
         /// </summary>
         private void ApplyChanges()

@@ -1822,7 +1822,7 @@ namespace SWProMFC
             this.Name = "CPreferencesDlg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Preferences";
-            this.Shown += new System.EventHandler(this.CPreferencesDlg_Activated);
+            this.Shown += new System.EventHandler(this.CPreferencesDlg_Shown);
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
@@ -1878,7 +1878,7 @@ namespace SWProMFC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>       
-        private void CPreferencesDlg_Activated(object sender, EventArgs e)
+        private void CPreferencesDlg_Shown(object sender, EventArgs e)
 		{
             string unit;
             if (m_Measurements == SWProEnums.RulerMeasurement.RULER_INCHES)   // in inches
