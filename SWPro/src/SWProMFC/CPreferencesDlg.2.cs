@@ -39,7 +39,7 @@ namespace SWProMFC
             *(pref + 133) = (byte)(enablePositionAfterMarkCheckBox.Checked ? 1 : 0);
             *(float*)(pref + 80) = Convert.ToSingle(defaultFontSize.Text);
             *(pref + 84) = (byte)(defaultFontPointCheck.Checked ? 1 : 0);
-            SetNarrowCharString(((PreferenceData*)prefData)->defaultFontName, 32, defaultFontCombo.Text);
+            SetNarrowCharString(prefData->defaultFontName, 32, defaultFontCombo.Text);
 
             *(float*)pref = Convert.ToSingle(horizontalGrid.Text);
             *(float*)(pref + 4) = Convert.ToSingle(verticalGrid.Text);

@@ -35,7 +35,7 @@ namespace SWProMFC
                     this.defaultFontCombo.Items.Add(f.Name);
                 } while (fonts.MoveNext());
             }
-            string name = Venn26Functions.GetNarrowCharString(((PreferenceData*)prefData)->defaultFontName);
+            string name = Venn26Functions.GetNarrowCharString(prefData->defaultFontName);
             index = this.defaultFontCombo.FindString( name );
             if (index == (-1) )
             {
