@@ -79,7 +79,7 @@ namespace SWPro {
 		{
 			// Writes the DAC-unit end marker with the same command byte; 0xFFFF cast unchecked to
 			// short is -1. The pointer is returned unchanged so the call can be chained.
-			pInfo->chCmd_ = (sbyte)(0x45);
+			pInfo->chCmd_ = 0x45;
 			pInfo->wX_    = unchecked((short)(0xFFFF));
 			pInfo->wY_    = unchecked((short)(0xFFFF));
 			return pInfo;
@@ -102,8 +102,6 @@ namespace SWPro {
 				Regex r=new Regex(@"\d{1,6}$", RegexOptions.None);
 				Match m = r.Match(controlName);
 				if(m.Success) {
-					GroupCollection gc = m.Groups;
-					int	groupCount = gc.Count;
 					Capture c = m.Groups[0].Captures[0];
 					int lcrit = c.Length;
 					// The input is longer than 13 and lcrit is at most 6, so this value is at
@@ -235,7 +233,7 @@ namespace SWPro {
 		{
 			CSWProControlPropHolder retObject = null;
 			foreach(CSWProControlPropHolder o in m_controlsProperties) {
-				if(((CSWProControlPropHolder)o).Name == controlName) {
+				if(o.Name == controlName) {
 					retObject = o;
 					break;
 				}
@@ -410,7 +408,7 @@ namespace SWPro {
 		private void IlDisposeThis() {
 			if (components != null)
 			{
-				((System.IDisposable)components).Dispose();
+				components.Dispose();
 			}
 		}
 		#endregion IDisposable Members
@@ -529,8 +527,7 @@ namespace SWPro {
 			}
 		}
 		private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e) {
-			int watchMe = e.ProgressPercentage;
-			Debug.WriteLine("[ProgressChanged]1 i " + watchMe);
+			Debug.WriteLine("[ProgressChanged]1 i " + e.ProgressPercentage);
 			// UserState must be a string or null; any other object makes this cast throw.
 			string command = (string) e.UserState;
 			Debug.WriteLine("[ProgressChanged]2 command " + command);
@@ -556,11 +553,10 @@ class CSWProViewHelper : System.IDisposable
 	#endregion // Idispose supporting services
 
 	public unsafe static string CString2String(ATL.CString* ctrlName) {
-		sbyte* charPtrString = Module1.CString2Char( (ATL.CString*) ctrlName);
+		sbyte* charPtrString = Module1.CString2Char(ctrlName);
 		// The string(sbyte*) constructor reads up to the terminating zero byte and decodes the
 		// bytes with the system's default ANSI code page.
-		string retString = new string(charPtrString);
-		return retString;
+		return new string(charPtrString);
 	}
 
 	protected static unsafe float CreateSinglePropertySpec (
@@ -575,8 +571,7 @@ class CSWProViewHelper : System.IDisposable
 		// Reads the float from the VARIANT value union; the vt type tag is not checked, so the
 		// caller must pass a VARIANT that holds a float.
 		float theValue = *((float*) (((byte*) (propVal)) + 8));
-		float xVal = theValue;
-		propSpec = new PropertySpec(propName, xVal.GetType(), objName, helpString, theValue);
+		propSpec = new PropertySpec(propName, theValue.GetType(), objName, helpString, theValue);
 		return theValue;
 	}
 
@@ -587,9 +582,8 @@ class CSWProViewHelper : System.IDisposable
 		tagVARIANT *propVal, 
 		ref PropertySpec propSpec
 		) {
-		int theValue = (int) (*((Int32*) (((byte*) (propVal)) + 8)));
-		int xVal = theValue;
-		propSpec = new PropertySpec(propName, xVal.GetType(), objName, helpString, theValue);
+		int theValue = *((Int32*) (((byte*) (propVal)) + 8));
+		propSpec = new PropertySpec(propName, theValue.GetType(), objName, helpString, theValue);
 		return theValue;
 	}
 
@@ -604,12 +598,11 @@ class CSWProViewHelper : System.IDisposable
 
 		// The value is read as a 16-bit VARIANT_BOOL; zero becomes false and any nonzero value,
 		// including -1, becomes true.
-		int theValue = (int) (*((Int16*) (((byte*) (propVal)) + 8)));
+		int theValue = *((Int16*) (((byte*) (propVal)) + 8));
 		if(theValue == 0){ theValue = 0; } 
 		else { theValue =  1; }
 		bool retBool = theValue != 0;
-		bool xVal = retBool ;
-		propSpec = new PropertySpec(propName, xVal.GetType(), objName, helpString, retBool);
+		propSpec = new PropertySpec(propName, retBool.GetType(), objName, helpString, retBool);
 		return retBool;
 	}
 	protected static unsafe object CreateEnumPropertySpec (
@@ -649,12 +642,12 @@ class CSWProViewHelper : System.IDisposable
 		string typeLibName, 
 		string typeName
 		) {
-		Type retType = (Type)null;
+		Type retType = null;
 		Assembly theAssembly = System.Reflection.Assembly.Load(typeLibName) ;
 		Type[] theTypes = theAssembly .GetTypes() ;
 		for(int i=0; i<theTypes .Length; ++i) {
 			Type t = theTypes[i];
-			if(true == t.IsEnum && t.Name == typeName) {
+			if(t.IsEnum && t.Name == typeName) {
 				retType = t;
 				break;
 			}
