@@ -88,26 +88,26 @@ namespace SWPro {
 		/// <summary>
 		/// Names of 13 characters or fewer come back unchanged. Longer names keep their trailing
 		/// digits (up to six) after a "~". For "MarkingControl12345" (19 chars) the digits are
-		/// "12345", so lcrit is 5, targetLength is 19-5-2=12, capped to 12-5=7, giving
+		/// "12345", so digitCount is 5, targetLength is 19-5-2=12, capped to 12-5=7, giving
 		/// "Marking~12345", 13 chars. Without trailing digits the name is cut to its first 13
 		/// characters. A null name throws at Length.
 		/// </summary>
 		public string ConvertTo14CharName( string controlName )
 		{
 			string retStr = "";
-			int i = 13;
-			if(controlName.Length > i) {
+			int maxNameLength = 13;
+			if(controlName.Length > maxNameLength) {
 				// When there are more than six trailing digits, the match starts at the last six,
 				// so the result never exceeds 13 characters.
 				Regex r=new Regex(@"\d{1,6}$", RegexOptions.None);
 				Match m = r.Match(controlName);
 				if(m.Success) {
 					Capture c = m.Groups[0].Captures[0];
-					int lcrit = c.Length;
-					// The input is longer than 13 and lcrit is at most 6, so this value is at
+					int digitCount = c.Length;
+					// The input is longer than 13 and digitCount is at most 6, so this value is at
 					// least 6 and Substring never gets a negative length.
-					int targetLength =  controlName.Length - lcrit - 2;
-					int maxLength = (12 - lcrit);
+					int targetLength =  controlName.Length - digitCount - 2;
+					int maxLength = (12 - digitCount);
 					if(targetLength > maxLength) {
 						targetLength = maxLength;
 					}
