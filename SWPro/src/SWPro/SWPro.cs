@@ -116,7 +116,7 @@ namespace SWPro {
 					retStr += c.Value;
 				}
 				else {
-					retStr = controlName.Substring(0,13);
+					retStr = controlName.Substring(0,maxNameLength);
 				}
 			}
 			else
