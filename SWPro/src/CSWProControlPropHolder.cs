@@ -37,19 +37,15 @@ class CSWProControlPropHolder : IDisposable
                 // not depend on the native ATL string after this line.
                 m_controlName = new string(Module1.GetString((ATL.CSimpleStringW*)objectName));
 
-                CSWProObjectPropHolder objectProperties = m_objectProperties;
                 // Each table's ControlName is updated so that both tables carry the same name as
                 // m_controlName. A null holder is skipped.
-                if (objectProperties != null)
+                if (m_objectProperties != null)
                 {
-                    String objectControlName = m_controlName;
-                    objectProperties.GetPropertyTable().ControlName = objectControlName;
+                    m_objectProperties.GetPropertyTable().ControlName = m_controlName;
                 }
-                CSWProPositionPropHolder positionProperties = m_positionProperties;
-                if (positionProperties != null)
+                if (m_positionProperties != null)
                 {
-                    String positionControlName = m_controlName;
-                    positionProperties.GetPropertyTable().ControlName = positionControlName;
+                    m_positionProperties.GetPropertyTable().ControlName = m_controlName;
                 }
             }
 

@@ -165,15 +165,14 @@ abstract class CSWProPropHolder : IDisposable
                     propName = Translator.Translate(propName);
                 }
             }
-            float valueCopy = value;
             // Boxing the float local makes typeof(float) the row type, whatever the VARIANT holds.
-            propSpec = new PropertySpec(propName, (valueCopy).GetType(), controlName, helpString, value);
+            propSpec = new PropertySpec(propName, value.GetType(), controlName, helpString, value);
             return value;
         }
 
         /// <summary>
         /// Integer counterpart of the float helpers. The row type is always int, because it comes
-        /// from an int local.
+        /// from an int.
         /// </summary>
         protected int CreateInt32PropertySpec(String controlName, String propName, String helpString, int propVal, ref PropertySpec propSpec)
         {
@@ -184,8 +183,7 @@ abstract class CSWProPropHolder : IDisposable
                     propName = Translator.Translate(propName);
                 }
             }
-            int value = propVal;
-            propSpec = new PropertySpec(propName, (value).GetType(), controlName, helpString, propVal);
+            propSpec = new PropertySpec(propName, propVal.GetType(), controlName, helpString, propVal);
             return propVal;
         }
 
@@ -202,8 +200,7 @@ abstract class CSWProPropHolder : IDisposable
                     propName = Translator.Translate(propName);
                 }
             }
-            int valueCopy = value;
-            propSpec = new PropertySpec(propName, (valueCopy).GetType(), controlName, helpString, value);
+            propSpec = new PropertySpec(propName, value.GetType(), controlName, helpString, value);
             return value;
         }
         /// <summary>
@@ -421,14 +418,11 @@ abstract class CSWProPropHolder : IDisposable
             // plain bool. Otherwise the row is typed bool.
             if (Translator.IsTranslationEnabled())
             {
-                // Casting '\0' gives the EnumBoolProxy value 0. It is used only to get the proxy
-                // type through GetType().
-                propSpec = new PropertySpec(propName, ((System.Enum)((EnumBoolProxy)'\0')).GetType(), objName, helpString, value);
+                propSpec = new PropertySpec(propName, typeof(EnumBoolProxy), objName, helpString, value);
             }
             else 
             {
-                bool valueCopy = value;
-                propSpec = new PropertySpec(propName, (valueCopy).GetType(), objName, helpString, value);
+                propSpec = new PropertySpec(propName, value.GetType(), objName, helpString, value);
             }
             // Both branches return the same boxed bool.
             return value;
@@ -449,7 +443,7 @@ abstract class CSWProPropHolder : IDisposable
 
                 if (m_propTable != null)
                 {
-                    disposable = (IDisposable)(m_propTable as IDisposable);
+                    disposable = m_propTable as IDisposable;
                     if (disposable != null)
                     {
                         disposable.Dispose();

@@ -45,10 +45,7 @@ internal partial class CSWProMarkingPropHolder : CSWProPropHolder
 
     public float GetCurrent()
     {
-        float current;
-        string key = "Power (%)";
-        current = (float)m_propTable[key];
-        return current;
+        return (float)m_propTable["Power (%)"];
     }
 
     public FPS.FirstPulseSuppressionType GetFirstPulseSuppressionType()
@@ -58,7 +55,7 @@ internal partial class CSWProMarkingPropHolder : CSWProPropHolder
         if (Translator.IsTranslationEnabled())
         {
             return (FPS.FirstPulseSuppressionType)(FPS.FirstPulseSuppressionMLangType)System.Enum.Parse(
-                typeof(FPS.FirstPulseSuppressionMLangType), ((object)m_propTable[key]).ToString());
+                typeof(FPS.FirstPulseSuppressionMLangType), m_propTable[key].ToString());
         }
         else
         {
@@ -74,7 +71,7 @@ internal partial class CSWProMarkingPropHolder : CSWProPropHolder
         if (Translator.IsTranslationEnabled())
         {
             markingType = (MarkingType)System.Enum.Parse(
-                typeof(MarkingType), ((object)m_propTable[key]).ToString());
+                typeof(MarkingType), m_propTable[key].ToString());
         }
         else
         {
@@ -85,21 +82,18 @@ internal partial class CSWProMarkingPropHolder : CSWProPropHolder
 
     public int GetPasses()
     {
-        string key = "Passes";
-        return (int)m_propTable[key];
+        return (int)m_propTable["Passes"];
     }
 
     public int GetPulses()
     {
-        string key = "Pulses";
-        return (int)m_propTable[key];
+        return (int)m_propTable["Pulses"];
     }
 
     public int GetSpeed()
     {
         int speed;
-        string key = "Speed";
-        speed = (int)m_propTable[key];
+        speed = (int)m_propTable["Speed"];
         if (speed < 2)
         {
             speed = 2;
@@ -109,18 +103,13 @@ internal partial class CSWProMarkingPropHolder : CSWProPropHolder
 
     public SpeedUnits GetSpeedUnits()
     {
-        string key = "Speed Units";
-
         return (SpeedUnits)System.Enum.Parse(typeof(SpeedUnits),
-            ((object)m_propTable[key]).ToString());
+            m_propTable["Speed Units"].ToString());
     }
 
     public float GetStepSize()
     {
-        float stepSize;
-        string key = "Step Size";
-        stepSize = (float)m_propTable[key];
-        return stepSize;
+        return (float)m_propTable["Step Size"];
     }
 
     public void SetRasterOnly(int rasterOn)
@@ -141,7 +130,7 @@ internal partial class CSWProMarkingPropHolder : CSWProPropHolder
         System.Attribute[] editableAttributes;
 
         spec = m_propTable.Properties[index];
-        if (enable == true)
+        if (enable)
         {
             editableAttributes = new System.Attribute[1];
             editableAttributes[0] = System.ComponentModel.ReadOnlyAttribute.No;
@@ -226,7 +215,6 @@ internal partial class CSWProObjectPropHolder : CSWProPropHolder
     {
         int flag;
         bool value;
-        bool plainValue;
 
         if (0 == *(short*)((byte*)propVal + 8))
         {
@@ -244,8 +232,7 @@ internal partial class CSWProObjectPropHolder : CSWProPropHolder
         }
         else
         {
-            plainValue = value;
-            propSpec = new PropertyClasses.PropertySpec(propName, plainValue.GetType(), objName,
+            propSpec = new PropertyClasses.PropertySpec(propName, value.GetType(), objName,
                 helpString, value);
         }
         return value;
@@ -448,60 +435,42 @@ internal partial class CSWProPositionPropHolder : CSWProPropHolder
 
     public HA.HorizontalAlignment GetAlignmentX()
     {
-        string key = "Align X";
-        return (HA.HorizontalAlignment)m_propTable[key];
+        return (HA.HorizontalAlignment)m_propTable["Align X"];
     }
 
     public VA.VerticalAlignment GetAlignmentY()
     {
-        string key = "Align Y";
-        return (VA.VerticalAlignment)m_propTable[key];
+        return (VA.VerticalAlignment)m_propTable["Align Y"];
     }
 
     public ZMOVEMENT.ZMovement GetMovementZ()
     {
-        string key = "Z Movement";
-        return (ZMOVEMENT.ZMovement)m_propTable[key];
+        return (ZMOVEMENT.ZMovement)m_propTable["Z Movement"];
     }
 
     public float GetPositionX()
     {
-        float position;
-        string key = "Position X";
-        position = (float)m_propTable[key];
-        return position;
+        return (float)m_propTable["Position X"];
     }
 
     public float GetPositionY()
     {
-        float position;
-        string key = "Position Y";
-        position = (float)m_propTable[key];
-        return position;
+        return (float)m_propTable["Position Y"];
     }
 
     public float GetPositionZ()
     {
-        float position;
-        string key = "Position Z";
-        position = (float)m_propTable[key];
-        return position;
+        return (float)m_propTable["Position Z"];
     }
 
     public float GetHeight()
     {
-        float height;
-        string key = "Height";
-        height = (float)m_propTable[key];
-        return height;
+        return (float)m_propTable["Height"];
     }
 
     public float GetWidth()
     {
-        float width;
-        string key = "Width";
-        width = (float)m_propTable[key];
-        return width;
+        return (float)m_propTable["Width"];
     }
 
     public void SetDocumentSize(System.ValueType docSize)
@@ -618,20 +587,13 @@ internal partial class CSWProPositionPropHolder : CSWProPropHolder
     public unsafe void SetItemPositioning(CSWProItem* pItem)
     {
         float positionX;
-        string positionXKey;
         float positionY;
-        string positionYKey;
         float width;
-        string widthKey;
         float height;
-        string heightKey = "Height";
-        height = (float)m_propTable[heightKey];
-        widthKey = "Width";
-        width = (float)m_propTable[widthKey];
-        positionYKey = "Position Y";
-        positionY = (float)m_propTable[positionYKey];
-        positionXKey = "Position X";
-        positionX = (float)m_propTable[positionXKey];
+        height = (float)m_propTable["Height"];
+        width = (float)m_propTable["Width"];
+        positionY = (float)m_propTable["Position Y"];
+        positionX = (float)m_propTable["Position X"];
         Module1.SetItemPosition(pItem, positionX, positionY, width, height, 0);
         return;
     }
