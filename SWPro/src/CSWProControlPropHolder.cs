@@ -169,9 +169,9 @@ class CSWProControlPropHolder : IDisposable
         /// <summary>
         /// A disposing call disposes both holders. The fields keep their references afterwards.
         /// </summary>
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
-            if (b)
+            if (disposing)
             {
                 if (m_objectProperties != null)
                 {

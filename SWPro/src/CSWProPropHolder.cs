@@ -435,9 +435,9 @@ abstract class CSWProPropHolder : IDisposable
         /// Only a disposing call releases the table. The table is disposed only if it implements
         /// IDisposable, and m_propTable keeps its reference afterwards.
         /// </summary>
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
-            if (b)
+            if (disposing)
             {
                 IDisposable disposable;
 

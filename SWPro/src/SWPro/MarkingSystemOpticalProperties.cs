@@ -107,7 +107,7 @@ namespace SWPro
         /// Empty virtual hook: the public Dispose calls it with true, so a derived class overrides
         /// it to release its own resources.
         /// </summary>
-        protected virtual void Dispose(bool b)
+        protected virtual void Dispose(bool disposing)
         {
         }
 
