@@ -268,8 +268,8 @@ internal partial class Module1
 		PropertyClasses.Translator.AddTypeTranslation(verticalAlignmentTypeName, VA.VerticalAlignmentMLang.Bottom, "Bottom");
 
 		string booleanTypeName = typeof(bool).ToString();
-		PropertyClasses.Translator.AddTypeTranslation(booleanTypeName, (object)0, "True");
-		PropertyClasses.Translator.AddTypeTranslation(booleanTypeName, (object)1, "False");
+		PropertyClasses.Translator.AddTypeTranslation(booleanTypeName, 0, "True");
+		PropertyClasses.Translator.AddTypeTranslation(booleanTypeName, 1, "False");
 
 		// Proxy enumerations of the property classes
 		string boolProxy = "PropertyClasses.EnumBoolProxy";

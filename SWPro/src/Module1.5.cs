@@ -270,10 +270,8 @@ internal partial class Module1
             PropertyClasses.Translator.AddTypeTranslation(verticalType, VA.VerticalAlignmentMLang.Bottom, "Unten");
 
             string boolType = typeof(bool).ToString();
-            object boxedZero = 0;
-            object boxedOne = 1;
-            PropertyClasses.Translator.AddTypeTranslation(boolType, boxedZero, "Nein");
-            PropertyClasses.Translator.AddTypeTranslation(boolType, boxedOne, "Ja");
+            PropertyClasses.Translator.AddTypeTranslation(boolType, 0, "Nein");
+            PropertyClasses.Translator.AddTypeTranslation(boolType, 1, "Ja");
 
             string proxy = "PropertyClasses.EnumBoolProxy";
             PropertyClasses.Translator.AddTypeTranslation(proxy, 1, "True", "Ja");

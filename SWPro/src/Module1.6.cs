@@ -508,8 +508,7 @@ internal partial class Module1
             PropertyClasses.Translator.AddTypeTranslation(lVATypeName, VA.VerticalAlignmentMLang.Bottom, "Внизу");
 
             // Bool
-            bool temp = true;
-            String lBoolTypeName = (temp).GetType().ToString();
+            String lBoolTypeName = typeof(bool).ToString();
             PropertyClasses.Translator.AddTypeTranslation(lBoolTypeName, 0, "ИСТИНА");
             PropertyClasses.Translator.AddTypeTranslation(lBoolTypeName, 1, "ЛОЖЬ");
 

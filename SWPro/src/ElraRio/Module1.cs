@@ -17,12 +17,6 @@ internal partial class Module1
     private static bool aii;
     internal static void SetTranslationPolish()
     {
-        MarkingMLangType markingMLangType = default(MarkingMLangType);
-        FPS.FirstPulseSuppressionMLangType firstPulseSuppressionMLangType = default(FPS.FirstPulseSuppressionMLangType);
-        SpeedUnitsMLang speedUnitsMLang = default(SpeedUnitsMLang);
-        HA.HorizontalAlignmentMLang horizontalAlignmentMLang = default(HA.HorizontalAlignmentMLang);
-        VA.VerticalAlignmentMLang verticalAlignmentMLang = default(VA.VerticalAlignmentMLang);
-        bool boolDefault = default(bool);
         if (!aii)
         {
             aii = true;
@@ -252,30 +246,29 @@ internal partial class Module1
             Translator.AddTranslation("Marking Properties", "Właściwości znakowania");
             Translator.AddTranslation("Element Properties", "Właściwości elementu");
             Translator.AddTranslation("LockOnCenter", "LockOnCenter");
-            string markingTypeName = ((object)markingMLangType).GetType().ToString();
+            string markingTypeName = typeof(MarkingMLangType).ToString();
             Translator.AddTypeTranslation(markingTypeName, MarkingMLangType.Contour, "Kontur");
             Translator.AddTypeTranslation(markingTypeName, MarkingMLangType.FastRaster, "Szybki Raster");
             Translator.AddTypeTranslation(markingTypeName, MarkingMLangType.Raster, "Raster");
             Translator.AddTypeTranslation(markingTypeName, MarkingMLangType.Vector, "Wektorowe");
             Translator.AddTypeTranslation(markingTypeName, MarkingMLangType.VerticalFastRaster, "Pionowy Szybki Raster");
             Translator.AddTypeTranslation(markingTypeName, MarkingMLangType.VerticalRaster, "Pionowy Raster");
-            string firstPulseTypeName = ((object)firstPulseSuppressionMLangType).GetType().ToString();
+            string firstPulseTypeName = typeof(FPS.FirstPulseSuppressionMLangType).ToString();
             Translator.AddTypeTranslation(firstPulseTypeName, FPS.FirstPulseSuppressionMLangType.AllPulses, "wszystkie pulsy");
             Translator.AddTypeTranslation(firstPulseTypeName, FPS.FirstPulseSuppressionMLangType.FirstPulses, "pierwszy puls");
             Translator.AddTypeTranslation(firstPulseTypeName, FPS.FirstPulseSuppressionMLangType.Off, "wyłączony");
-            Translator.AddTypeTranslation(((object)speedUnitsMLang).GetType().ToString(), SpeedUnitsMLang.PercentOfMaxSpeed, "Max. Prędkość w %");
-            string horizontalAlignmentTypeName = ((object)horizontalAlignmentMLang).GetType().ToString();
+            Translator.AddTypeTranslation(typeof(SpeedUnitsMLang).ToString(), SpeedUnitsMLang.PercentOfMaxSpeed, "Max. Prędkość w %");
+            string horizontalAlignmentTypeName = typeof(HA.HorizontalAlignmentMLang).ToString();
             Translator.AddTypeTranslation(horizontalAlignmentTypeName, HA.HorizontalAlignmentMLang.Center, "do środka");
             Translator.AddTypeTranslation(horizontalAlignmentTypeName, HA.HorizontalAlignmentMLang.Left, "do lewej");
             Translator.AddTypeTranslation(horizontalAlignmentTypeName, HA.HorizontalAlignmentMLang.Right, "do prawej");
-            string verticalAlignmentTypeName = ((object)verticalAlignmentMLang).GetType().ToString();
+            string verticalAlignmentTypeName = typeof(VA.VerticalAlignmentMLang).ToString();
             Translator.AddTypeTranslation(verticalAlignmentTypeName, VA.VerticalAlignment.Middle, "do środkowy");
             Translator.AddTypeTranslation(verticalAlignmentTypeName, VA.VerticalAlignment.Top, "do góry");
             Translator.AddTypeTranslation(verticalAlignmentTypeName, VA.VerticalAlignment.Bottom, "do dołu");
-            bool boolValue = boolDefault;
-            string boolTypeName = ((object)boolValue).GetType().ToString();
-            Translator.AddTypeTranslation(boolTypeName, (object)0, "Nie");
-            Translator.AddTypeTranslation(boolTypeName, (object)1, "Tak");
+            string boolTypeName = typeof(bool).ToString();
+            Translator.AddTypeTranslation(boolTypeName, 0, "Nie");
+            Translator.AddTypeTranslation(boolTypeName, 1, "Tak");
             string boolProxy = "PropertyClasses.EnumBoolProxy";
             Translator.AddTypeTranslation(boolProxy, 1, "True", "Tak");
             Translator.AddTypeTranslation(boolProxy, 0, "False", "Nie");

@@ -302,8 +302,8 @@ namespace SWPro
             PropertyClasses.Translator.AddTypeTranslation(enumName, VA.VerticalAlignmentMLang.Bottom, "下");
              
             enumName = typeof(bool).ToString();
-            PropertyClasses.Translator.AddTypeTranslation(enumName, (object)0, "いいえ");
-            PropertyClasses.Translator.AddTypeTranslation(enumName, (object)1, "はい");
+            PropertyClasses.Translator.AddTypeTranslation(enumName, 0, "いいえ");
+            PropertyClasses.Translator.AddTypeTranslation(enumName, 1, "はい");
 
             string boolEnumName = "PropertyClasses.EnumBoolProxy";
             PropertyClasses.Translator.AddTypeTranslation(boolEnumName, 1, "True", "はい");
