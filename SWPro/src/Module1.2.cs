@@ -16,16 +16,16 @@ internal unsafe partial class Module1
 		if (g_langID != 9)
 		{
 			char[] separator = new char[] { ' ' };
-			string text = controlName.Split(separator)[0];
-			string text2 = "";
+			string typeName = controlName.Split(separator)[0];
+			string number = "";
 			char[] separator2 = new char[] { ' ' };
 			if (controlName.Split(separator2).Length > 1)
 			{
 				char[] separator3 = new char[] { ' ' };
-				text2 = controlName.Split(separator3)[1];
+				number = controlName.Split(separator3)[1];
 			}
-			text = PropertyClasses.Translator.Translate(text);
-			controlName = text + " " + text2;
+			typeName = PropertyClasses.Translator.Translate(typeName);
+			controlName = typeName + " " + number;
 		}
 		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
 		GCHandle gcharg = (GCHandle)value;
@@ -39,16 +39,16 @@ internal unsafe partial class Module1
 		if (g_langID != 9)
 		{
 			char[] separator = new char[] { ' ' };
-			string text = controlName.Split(separator)[0];
-			string text2 = "";
+			string typeName = controlName.Split(separator)[0];
+			string number = "";
 			char[] separator2 = new char[] { ' ' };
 			if (controlName.Split(separator2).Length > 1)
 			{
 				char[] separator3 = new char[] { ' ' };
-				text2 = controlName.Split(separator3)[1];
+				number = controlName.Split(separator3)[1];
 			}
-			text = PropertyClasses.Translator.Translate(text);
-			controlName = text + " " + text2;
+			typeName = PropertyClasses.Translator.Translate(typeName);
+			controlName = typeName + " " + number;
 		}
 		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
 		GCHandle gcharg = (GCHandle)value;
@@ -286,26 +286,26 @@ internal unsafe partial class Module1
 
 	internal static unsafe int OnCreate(CExtStatusControlBar* b, tagCREATESTRUCTW* lpCreateStruct)
 	{
-		int num = -1;
+		int result = -1;
 		if (elj((CControlBar*)b, lpCreateStruct) != -1)
 		{
-			num = ~num;
+			result = ~result;
 		}
-		return num;
+		return result;
 	}
 
 	internal static unsafe void OnDestroy(CExtStatusControlBar* b)
 	{
-		uint num = (uint)(*(int*)((byte*)b + 156));
-		if (num != 0u)
+		uint progressAddress = (uint)(*(int*)((byte*)b + 156));
+		if (progressAddress != 0u)
 		{
-			CExtStatusBarProgressCtrl* ptr = (CExtStatusBarProgressCtrl*)num;
-			if (*(int*)((byte*)ptr + 84) != 0)
+			CExtStatusBarProgressCtrl* progressCtrl = (CExtStatusBarProgressCtrl*)progressAddress;
+			if (*(int*)((byte*)progressCtrl + 84) != 0)
 			{
-				KillTimer(*(int*)((byte*)ptr + 32), 2764u);
-				*(int*)((byte*)ptr + 88) = -1;
-				SendMessageW(*(int*)((byte*)ptr + 32), 1026u, 0u, 0);
-				*(int*)((byte*)ptr + 84) = 0;
+				KillTimer(*(int*)((byte*)progressCtrl + 32), 2764u);
+				*(int*)((byte*)progressCtrl + 88) = -1;
+				SendMessageW(*(int*)((byte*)progressCtrl + 32), 1026u, 0u, 0);
+				*(int*)((byte*)progressCtrl + 84) = 0;
 			}
 		}
 		eli((CControlBar*)b);
@@ -313,16 +313,16 @@ internal unsafe partial class Module1
 
 	internal static unsafe void StopProgress(CExtStatusControlBar* b)
 	{
-		uint num = (uint)(*(int*)((byte*)b + 156));
-		if (num != 0u)
+		uint progressAddress = (uint)(*(int*)((byte*)b + 156));
+		if (progressAddress != 0u)
 		{
-			CExtStatusBarProgressCtrl* ptr = (CExtStatusBarProgressCtrl*)num;
-			if (*(int*)((byte*)ptr + 84) != 0)
+			CExtStatusBarProgressCtrl* progressCtrl = (CExtStatusBarProgressCtrl*)progressAddress;
+			if (*(int*)((byte*)progressCtrl + 84) != 0)
 			{
-				KillTimer(*(int*)((byte*)ptr + 32), 2764u);
-				*(int*)((byte*)ptr + 88) = -1;
-				SendMessageW(*(int*)((byte*)ptr + 32), 1026u, 0u, 0);
-				*(int*)((byte*)ptr + 84) = 0;
+				KillTimer(*(int*)((byte*)progressCtrl + 32), 2764u);
+				*(int*)((byte*)progressCtrl + 88) = -1;
+				SendMessageW(*(int*)((byte*)progressCtrl + 32), 1026u, 0u, 0);
+				*(int*)((byte*)progressCtrl + 84) = 0;
 			}
 		}
 	}
@@ -352,10 +352,10 @@ internal unsafe partial class Module1
 	{
 		if (nIndex < *(int*)((byte*)b + 116) && nIndex >= 0)
 		{
-			uint num = (uint)(*(int*)((byte*)pPane + 8));
-			elp((CStatusBar*)b, nIndex, (uint)(*(int*)pPane), num, *(int*)((byte*)pPane + 4));
-			int num2 = ~((int)num >> 26) & 1;
-			cnh(b, nIndex, num2);
+			uint style = (uint)(*(int*)((byte*)pPane + 8));
+			elp((CStatusBar*)b, nIndex, (uint)(*(int*)pPane), style, *(int*)((byte*)pPane + 4));
+			int enable = ~((int)style >> 26) & 1;
+			cnh(b, nIndex, enable);
 			elb((CStatusBar*)b, nIndex, ehb((bw*)((byte*)pPane + 16)), 1);
 			return 1;
 		}
@@ -370,8 +370,8 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			uint num = ekz(archive);
-			coh(b, (int)num, -1);
+			uint count = ekz(archive);
+			coh(b, (int)count, -1);
 		}
 		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_CTRL_***)((byte*)b + 4), *(int*)((byte*)b + 8));
 	}
@@ -384,8 +384,8 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			uint num = ekz(archive);
-			coj(b, (int)num, -1);
+			uint count = ekz(archive);
+			coj(b, (int)count, -1);
 		}
 		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_***)((byte*)b + 4), *(int*)((byte*)b + 8));
 	}
@@ -398,50 +398,50 @@ internal unsafe partial class Module1
 		}
 		if ((*(int*)((byte*)ar + 24) & 1) == 0)
 		{
-			uint num = (uint)nCount;
-			CExtStatusControlBar._STATUSBAR_PANE_CTRL_** ptr = pElements;
+			uint countLeft = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_CTRL_** data = pElements;
 			if ((uint)nCount > 0u)
 			{
 				do
 				{
-					uint num2;
-					if (num < 536870911u)
+					uint countToWrite;
+					if (countLeft < 536870911u)
 					{
-						num2 = num;
+						countToWrite = countLeft;
 					}
 					else
 					{
-						num2 = 536870911u;
+						countToWrite = 536870911u;
 					}
-					ehd(ar, (void*)ptr, num2 * 4u);
-					num -= num2;
-					ptr = (CExtStatusControlBar._STATUSBAR_PANE_CTRL_**)((int)(num2 * 4u) + (byte*)ptr);
+					ehd(ar, (void*)data, countToWrite * 4u);
+					countLeft -= countToWrite;
+					data = (CExtStatusControlBar._STATUSBAR_PANE_CTRL_**)((int)(countToWrite * 4u) + (byte*)data);
 				}
-				while (num > 0u);
+				while (countLeft > 0u);
 			}
 		}
 		else
 		{
-			uint num3 = (uint)nCount;
-			CExtStatusControlBar._STATUSBAR_PANE_CTRL_** ptr2 = pElements;
-			while (num3 > 0u)
+			uint countLeft = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_CTRL_** data = pElements;
+			while (countLeft > 0u)
 			{
-				uint num4;
-				if (num3 < 536870911u)
+				uint countToRead;
+				if (countLeft < 536870911u)
 				{
-					num4 = num3;
+					countToRead = countLeft;
 				}
 				else
 				{
-					num4 = 536870911u;
+					countToRead = 536870911u;
 				}
-				if (eha(ar, (void*)ptr2, num4 * 4u) != num4 * 4u)
+				if (eha(ar, (void*)data, countToRead * 4u) != countToRead * 4u)
 				{
 					AfxThrowArchiveException(3, null);
 					break;
 				}
-				num3 -= num4;
-				ptr2 = (CExtStatusControlBar._STATUSBAR_PANE_CTRL_**)((int)(num4 * 4u) + (byte*)ptr2);
+				countLeft -= countToRead;
+				data = (CExtStatusControlBar._STATUSBAR_PANE_CTRL_**)((int)(countToRead * 4u) + (byte*)data);
 			}
 		}
 	}
@@ -454,58 +454,58 @@ internal unsafe partial class Module1
 		}
 		if ((*(int*)((byte*)ar + 24) & 1) == 0)
 		{
-			uint num = (uint)nCount;
-			CExtStatusControlBar._STATUSBAR_PANE_** ptr = pElements;
+			uint countLeft = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_** data = pElements;
 			if ((uint)nCount > 0u)
 			{
 				do
 				{
-					uint num2;
-					if (num < 536870911u)
+					uint countToWrite;
+					if (countLeft < 536870911u)
 					{
-						num2 = num;
+						countToWrite = countLeft;
 					}
 					else
 					{
-						num2 = 536870911u;
+						countToWrite = 536870911u;
 					}
-					ehd(ar, (void*)ptr, num2 * 4u);
-					num -= num2;
-					ptr = (CExtStatusControlBar._STATUSBAR_PANE_**)((int)(num2 * 4u) + (byte*)ptr);
+					ehd(ar, (void*)data, countToWrite * 4u);
+					countLeft -= countToWrite;
+					data = (CExtStatusControlBar._STATUSBAR_PANE_**)((int)(countToWrite * 4u) + (byte*)data);
 				}
-				while (num > 0u);
+				while (countLeft > 0u);
 			}
 		}
 		else
 		{
-			uint num3 = (uint)nCount;
-			CExtStatusControlBar._STATUSBAR_PANE_** ptr2 = pElements;
-			while (num3 > 0u)
+			uint countLeft = (uint)nCount;
+			CExtStatusControlBar._STATUSBAR_PANE_** data = pElements;
+			while (countLeft > 0u)
 			{
-				uint num4;
-				if (num3 < 536870911u)
+				uint countToRead;
+				if (countLeft < 536870911u)
 				{
-					num4 = num3;
+					countToRead = countLeft;
 				}
 				else
 				{
-					num4 = 536870911u;
+					countToRead = 536870911u;
 				}
-				if (eha(ar, (void*)ptr2, num4 * 4u) != num4 * 4u)
+				if (eha(ar, (void*)data, countToRead * 4u) != countToRead * 4u)
 				{
 					AfxThrowArchiveException(3, null);
 					break;
 				}
-				num3 -= num4;
-				ptr2 = (CExtStatusControlBar._STATUSBAR_PANE_**)((int)(num4 * 4u) + (byte*)ptr2);
+				countLeft -= countToRead;
+				data = (CExtStatusControlBar._STATUSBAR_PANE_**)((int)(countToRead * 4u) + (byte*)data);
 			}
 		}
 	}
 
 	internal static unsafe void CopyMemoryChecked(void* _S1, uint _S1max, void* _S2, uint _N)
 	{
-		int num = memcpy_s(_S1, _S1max, _S2, _N);
-		switch (num)
+		int error = memcpy_s(_S1, _S1max, _S2, _N);
+		switch (error)
 		{
 		case 0:
 		case 80:
@@ -521,8 +521,8 @@ internal unsafe partial class Module1
 
 	internal static unsafe void MoveMemoryChecked(void* _S1, uint _S1max, void* _S2, uint _N)
 	{
-		int num = memmove_s(_S1, _S1max, _S2, _N);
-		switch (num)
+		int error = memmove_s(_S1, _S1max, _S2, _N);
+		switch (error)
 		{
 		case 0:
 		case 80:
@@ -543,14 +543,14 @@ internal unsafe partial class Module1
 
 	internal static unsafe CObject* CreateMainFrame()
 	{
-		CMainFrame* cmainFrame = (CMainFrame*)@new(408u);
+		CMainFrame* mainFrame = (CMainFrame*)@new(408u);
 		bool constructed = false;
 		CMainFrame* result;
 		try
 		{
-			if (cmainFrame != null)
+			if (mainFrame != null)
 			{
-				result = cox(cmainFrame);
+				result = cox(mainFrame);
 			}
 			else
 			{
@@ -562,7 +562,7 @@ internal unsafe partial class Module1
 		{
 			if (!constructed)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cfb), (void*)cmainFrame);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cfb), (void*)mainFrame);
 			}
 		}
 		return (CObject*)result;
@@ -628,8 +628,8 @@ internal unsafe partial class Module1
 
 	internal static unsafe int LoadMenuResource(CMenu* b, uint nIDResource)
 	{
-		ushort num = (ushort)nIDResource;
-		return emr(b, LoadMenuW(AfxFindResourceHandle(num, 4), num));
+		ushort resourceId = (ushort)nIDResource;
+		return emr(b, LoadMenuW(AfxFindResourceHandle(resourceId, 4), resourceId));
 	}
 
 	internal static unsafe er* InitNullComPtr(er* b, int @null)
@@ -715,16 +715,16 @@ internal unsafe partial class Module1
 
 	internal static unsafe CPoint* RoundToPoint(PointD* b)
 	{
-		byte* ptr;
+		byte* point;
 		if (*(double*)b > 0.0)
 		{
-			ptr = (byte*)b + 16;
-			*(int*)ptr = (int)(*(double*)b + 0.5);
+			point = (byte*)b + 16;
+			*(int*)point = (int)(*(double*)b + 0.5);
 		}
 		else
 		{
-			ptr = (byte*)b + 16;
-			*(int*)ptr = (int)(*(double*)b - 0.5);
+			point = (byte*)b + 16;
+			*(int*)point = (int)(*(double*)b - 0.5);
 		}
 		if (*(double*)((byte*)b + 8) > 0.0)
 		{
@@ -734,7 +734,7 @@ internal unsafe partial class Module1
 		{
 			*(int*)((byte*)b + 20) = (int)(*(double*)((byte*)b + 8) - 0.5);
 		}
-		return (CPoint*)ptr;
+		return (CPoint*)point;
 	}
 
 	internal static unsafe ushort GetParamVarType(CMethodParamInfo* b)
