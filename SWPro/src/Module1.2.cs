@@ -15,20 +15,16 @@ internal unsafe partial class Module1
 	{
 		if (g_langID != 9)
 		{
-			char[] separator = new char[] { ' ' };
-			string typeName = controlName.Split(separator)[0];
+			string typeName = controlName.Split(' ')[0];
 			string number = "";
-			char[] separator2 = new char[] { ' ' };
-			if (controlName.Split(separator2).Length > 1)
+			if (controlName.Split(' ').Length > 1)
 			{
-				char[] separator3 = new char[] { ' ' };
-				number = controlName.Split(separator3)[1];
+				number = controlName.Split(' ')[1];
 			}
 			typeName = PropertyClasses.Translator.Translate(typeName);
 			controlName = typeName + " " + number;
 		}
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		((DockableDlg.DockableDlgControl)gcharg.Target).Add2TreeView(controlName, IsHidden, IsLocked);
 		return false;
 	}
@@ -38,20 +34,16 @@ internal unsafe partial class Module1
 	{
 		if (g_langID != 9)
 		{
-			char[] separator = new char[] { ' ' };
-			string typeName = controlName.Split(separator)[0];
+			string typeName = controlName.Split(' ')[0];
 			string number = "";
-			char[] separator2 = new char[] { ' ' };
-			if (controlName.Split(separator2).Length > 1)
+			if (controlName.Split(' ').Length > 1)
 			{
-				char[] separator3 = new char[] { ' ' };
-				number = controlName.Split(separator3)[1];
+				number = controlName.Split(' ')[1];
 			}
 			typeName = PropertyClasses.Translator.Translate(typeName);
 			controlName = typeName + " " + number;
 		}
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		return ((DockableDlg.DockableDlgControl)gcharg.Target).RemoveFromTreeView(controlName);
 	}
 
@@ -62,21 +54,18 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void ReleaseHandle(ee* b)
 	{
-		IntPtr value = new IntPtr(*(int*)b);
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)b);
 		gcharg.Free();
 		*(int*)b = 0;
 	}
 
 	internal static unsafe CDockableDlg.delegate_proxy_type GetDelegateProxy(dw* b, CDockableDlg* pNativeTarget)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 4));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 		if (gcharg.Target == null)
 		{
 			CDockableDlg.delegate_proxy_type proxy = new CDockableDlg.delegate_proxy_type(pNativeTarget);
-			IntPtr value2 = new IntPtr(*(int*)((byte*)b + 4));
-			GCHandle gcharg2 = (GCHandle)value2;
+			GCHandle gcharg2 = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 			gcharg2.Target = proxy;
 		}
 		return (CDockableDlg.delegate_proxy_type)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target;
@@ -85,8 +74,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void ReleaseHandle(eb* b)
 	{
-		IntPtr value = new IntPtr(*(int*)b);
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)b);
 		gcharg.Free();
 		*(int*)b = 0;
 	}
@@ -112,16 +100,14 @@ internal unsafe partial class Module1
 
 	internal static unsafe void ResetMarkersNamesDropDown(CDockableDlgTSMain* b)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		((DockableDlg.DockableToolstripMain)gcharg.Target).ResetMarkersNamesDropDown();
 	}
 
 	internal static unsafe void OnSize(CDockableDlgTSMain* b, uint nType, int cx, int cy)
 	{
 		cls((Microsoft.VisualC.MFC.ej*)b, nType, cx, cy);
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		DockableDlg.DockableToolstripMain dockableToolstripMain = (DockableDlg.DockableToolstripMain)gcharg.Target;
 		if (cx > cy)
 		{
@@ -136,43 +122,37 @@ internal unsafe partial class Module1
 
 	internal static unsafe void EnableMarkingButton(CDockableDlgTSMain* b)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		((DockableDlg.DockableToolstripMain)gcharg.Target).EnableMarkingButton();
 	}
 
 	internal static unsafe void DisableMarkingButton(CDockableDlgTSMain* b)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		((DockableDlg.DockableToolstripMain)gcharg.Target).DisableMarkingButton();
 	}
 
 	internal static unsafe void Localize(CDockableDlgTSMain* b)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		((DockableDlg.DockableToolstripMain)gcharg.Target).Localize();
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void ReleaseHandle(ef* b)
 	{
-		IntPtr value = new IntPtr(*(int*)b);
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)b);
 		gcharg.Free();
 		*(int*)b = 0;
 	}
 
 	internal static unsafe CDockableDlgTSMain.delegate_proxy_type GetDelegateProxy(dz* b, CDockableDlgTSMain* pNativeTarget)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 4));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 		if (gcharg.Target == null)
 		{
 			CDockableDlgTSMain.delegate_proxy_type proxy = new CDockableDlgTSMain.delegate_proxy_type(pNativeTarget);
-			IntPtr value2 = new IntPtr(*(int*)((byte*)b + 4));
-			GCHandle gcharg2 = (GCHandle)value2;
+			GCHandle gcharg2 = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 			gcharg2.Target = proxy;
 		}
 		return (CDockableDlgTSMain.delegate_proxy_type)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target;
@@ -181,8 +161,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void ReleaseHandle(ec* b)
 	{
-		IntPtr value = new IntPtr(*(int*)b);
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)b);
 		gcharg.Free();
 		*(int*)b = 0;
 	}
@@ -200,8 +179,7 @@ internal unsafe partial class Module1
 	internal static unsafe void OnSize(CDockableDlgTSTools* b, uint nType, int cx, int cy)
 	{
 		cmr((Microsoft.VisualC.MFC.el*)b, nType, cx, cy);
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		DockableDlg.DockableToolstripTools dockableToolstripTools = (DockableDlg.DockableToolstripTools)gcharg.Target;
 		if (cx > cy)
 		{
@@ -216,36 +194,31 @@ internal unsafe partial class Module1
 
 	internal static unsafe void SelectSelectionTool(CDockableDlgTSTools* b)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		((DockableDlg.DockableToolstripTools)gcharg.Target).SelectSelectionTool();
 	}
 
 	internal static unsafe void Localize(CDockableDlgTSTools* b)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 200));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		((DockableDlg.DockableToolstripTools)gcharg.Target).Localize();
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void ReleaseHandle(eg* b)
 	{
-		IntPtr value = new IntPtr(*(int*)b);
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)b);
 		gcharg.Free();
 		*(int*)b = 0;
 	}
 
 	internal static unsafe CDockableDlgTSTools.delegate_proxy_type GetDelegateProxy(ea* b, CDockableDlgTSTools* pNativeTarget)
 	{
-		IntPtr value = new IntPtr(*(int*)((byte*)b + 4));
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 		if (gcharg.Target == null)
 		{
 			CDockableDlgTSTools.delegate_proxy_type proxy = new CDockableDlgTSTools.delegate_proxy_type(pNativeTarget);
-			IntPtr value2 = new IntPtr(*(int*)((byte*)b + 4));
-			GCHandle gcharg2 = (GCHandle)value2;
+			GCHandle gcharg2 = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 			gcharg2.Target = proxy;
 		}
 		return (CDockableDlgTSTools.delegate_proxy_type)((GCHandle)new IntPtr(*(int*)((byte*)b + 4))).Target;
@@ -254,8 +227,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void ReleaseHandle(ed* b)
 	{
-		IntPtr value = new IntPtr(*(int*)b);
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)b);
 		gcharg.Free();
 		*(int*)b = 0;
 	}
@@ -700,8 +672,7 @@ internal unsafe partial class Module1
 	[System.Diagnostics.DebuggerStepThrough]
 	internal static unsafe void ReleaseHandle(fo* b)
 	{
-		IntPtr value = new IntPtr(*(int*)b);
-		GCHandle gcharg = (GCHandle)value;
+		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)b);
 		gcharg.Free();
 		*(int*)b = 0;
 	}
