@@ -73,12 +73,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RotaryChuckUpdateData1(CRotaryChuckDialog* b)
     {
-        eid((CWnd*)(b), (int)(1));
+        eid((CWnd*)(b), 1);
     }
 
     internal static unsafe void RotaryChuckUpdateData2(CRotaryChuckDialog* b)
     {
-        eid((CWnd*)(b), (int)(1));
+        eid((CWnd*)(b), 1);
     }
 
     internal static unsafe void TaskProgressCleanup(CTaskProgressDialog* b)
@@ -92,15 +92,15 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int TaskProgressDestroyWindow(CTaskProgressDialog* b)
     {
-        if ((*((int*)(unchecked((nint)b + 308))) != (int)(0)))
+        if ((*((int*)(unchecked((nint)b + 308))) != 0))
         {
             uint parentHandle = (uint)(*((int*)(unchecked((nint)b + 104))));
-            if ((parentHandle != (uint)(0)))
+            if ((parentHandle != 0))
             {
-                faz(parentHandle, (int)(1));
+                faz(parentHandle, 1);
             }
         }
-        *((int*)(unchecked((nint)b + 308))) = (int)(0);
+        *((int*)(unchecked((nint)b + 308))) = 0;
         return eff((CWnd*)(b));
     }
 
@@ -111,30 +111,30 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int TaskProgressCreate(CTaskProgressDialog* b, CWnd* pParent)
     {
-        CWnd* pWndParent = fay(pParent, (int)(0));
+        CWnd* pWndParent = fay(pParent, 0);
         *((int*)(unchecked((nint)b + 104))) = (int)(pWndParent);
-        if (((pWndParent != null) && (fax(pWndParent) != (int)(0))))
+        if (((pWndParent != null) && (fax(pWndParent) != 0)))
         {
-            faz(*((int*)(unchecked((nint)b + 104))), (int)(0));
-            *((int*)(unchecked((nint)b + 308))) = (int)(1);
+            faz(*((int*)(unchecked((nint)b + 104))), 0);
+            *((int*)(unchecked((nint)b + 308))) = 1;
         }
         // If ceu with 103 returns 0, creation is treated as failed and the function returns 0.
-        if ((ceu((CDialog*)(b), (int)(103), pParent) == (int)(0)))
+        if ((ceu((CDialog*)(b), 103, pParent) == 0))
         {
             // This is the same guarded undo as in TaskProgressDestroyWindow, so a failed create
             // leaves no faz call with 0 unmatched and the flag clear.
-            if ((*((int*)(unchecked((nint)b + 308))) != (int)(0)))
+            if ((*((int*)(unchecked((nint)b + 308))) != 0))
             {
                 uint parentHandle = (uint)(*((int*)(unchecked((nint)b + 104))));
-                if ((parentHandle != (uint)(0)))
+                if ((parentHandle != 0))
                 {
-                    faz(parentHandle, (int)(1));
+                    faz(parentHandle, 1);
                 }
             }
-            *((int*)(unchecked((nint)b + 308))) = (int)(0);
-            return (int)(0);
+            *((int*)(unchecked((nint)b + 308))) = 0;
+            return 0;
         }
-        return (int)(1);
+        return 1;
     }
 
     internal static unsafe void TaskProgressDoDataExchange(CTaskProgressDialog* b, CDataExchange* pDX)
@@ -149,7 +149,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void TaskProgressRequestCancel(CTaskProgressDialog* b)
     {
-        *((int*)(unchecked((nint)b + 304))) = (int)(1);
+        *((int*)(unchecked((nint)b + 304))) = 1;
     }
 
     /// <summary>
@@ -161,7 +161,7 @@ internal partial class Module1
     {
         dvm(b);
         int cancelled = *((int*)(unchecked((nint)b + 304)));
-        *((int*)(unchecked((nint)b + 304))) = (int)(0);
+        *((int*)(unchecked((nint)b + 304))) = 0;
         return cancelled;
     }
 
@@ -170,13 +170,13 @@ internal partial class Module1
         // With a source count below 1 the method does nothing, so the stored list at offset 328
         // keeps its old entries. In a CStringArray the count is read at offset 8 and the data
         // pointer at offset 4.
-        if ((*((int*)(unchecked((nint)sTaskList + 8)))) >= (int)(1))
+        if ((*((int*)(unchecked((nint)sTaskList + 8)))) >= 1)
         {
             CStringArray* taskList = (CStringArray*)(unchecked((nint)b + 328));
             // eiq is called on the stored list before any copying, and each source string is then
             // passed to eip at the stored list's current count.
-            eiq(taskList, (int)(0), (int)(-1));
-            int index = (int)(0);
+            eiq(taskList, 0, -1);
+            int index = 0;
             int count = *((int*)(unchecked((nint)sTaskList + 8)));
             // The source count is read again after each copy, so the loop stops at the size the
             // array has at that moment.
@@ -192,7 +192,7 @@ internal partial class Module1
                 }
                 // Each element is a 4-byte CString, so element index is at data + index * 4. With
                 // three tasks the addresses are data+0, data+4 and data+8.
-                eip(taskList, (int)(*((int*)(unchecked((nint)taskList + 8)))), (int)((index * 4) + (*((int*)(unchecked((nint)sTaskList + 4))))));
+                eip(taskList, *((int*)(unchecked((nint)taskList + 8))), (index * 4) + (*((int*)(unchecked((nint)sTaskList + 4)))));
                 index = index + 1;
                 count = *((int*)(unchecked((nint)sTaskList + 8)));
             }
@@ -208,7 +208,7 @@ internal partial class Module1
     {
         if (((ID >= 0) && (ID < (*((int*)(unchecked((nint)b + 336)))))))
         {
-            *((int*)(unchecked((nint)b + 288))) = (int)(ID);
+            *((int*)(unchecked((nint)b + 288))) = ID;
             dvr(b);
         }
     }
@@ -239,9 +239,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int UIDConstructIsValidName(CUIDConstruct* b, ATL.@CString* str)
     {
-        int length = (int)(ehc((ATL.bw*)(str)));
-        int resultValue = (int)(1);
-        int index = (int)(0);
+        int length = ehc((ATL.bw*)(str));
+        int resultValue = 1;
+        int index = 0;
         int end = length;
         if ((index < end))
         {
@@ -249,12 +249,12 @@ internal partial class Module1
             {
                 // Each character is narrowed to sbyte before the tests, so values that become
                 // negative fall under the below-'-' test and are rejected.
-                sbyte character = (sbyte)(eqr((ATL.bw*)(str), (int)(index)));
+                sbyte character = (sbyte)(eqr((ATL.bw*)(str), index));
                 // The rejected ranges are: below '-' (space and marks such as '!' or '+'), exactly
                 // '.', ':' through '@', '[' through '`', and above 'z'.
-                if (((((character > '9') && (character < 'A')) || (((character < '-') || (character == '.')) || (((character > 'Z') && (character < 'a')) || (character > 'z')))) && (resultValue != (int)(0))))
+                if (((((character > '9') && (character < 'A')) || (((character < '-') || (character == '.')) || (((character > 'Z') && (character < 'a')) || (character > 'z')))) && (resultValue != 0)))
                 {
-                    resultValue = (int)(0);
+                    resultValue = 0;
                 }
                 index = index + 1;
             } while ((index < end));
@@ -268,7 +268,7 @@ internal partial class Module1
     internal static unsafe int UIDConstructOnInitDialog(CUIDConstruct* b)
     {
         edf((CDialog*)(b));
-        return (int)(1);
+        return 1;
     }
 
     internal static unsafe CRuntimeClass* UIDConstructGetBaseClass()
@@ -301,12 +301,12 @@ internal partial class Module1
         CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
         // Message 334 is CB_SETCURSEL. It reselects the item saved at sheet offset 172, and a
         // saved -1 leaves the combo with no selection.
-        SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), (uint)(334), (uint)(*((int*)(unchecked((nint)pParentWnd + 172)))), (int)(0));
+        SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), 334, (uint)(*((int*)(unchecked((nint)pParentWnd + 172)))), 0);
         dwr(b);
         // Message 197 is EM_LIMITTEXT, which limits the edit control at 220 to one character.
-        SendMessageW(*((HWND__**)(unchecked((nint)b + 252))), (uint)(197), (uint)(1), (int)(0));
+        SendMessageW(*((HWND__**)(unchecked((nint)b + 252))), 197, 1, 0);
         // Posts PSM_SETWIZBUTTONS with 2, which enables only Next and leaves Back disabled.
-        PostMessageW(*((HWND__**)(unchecked((nint)pParentWnd + 32))), (uint)(1136), (uint)(0), (int)(2));
+        PostMessageW(*((HWND__**)(unchecked((nint)pParentWnd + 32))), 1136, 0, 2);
         return fbr((CPropertyPage*)(b));
     }
 
@@ -318,16 +318,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int UIDPage1OnWizardNext(CUIDPage1* b)
     {
-        if ((dws(b) == (int)(0)))
+        if ((dws(b) == 0))
         {
-            AfxMessageBox((uint)(86), (uint)(16), uint.MaxValue);
+            AfxMessageBox(86, 16, uint.MaxValue);
             efz((CWnd*)(unchecked((nint)b + 304)));
-            return (int)(-1);
+            return -1;
         }
         CUIDWizardSheet* sheet = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
         ega((CWnd*)(unchecked((nint)b + 220)), (ATL.@CString*)(unchecked((nint)sheet + 192)));
         ega((CWnd*)(unchecked((nint)b + 304)), (ATL.@CString*)(unchecked((nint)sheet + 196)));
-        *((int*)(unchecked((nint)sheet + 172))) = (int)(SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), (uint)(327), (uint)(0), (int)(0)));
+        *((int*)(unchecked((nint)sheet + 172))) = SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), 327, 0, 0);
         return fbq((CPropertyPage*)(b));
     }
 
@@ -355,45 +355,45 @@ internal partial class Module1
         CUIDPage2* secondRadio;
         CUIDPage2* firstRadio;
         CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
-        PostMessageW(*((HWND__**)(unchecked((nint)pParentWnd + 32))), (uint)(1136), (uint)(0), (int)(3));
-        SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), (uint)(334), (uint)(*((int*)(unchecked((nint)pParentWnd + 180)))), (int)(0));
-        if ((*((int*)(unchecked((nint)pParentWnd + 176))) == (int)(1)))
+        PostMessageW(*((HWND__**)(unchecked((nint)pParentWnd + 32))), 1136, 0, 3);
+        SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), 334, (uint)(*((int*)(unchecked((nint)pParentWnd + 180)))), 0);
+        if ((*((int*)(unchecked((nint)pParentWnd + 176))) == 1))
         {
             firstRadio = (CUIDPage2*)(unchecked((nint)b + 336));
-            SendMessageW(*((HWND__**)firstRadio), (uint)(241), (uint)(1), (int)(0));
+            SendMessageW(*((HWND__**)firstRadio), 241, 1, 0);
             secondRadio = (CUIDPage2*)(unchecked((nint)b + 420));
-            SendMessageW(*((HWND__**)secondRadio), (uint)(241), (uint)(0), (int)(0));
+            SendMessageW(*((HWND__**)secondRadio), 241, 0, 0);
         }
         else
         {
             firstRadio = (CUIDPage2*)(unchecked((nint)b + 336));
-            SendMessageW(*((HWND__**)firstRadio), (uint)(241), (uint)(0), (int)(0));
+            SendMessageW(*((HWND__**)firstRadio), 241, 0, 0);
             secondRadio = (CUIDPage2*)(unchecked((nint)b + 420));
-            SendMessageW(*((HWND__**)secondRadio), (uint)(241), (uint)(1), (int)(0));
+            SendMessageW(*((HWND__**)secondRadio), 241, 1, 0);
         }
         // Page 1's combo selection overrides the restored radio choice. A value of 1 forces the
         // first radio and 0 forces the second, and in both cases eil is called with 0 on both
         // radios. Any other value, including -1 for no selection, calls eil with 1 and keeps the
         // restored choice.
-        int mode = (int)(*((int*)(unchecked((nint)pParentWnd + 172))));
+        int mode = *((int*)(unchecked((nint)pParentWnd + 172)));
         if (mode == 1)
         {
-            SendMessageW(*((HWND__**)firstRadio), (uint)(241), (uint)(1), (int)(0));
-            SendMessageW(*((HWND__**)secondRadio), (uint)(241), (uint)(0), (int)(0));
-            eil((CWnd*)(unchecked((nint)b + 304)), (int)(0));
-            eil((CWnd*)(unchecked((nint)b + 388)), (int)(0));
+            SendMessageW(*((HWND__**)firstRadio), 241, 1, 0);
+            SendMessageW(*((HWND__**)secondRadio), 241, 0, 0);
+            eil((CWnd*)(unchecked((nint)b + 304)), 0);
+            eil((CWnd*)(unchecked((nint)b + 388)), 0);
         }
         else if (mode == 0)
         {
-            SendMessageW(*((HWND__**)firstRadio), (uint)(241), (uint)(0), (int)(0));
-            SendMessageW(*((HWND__**)secondRadio), (uint)(241), (uint)(1), (int)(0));
-            eil((CWnd*)(unchecked((nint)b + 304)), (int)(0));
-            eil((CWnd*)(unchecked((nint)b + 388)), (int)(0));
+            SendMessageW(*((HWND__**)firstRadio), 241, 0, 0);
+            SendMessageW(*((HWND__**)secondRadio), 241, 1, 0);
+            eil((CWnd*)(unchecked((nint)b + 304)), 0);
+            eil((CWnd*)(unchecked((nint)b + 388)), 0);
         }
         else
         {
-            eil((CWnd*)(unchecked((nint)b + 304)), (int)(1));
-            eil((CWnd*)(unchecked((nint)b + 388)), (int)(1));
+            eil((CWnd*)(unchecked((nint)b + 304)), 1);
+            eil((CWnd*)(unchecked((nint)b + 388)), 1);
         }
         dxb(b);
         return fbr((CPropertyPage*)(b));
@@ -410,25 +410,25 @@ internal partial class Module1
         CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
         HWND__* secondCombo;
         HWND__* firstCombo = *((HWND__**)(unchecked((nint)b + 168)));
-        *((int*)(unchecked((nint)pParentWnd + 180))) = (int)(SendMessageW(firstCombo, (uint)(327), (uint)(0), (int)(0)));
-        if ((SendMessageW(*((HWND__**)(unchecked((nint)b + 336))), (uint)(240), (uint)(0), (int)(0)) != (int)(0)))
+        *((int*)(unchecked((nint)pParentWnd + 180))) = SendMessageW(firstCombo, 327, 0, 0);
+        if ((SendMessageW(*((HWND__**)(unchecked((nint)b + 336))), 240, 0, 0) != 0))
         {
-            *((int*)(unchecked((nint)pParentWnd + 176))) = (int)(1);
+            *((int*)(unchecked((nint)pParentWnd + 176))) = 1;
         }
         else
         {
-            *((int*)(unchecked((nint)pParentWnd + 176))) = (int)(2);
+            *((int*)(unchecked((nint)pParentWnd + 176))) = 2;
         }
 
         secondCombo = *((HWND__**)(unchecked((nint)b + 252)));
-        *((int*)(unchecked((nint)pParentWnd + 184))) = (int)(SendMessageW(secondCombo, (uint)(327), (uint)(0), (int)(0)));
+        *((int*)(unchecked((nint)pParentWnd + 184))) = SendMessageW(secondCombo, 327, 0, 0);
         return fbq((CPropertyPage*)(b));
     }
 
     internal static unsafe int UIDPage2OnInitDialog(CUIDPage2* b)
     {
         edf((CDialog*)(b));
-        return (int)(1);
+        return 1;
     }
 
     internal static unsafe CRuntimeClass* UIDPage2GetBaseClass()
@@ -458,8 +458,8 @@ internal partial class Module1
     internal static unsafe int UIDPreviewOnWizardFinish(CUIDPreview* b)
     {
         CWnd* pParentWnd = ein(GetParent(*((HWND__**)(unchecked((nint)b + 32)))));
-        eid((CWnd*)(b), (int)(1));
-        *((int*)(unchecked((nint)pParentWnd + 212))) = (int)(*((int*)(unchecked((nint)b + 304))));
+        eid((CWnd*)(b), 1);
+        *((int*)(unchecked((nint)pParentWnd + 212))) = *((int*)(unchecked((nint)b + 304)));
         return fbg((CPropertyPage*)(b));
     }
 
@@ -470,7 +470,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int DCExtTextOut(CDC* b, int x, int y, uint nOptions, tagRECT* lpRect, ATL.@CString* str, int* lpDxWidths)
     {
-        return ExtTextOutW(*((HDC__**)(unchecked((nint)b + 4))), (int)(x), (int)(y), (uint)(nOptions), (tagRECT*)(lpRect), ehb((ATL.bw*)(str)), (uint)(ehc((ATL.bw*)(str))), (int*)(lpDxWidths));
+        return ExtTextOutW(*((HDC__**)(unchecked((nint)b + 4))), x, y, nOptions, lpRect, ehb((ATL.bw*)(str)), (uint)(ehc((ATL.bw*)(str))), lpDxWidths);
     }
 
     internal static unsafe CRuntimeClass* UIDWizardSheetGetBaseClass()
@@ -500,7 +500,7 @@ internal partial class Module1
 
     internal static unsafe int BulkRecordsetModOpen(CBulkRecordsetMod* b, uint nOpenType, char* lpszSQL, uint dwOptions)
     {
-        return fdm((CRecordset*)(b), (uint)(nOpenType), lpszSQL, (uint)(dwOptions));
+        return fdm((CRecordset*)(b), nOpenType, lpszSQL, dwOptions);
     }
 
     /// <summary>
@@ -510,10 +510,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int BulkRecordsetModUpdateRow(CBulkRecordsetMod* b, ushort wRow, ushort wLockType)
     {
-        while ((SQLSetPos(*((void**)(unchecked((nint)b + 4))), (ushort)(wRow), (ushort)(2), (ushort)(wLockType)) == (int)(2)))
+        while ((SQLSetPos(*((void**)(unchecked((nint)b + 4))), wRow, 2, wLockType) == 2))
         {
         }
-        return dyk(b, (ushort)(wRow), (ushort)(2));
+        return dyk(b, wRow, 2);
     }
 
     /// <summary>
@@ -521,10 +521,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int BulkRecordsetModAddRow(CBulkRecordsetMod* b, ushort wRow, ushort wLockType)
     {
-        while ((SQLSetPos(*((void**)(unchecked((nint)b + 4))), (ushort)(wRow), (ushort)(4), (ushort)(wLockType)) == (int)(2)))
+        while ((SQLSetPos(*((void**)(unchecked((nint)b + 4))), wRow, 4, wLockType) == 2))
         {
         }
-        return dyk(b, (ushort)(wRow), (ushort)(4));
+        return dyk(b, wRow, 4);
     }
 
     /// <summary>
@@ -532,10 +532,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int BulkRecordsetModDeleteRow(CBulkRecordsetMod* b, ushort wRow, ushort wLockType)
     {
-        while ((SQLSetPos(*((void**)(unchecked((nint)b + 4))), (ushort)(wRow), (ushort)(3), (ushort)(wLockType)) == (int)(2)))
+        while ((SQLSetPos(*((void**)(unchecked((nint)b + 4))), wRow, 3, wLockType) == 2))
         {
         }
-        return dyk(b, (ushort)(wRow), (ushort)(1));
+        return dyk(b, wRow, 1);
     }
 
     /// <summary>
@@ -565,7 +565,7 @@ internal partial class Module1
             statementHandle = hstmt;
         }
 
-        AfxThrowDBException((short)(nRetCode), (HDBC__*)(*((int*)(unchecked((nint)b + 8)))), (void*)(statementHandle));
+        AfxThrowDBException(nRetCode, (HDBC__*)(*((int*)(unchecked((nint)b + 8)))), statementHandle);
     }
 
     internal static unsafe CRuntimeClass* ViewDatabaseSetGetBaseClass()
@@ -593,11 +593,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int BrowseDirCallbackProc(HWND__* hwnd, uint uMsg, int lp, int pData)
     {
-        if ((uMsg == (uint)(1)))
+        if ((uMsg == 1))
         {
-            SendMessageW((HWND__*)(hwnd), (uint)(1127), (uint)(1), (int)(pData));
+            SendMessageW(hwnd, 1127, 1, pData);
         }
-        return (int)(0);
+        return 0;
     }
 
     internal static unsafe void DatabaseSettingCleanup(CDatabaseSettingDlg* b)
@@ -619,8 +619,8 @@ internal partial class Module1
 
     internal static unsafe void InputDialogOnOK(CInputDialog* b)
     {
-        eid((CWnd*)(b), (int)(1));
-        egb((CDialog*)(b), (int)(1));
+        eid((CWnd*)(b), 1);
+        egb((CDialog*)(b), 1);
     }
 
     internal static unsafe CRuntimeClass* InputDialogGetBaseClass()
@@ -702,7 +702,7 @@ internal partial class Module1
     internal static unsafe int DistortionCorrectionOnInitDialog(DistortionCorrectionDlg* b)
     {
         edf((CDialog*)(b));
-        return (int)(1);
+        return 1;
     }
 
     internal static unsafe void CALROREXSystemMaintenanceDoDataExchange(CRMISystemMaintenanceDlg* b, CDataExchange* pDX)
