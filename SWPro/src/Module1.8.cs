@@ -488,13 +488,11 @@ internal partial class CSWProPositionPropHolder : CSWProPropHolder
     public int GetPrecision()
     {
         int precision;
-        SWProEnums.RulerMeasurement measurement;
 
         precision = 0;
-        measurement = m_measurement;
-        if (measurement != 0)
+        if (m_measurement != 0)
         {
-            if (measurement == SWProEnums.RulerMeasurement.rulerInch)
+            if (m_measurement == SWProEnums.RulerMeasurement.rulerInch)
             {
                 precision = 4;
             }
@@ -522,13 +520,11 @@ internal partial class CSWProPositionPropHolder : CSWProPropHolder
     protected float DocPixels2MeasureUnits(float units)
     {
         float result;
-        SWProEnums.RulerMeasurement measurement;
 
         result = units;
-        measurement = m_measurement;
-        if (measurement != 0)
+        if (m_measurement != 0)
         {
-            if (measurement == SWProEnums.RulerMeasurement.rulerInch)
+            if (m_measurement == SWProEnums.RulerMeasurement.rulerInch)
             {
                 result = (float)((double)units / (double)m_dpiF);
             }
@@ -543,13 +539,11 @@ internal partial class CSWProPositionPropHolder : CSWProPropHolder
     protected float MeasureUnits2DocPixels(float units)
     {
         float result;
-        SWProEnums.RulerMeasurement measurement;
 
         result = units;
-        measurement = m_measurement;
-        if (measurement != 0)
+        if (m_measurement != 0)
         {
-            if (measurement == SWProEnums.RulerMeasurement.rulerInch)
+            if (m_measurement == SWProEnums.RulerMeasurement.rulerInch)
             {
                 result = (float)((double)m_dpiF * (double)units);
             }
@@ -564,11 +558,9 @@ internal partial class CSWProPositionPropHolder : CSWProPropHolder
     protected float MeasureUnits2DACNumbers(float units)
     {
         float result;
-        SWProEnums.RulerMeasurement measurement;
 
         result = units;
-        measurement = m_measurement;
-        switch (measurement)
+        switch (m_measurement)
         {
             case 0:
             {
