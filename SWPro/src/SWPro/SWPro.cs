@@ -659,8 +659,6 @@ class CSWProViewHelper : System.IDisposable
 		object sender, 
 		PropertySpecEventArgs e
 		) {
-		PropertySpec ps1 = e.Property;
-		object o1 = e.Value;
 	}
 
 	#region IDisposable implementation
