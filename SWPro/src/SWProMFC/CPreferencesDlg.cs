@@ -2094,7 +2094,7 @@ namespace SWProMFC
                 (markingTypeCB.SelectedIndex == 3) ||
                 (markingTypeCB.SelectedIndex == 5))
             {
-                int numberOfPulses = 0;
+                int numberOfPulses;
                 Int32.TryParse(multipulseEdit.Text, out numberOfPulses);
                 if (numberOfPulses > 1)
                 {
