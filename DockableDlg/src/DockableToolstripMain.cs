@@ -31,14 +31,14 @@ namespace DockableDlg
         private System.Windows.Forms.ToolStripButton saveButton;
         private System.Windows.Forms.ToolStripButton importButton;
         private ToolStripSeparator toolStripButton5;
-        private ToolStripButton toolStripButton6;
-        private ToolStripButton toolStripButton7;
-        private ToolStripButton toolStripButton8;
+        private ToolStripButton cutButton;
+        private ToolStripButton copyButton;
+        private ToolStripButton pasteButton;
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripButton zoomIn;
         private ToolStripButton zoomOut;
         private ToolStripButton zoom100;
-        private ToolStripButton toolStripButton16;
+        private ToolStripButton fitToPageButton;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripButton RotateTool;
         private ToolStripSeparator toolStripButton22;
@@ -97,13 +97,13 @@ namespace DockableDlg
             Localize(openButton, 80);
             Localize(saveButton, 81);
             Localize(importButton, 142);
-            Localize(toolStripButton6, 143);
-            Localize(toolStripButton7, 144);
-            Localize(toolStripButton8, 145);
+            Localize(cutButton, 143);
+            Localize(copyButton, 144);
+            Localize(pasteButton, 145);
             Localize(zoomIn, 146);
             Localize(zoomOut, 147);
             Localize(zoom100, 148);
-            Localize(toolStripButton16, 149);
+            Localize(fitToPageButton, 149);
             Localize(zoomDropDown, 150);
             Localize(InvertColorTool, 151);
             Localize(RotateTool, 152);
@@ -317,14 +317,14 @@ namespace DockableDlg
             this.saveButton = new System.Windows.Forms.ToolStripButton();
             this.importButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton5 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton8 = new System.Windows.Forms.ToolStripButton();
+            this.cutButton = new System.Windows.Forms.ToolStripButton();
+            this.copyButton = new System.Windows.Forms.ToolStripButton();
+            this.pasteButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.zoomIn = new System.Windows.Forms.ToolStripButton();
             this.zoomOut = new System.Windows.Forms.ToolStripButton();
             this.zoom100 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton16 = new System.Windows.Forms.ToolStripButton();
+            this.fitToPageButton = new System.Windows.Forms.ToolStripButton();
             this.zoomDropDown = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.InvertColorTool = new System.Windows.Forms.ToolStripButton();
@@ -357,14 +357,14 @@ namespace DockableDlg
             this.saveButton,
             this.importButton,
             this.toolStripButton5,
-            this.toolStripButton6,
-            this.toolStripButton7,
-            this.toolStripButton8,
+            this.cutButton,
+            this.copyButton,
+            this.pasteButton,
             this.toolStripSeparator1,
             this.zoomIn,
             this.zoomOut,
             this.zoom100,
-            this.toolStripButton16,
+            this.fitToPageButton,
             this.zoomDropDown,
             this.toolStripSeparator3,
             this.InvertColorTool,
@@ -437,35 +437,35 @@ namespace DockableDlg
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(6, 23);
             // 
-            // toolStripButton6
+            // cutButton
             // 
-            this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton6.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton6.Image")));
-            this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton6.Name = "toolStripButton6";
-            this.toolStripButton6.Size = new System.Drawing.Size(23, 20);
-            this.toolStripButton6.Text = "Cut";
-            this.toolStripButton6.Click += new System.EventHandler(this.cut_Click);
+            this.cutButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.cutButton.Image = ((System.Drawing.Image)(resources.GetObject("cutButton.Image")));
+            this.cutButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cutButton.Name = "cutButton";
+            this.cutButton.Size = new System.Drawing.Size(23, 20);
+            this.cutButton.Text = "Cut";
+            this.cutButton.Click += new System.EventHandler(this.cut_Click);
             // 
-            // toolStripButton7
+            // copyButton
             // 
-            this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton7.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton7.Image")));
-            this.toolStripButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton7.Name = "toolStripButton7";
-            this.toolStripButton7.Size = new System.Drawing.Size(23, 20);
-            this.toolStripButton7.Text = "Copy";
-            this.toolStripButton7.Click += new System.EventHandler(this.copy_Click);
+            this.copyButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.copyButton.Image = ((System.Drawing.Image)(resources.GetObject("copyButton.Image")));
+            this.copyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.copyButton.Name = "copyButton";
+            this.copyButton.Size = new System.Drawing.Size(23, 20);
+            this.copyButton.Text = "Copy";
+            this.copyButton.Click += new System.EventHandler(this.copy_Click);
             // 
-            // toolStripButton8
+            // pasteButton
             // 
-            this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton8.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton8.Image")));
-            this.toolStripButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton8.Name = "toolStripButton8";
-            this.toolStripButton8.Size = new System.Drawing.Size(23, 20);
-            this.toolStripButton8.Text = "Paste";
-            this.toolStripButton8.Click += new System.EventHandler(this.paste_CLick);
+            this.pasteButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.pasteButton.Image = ((System.Drawing.Image)(resources.GetObject("pasteButton.Image")));
+            this.pasteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.pasteButton.Name = "pasteButton";
+            this.pasteButton.Size = new System.Drawing.Size(23, 20);
+            this.pasteButton.Text = "Paste";
+            this.pasteButton.Click += new System.EventHandler(this.paste_CLick);
             // 
             // toolStripSeparator1
             // 
@@ -502,15 +502,15 @@ namespace DockableDlg
             this.zoom100.Text = "100%";
             this.zoom100.Click += new System.EventHandler(this.zoom100_Click);
             // 
-            // toolStripButton16
+            // fitToPageButton
             // 
-            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton16.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton16.Image")));
-            this.toolStripButton16.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton16.Name = "toolStripButton16";
-            this.toolStripButton16.Size = new System.Drawing.Size(23, 20);
-            this.toolStripButton16.Text = "Fit to Page";
-            this.toolStripButton16.Click += new System.EventHandler(this.FitToPage_Click);
+            this.fitToPageButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.fitToPageButton.Image = ((System.Drawing.Image)(resources.GetObject("fitToPageButton.Image")));
+            this.fitToPageButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.fitToPageButton.Name = "fitToPageButton";
+            this.fitToPageButton.Size = new System.Drawing.Size(23, 20);
+            this.fitToPageButton.Text = "Fit to Page";
+            this.fitToPageButton.Click += new System.EventHandler(this.FitToPage_Click);
             // 
             // zoomDropDown
             // 

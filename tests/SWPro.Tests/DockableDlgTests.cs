@@ -37,8 +37,8 @@ namespace SWPro.Tests
             var zoom = (ToolStripComboBox)Item(bar, "zoomDropDown");
             var systems = (ToolStripComboBox)Item(bar, "systemNamesDropDown");
 
-            foreach (string name in new[] { "newButton", "openButton", "saveButton", "importButton", "toolStripButton6",
-                "toolStripButton7", "toolStripButton8", "InvertColorTool", "RotateTool", "MirrorHorztTool", "MirrorVertTool" })
+            foreach (string name in new[] { "newButton", "openButton", "saveButton", "importButton", "cutButton",
+                "copyButton", "pasteButton", "InvertColorTool", "RotateTool", "MirrorHorztTool", "MirrorVertTool" })
                 Item(bar, name).PerformClick();
             zoom.Text = "250%";
             Call(bar, "zoomDropDown_KeyUp", zoom, new KeyEventArgs(Keys.Return));
@@ -48,7 +48,7 @@ namespace SWPro.Tests
             Item(bar, "zoomIn").PerformClick();
             Item(bar, "zoomOut").PerformClick();
             Item(bar, "zoom100").PerformClick();
-            Item(bar, "toolStripButton16").PerformClick();
+            Item(bar, "fitToPageButton").PerformClick();
             zoom.SelectedIndex = 7;
             Call(bar, "zoomDropDown_DropDownClosed", zoom, EventArgs.Empty);
             bool pulseBefore = Item(bar, "pulseButton").Enabled;
