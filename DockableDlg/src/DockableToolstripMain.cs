@@ -30,7 +30,7 @@ namespace DockableDlg
         private System.Windows.Forms.ToolStripButton openButton;
         private System.Windows.Forms.ToolStripButton saveButton;
         private System.Windows.Forms.ToolStripButton importButton;
-        private ToolStripSeparator toolStripButton5;
+        private ToolStripSeparator toolStripSeparator4;
         private ToolStripButton cutButton;
         private ToolStripButton copyButton;
         private ToolStripButton pasteButton;
@@ -41,7 +41,7 @@ namespace DockableDlg
         private ToolStripButton fitToPageButton;
         private ToolStripSeparator toolStripSeparator3;
         private ToolStripButton RotateTool;
-        private ToolStripSeparator toolStripButton22;
+        private ToolStripSeparator toolStripSeparator5;
         private ToolStripButton pulseButton;
         private ToolStripButton aimingDiode;
         private ToolStripButton positioningButton;
@@ -316,7 +316,7 @@ namespace DockableDlg
             this.openButton = new System.Windows.Forms.ToolStripButton();
             this.saveButton = new System.Windows.Forms.ToolStripButton();
             this.importButton = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.cutButton = new System.Windows.Forms.ToolStripButton();
             this.copyButton = new System.Windows.Forms.ToolStripButton();
             this.pasteButton = new System.Windows.Forms.ToolStripButton();
@@ -331,7 +331,7 @@ namespace DockableDlg
             this.RotateTool = new System.Windows.Forms.ToolStripButton();
             this.MirrorHorztTool = new System.Windows.Forms.ToolStripButton();
             this.MirrorVertTool = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton22 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.systemNamesDropDown = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.pulseButton = new System.Windows.Forms.ToolStripButton();
@@ -356,7 +356,7 @@ namespace DockableDlg
             this.openButton,
             this.saveButton,
             this.importButton,
-            this.toolStripButton5,
+            this.toolStripSeparator4,
             this.cutButton,
             this.copyButton,
             this.pasteButton,
@@ -371,7 +371,7 @@ namespace DockableDlg
             this.RotateTool,
             this.MirrorHorztTool,
             this.MirrorVertTool,
-            this.toolStripButton22,
+            this.toolStripSeparator5,
             this.systemNamesDropDown,
             this.toolStripSeparator6,
             this.pulseButton,
@@ -432,10 +432,10 @@ namespace DockableDlg
             this.importButton.Text = "Import";
             this.importButton.Click += new System.EventHandler(this.importButton_Click);
             // 
-            // toolStripButton5
+            // toolStripSeparator4
             // 
-            this.toolStripButton5.Name = "toolStripButton5";
-            this.toolStripButton5.Size = new System.Drawing.Size(6, 23);
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            this.toolStripSeparator4.Size = new System.Drawing.Size(6, 23);
             // 
             // cutButton
             // 
@@ -568,10 +568,10 @@ namespace DockableDlg
             this.MirrorVertTool.Text = "Mirror Vertical";
             this.MirrorVertTool.Click += new System.EventHandler(this.MirrorVertTool_Click);
             // 
-            // toolStripButton22
+            // toolStripSeparator5
             // 
-            this.toolStripButton22.Name = "toolStripButton22";
-            this.toolStripButton22.Size = new System.Drawing.Size(6, 23);
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.toolStripSeparator5.Size = new System.Drawing.Size(6, 23);
             // 
             // systemNamesDropDown
             // 

@@ -37,7 +37,7 @@ namespace DockableDlg
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DockableToolstripTools));
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.selectTool = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.lineTool = new System.Windows.Forms.ToolStripButton();
             this.rectangleTool = new System.Windows.Forms.ToolStripButton();
             this.ellipseTool = new System.Windows.Forms.ToolStripButton();
@@ -60,7 +60,7 @@ namespace DockableDlg
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.selectTool,
-            this.toolStripButton2,
+            this.toolStripSeparator2,
             this.lineTool,
             this.rectangleTool,
             this.ellipseTool,
@@ -92,10 +92,10 @@ namespace DockableDlg
             this.selectTool.Text = "Select";
             this.selectTool.Click += new System.EventHandler(this.selectTool_Click);
             // 
-            // toolStripButton2
+            // toolStripSeparator2
             // 
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(6, 23);
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(6, 23);
             // 
             // lineTool
             // 
@@ -255,7 +255,7 @@ namespace DockableDlg
         private System.Windows.Forms.ToolStripButton textTool;
         private System.Windows.Forms.ToolStripButton ellipticTextTool;
         private System.Windows.Forms.ToolStripButton barcodeTool;
-        private System.Windows.Forms.ToolStripSeparator toolStripButton2;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
     }
 }
