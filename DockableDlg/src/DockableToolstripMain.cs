@@ -184,47 +184,16 @@ namespace DockableDlg
             zoomDropDown.Items.Add(item3Text);
             zoomDropDown.Items.Add(item8Text);
 
-            {
-                const int int_0 = ((int)50);
-                string numericString0 = "" + int_0;
-                numericString0 += "%";
-                zoomDropDown.Items.Add(numericString0);
-            }
+            zoomDropDown.Items.Add("50%");
 
-            string numericString1;
-
-            {
-                const int int_0 = ((int)100);
-                numericString1 = "" + int_0;
-                numericString1 += "%";
-            }
+            string numericString1 = "100%";
             m_oldZoomValue = numericString1;
             zoomDropDown.Text = numericString1;
             zoomDropDown.Items.Add(numericString1);
 
-            string numericString3;
-            {
-                const int int_0 = ((int)200);
-                numericString3 = "" + int_0;
-                numericString3 += "%";
-                zoomDropDown.Items.Add(numericString3);
-            }
-
-            string numericString2;
-            {
-                const int int_0 = ((int)400);
-                numericString2 = "" + int_0;
-                numericString2 += "%";
-                zoomDropDown.Items.Add(numericString2);
-            }
-
-            string numericString4;
-            {
-                const int int_0 = ((int)800);
-                numericString4 = "" + int_0;
-                numericString4 += "%";
-                zoomDropDown.Items.Add(numericString4);
-            } 
+            zoomDropDown.Items.Add("200%");
+            zoomDropDown.Items.Add("400%");
+            zoomDropDown.Items.Add("800%");
         }
 
 
@@ -247,12 +216,7 @@ namespace DockableDlg
         }
         public void UpdateZoomRatio(int zoomRatio)
         {
-            string numericString0;
-            {
-                int int_0 = zoomRatio;
-                numericString0 = "" + int_0;
-                numericString0 += "%";
-            }
+            string numericString0 = zoomRatio + "%";
             m_oldZoomValue = numericString0;
             zoomDropDown.Text = numericString0;
         }

@@ -22,8 +22,7 @@ namespace DockableDlg
                     (treeViewHitTestInfo.Location ==
                          TreeViewHitTestLocations.StateImage))
                 {
-                    byte checkedS = (byte)(treeViewHitTestInfo.Node.Checked ? 0 : 1);
-                    treeViewHitTestInfo.Node.Checked = (checkedS != 0);
+                    treeViewHitTestInfo.Node.Checked = !treeViewHitTestInfo.Node.Checked;
                     m.Result = IntPtr.Zero;
                 }
                 else
