@@ -700,27 +700,19 @@ namespace DockableDlg
         private void
             zoomIn_Click(object sender, System.EventArgs e)
         {            
-            Match match0;
-            string text;
+            string text = zoomDropDown.Text;
+            Match match0 = new Regex("^\\d{1,4}").Match(text);
+            if (match0.Success)
             {
-                ZoomEventArg zoomInfo;
-
                 int zoomRatio;
-                {
-                    text = zoomDropDown.Text;
-                    match0 = new Regex("^\\d{1,4}").Match(text);
-                    if (match0.Success)
-                    {
-                        Int32.TryParse(match0.Value, out zoomRatio);
+                Int32.TryParse(match0.Value, out zoomRatio);
 
-                        zoomRatio = zoomRatio << 1; // same to zoomRatio *= 2
-                        if (zoomRatio > 9000) zoomRatio = 9000;
-                        zoomInfo = new ZoomEventArg();
-                        zoomInfo.currentZoomRatio = zoomRatio;
-                        UpdateZoomRatio(zoomRatio);
-                        raise_ZoomSelectedIndexChanged(this, zoomInfo);
-                    }
-                }
+                zoomRatio = zoomRatio << 1; // same to zoomRatio *= 2
+                if (zoomRatio > 9000) zoomRatio = 9000;
+                ZoomEventArg zoomInfo = new ZoomEventArg();
+                zoomInfo.currentZoomRatio = zoomRatio;
+                UpdateZoomRatio(zoomRatio);
+                raise_ZoomSelectedIndexChanged(this, zoomInfo);
             }
         }
 
@@ -728,29 +720,21 @@ namespace DockableDlg
         private void
             zoomOut_Click(object sender, System.EventArgs e)
         {            
-            Match match0;
-            string text;
+            string text = zoomDropDown.Text;
+            Match match0 = new Regex("^\\d{1,4}").Match(text);
+            if (match0.Success)
             {
-                ZoomEventArg zoomInfo;
-
                 int zoomRatio;
+                Int32.TryParse(match0.Value, out zoomRatio);
+
+                zoomRatio = zoomRatio / 2;
+
+                if (zoomRatio > 0)
                 {
-                    text = zoomDropDown.Text;
-                    match0 = new Regex("^\\d{1,4}").Match(text);
-                    if (match0.Success)
-                    {
-                        Int32.TryParse(match0.Value, out zoomRatio);
-
-                        zoomRatio = zoomRatio / 2;
-
-                        if (zoomRatio > 0)
-                        {
-                            zoomInfo = new ZoomEventArg();
-                            zoomInfo.currentZoomRatio = zoomRatio;
-                            UpdateZoomRatio(zoomRatio);
-                            raise_ZoomSelectedIndexChanged(this, zoomInfo);
-                        }
-                    }
+                    ZoomEventArg zoomInfo = new ZoomEventArg();
+                    zoomInfo.currentZoomRatio = zoomRatio;
+                    UpdateZoomRatio(zoomRatio);
+                    raise_ZoomSelectedIndexChanged(this, zoomInfo);
                 }
             }
         }
