@@ -130,27 +130,27 @@ namespace DockableDlg
             ctrl.ToolTipText = txt;
         }
 
-        protected void raise_ZoomSelectedIndexChanged(object value0, System.EventArgs value1)
+        protected void raise_ZoomSelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (ZoomSelectedIndexChanged != null)
             {
-                ZoomSelectedIndexChanged(value0, value1);
+                ZoomSelectedIndexChanged(sender, e);
             }
         }
 
-        protected void raise_ButtonClick(object value0, System.EventArgs value1)
+        protected void raise_ButtonClick(object sender, System.EventArgs e)
         {
             if (ButtonClick != null)
             {
-                ButtonClick(value0, value1);
+                ButtonClick(sender, e);
             }
         }
 
-        protected void raise_SelectedMarkerIndexChanged(object value0, System.EventArgs value1)
+        protected void raise_SelectedMarkerIndexChanged(object sender, System.EventArgs e)
         {
             if (SelectedMarkerIndexChanged != null)
             {
-                SelectedMarkerIndexChanged(value0, value1);
+                SelectedMarkerIndexChanged(sender, e);
             }
         }
 
@@ -173,23 +173,23 @@ namespace DockableDlg
         protected void InitializeZoom()
         {
             // Add Zoom ratios
-            string item1Text = Translator.Translate("Show All Objects");
-            string item4Text = Translator.Translate("Fit to Selection");
-            string item3Text = Translator.Translate("Fit to Page");
-            string item8Text = Translator.Translate("No Zoom");
+            string showAllText = Translator.Translate("Show All Objects");
+            string fitToSelectionText = Translator.Translate("Fit to Selection");
+            string fitToPageText = Translator.Translate("Fit to Page");
+            string noZoomText = Translator.Translate("No Zoom");
 
             zoomDropDown.Items.Clear();
-            zoomDropDown.Items.Add(item1Text);
-            zoomDropDown.Items.Add(item4Text);
-            zoomDropDown.Items.Add(item3Text);
-            zoomDropDown.Items.Add(item8Text);
+            zoomDropDown.Items.Add(showAllText);
+            zoomDropDown.Items.Add(fitToSelectionText);
+            zoomDropDown.Items.Add(fitToPageText);
+            zoomDropDown.Items.Add(noZoomText);
 
             zoomDropDown.Items.Add("50%");
 
-            string numericString1 = "100%";
-            m_oldZoomValue = numericString1;
-            zoomDropDown.Text = numericString1;
-            zoomDropDown.Items.Add(numericString1);
+            string hundredPercentText = "100%";
+            m_oldZoomValue = hundredPercentText;
+            zoomDropDown.Text = hundredPercentText;
+            zoomDropDown.Items.Add(hundredPercentText);
 
             zoomDropDown.Items.Add("200%");
             zoomDropDown.Items.Add("400%");
@@ -216,9 +216,9 @@ namespace DockableDlg
         }
         public void UpdateZoomRatio(int zoomRatio)
         {
-            string numericString0 = zoomRatio + "%";
-            m_oldZoomValue = numericString0;
-            zoomDropDown.Text = numericString0;
+            string zoomText = zoomRatio + "%";
+            m_oldZoomValue = zoomText;
+            zoomDropDown.Text = zoomText;
         }
 
         public void ResetMarkersNamesDropDown()
@@ -254,11 +254,11 @@ namespace DockableDlg
         {
             string text = zoomDropDown.Text;
             string numberText = new Regex("(%{1})$").Replace(text, "");
-            Match match0 = new Regex("^\\d{1,4}").Match(numberText);
-            if (match0.Success && numberText == match0.Value)
+            Match match = new Regex("^\\d{1,4}").Match(numberText);
+            if (match.Success && numberText == match.Value)
             {
                 int zoomRatio;
-                Int32.TryParse(match0.Value, out zoomRatio);
+                Int32.TryParse(match.Value, out zoomRatio);
                 if (zoomRatio > 0 && zoomRatio <= 9000)
                 {
                     ZoomEventArg zoomInfo = new ZoomEventArg();
@@ -701,11 +701,11 @@ namespace DockableDlg
             zoomIn_Click(object sender, System.EventArgs e)
         {            
             string text = zoomDropDown.Text;
-            Match match0 = new Regex("^\\d{1,4}").Match(text);
-            if (match0.Success)
+            Match match = new Regex("^\\d{1,4}").Match(text);
+            if (match.Success)
             {
                 int zoomRatio;
-                Int32.TryParse(match0.Value, out zoomRatio);
+                Int32.TryParse(match.Value, out zoomRatio);
 
                 zoomRatio = zoomRatio << 1; // same to zoomRatio *= 2
                 if (zoomRatio > 9000) zoomRatio = 9000;
@@ -721,11 +721,11 @@ namespace DockableDlg
             zoomOut_Click(object sender, System.EventArgs e)
         {            
             string text = zoomDropDown.Text;
-            Match match0 = new Regex("^\\d{1,4}").Match(text);
-            if (match0.Success)
+            Match match = new Regex("^\\d{1,4}").Match(text);
+            if (match.Success)
             {
                 int zoomRatio;
-                Int32.TryParse(match0.Value, out zoomRatio);
+                Int32.TryParse(match.Value, out zoomRatio);
 
                 zoomRatio = zoomRatio / 2;
 
