@@ -1069,10 +1069,5 @@ namespace DockableDlg
 				base.Dispose(disposing);
 			}
 		}
-
-		static DockableToolstripMain()
-		{
-			
-		}
     }
 }
