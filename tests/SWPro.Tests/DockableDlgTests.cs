@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SWPro.Tests
 {
-    // C1-C3: the docking bars' controls, driven through their own items and handlers.
+    // The docking bars' controls, driven through their own items and handlers.
     public class DockableDlgTests
     {
         // The user32 stand-in opens the language module and returns its handle.
