@@ -106,15 +106,15 @@ namespace AutoZLift
             if (_generalSetting == null)
                 return false;
 
-            decimal _focalHeight = (decimal)_generalSetting.FocalHeight;
-            decimal _partheight = (decimal)_generalSetting.PartHeight;
-            decimal _moveInterval = (decimal)_generalSetting.MoveInterval;
+            decimal focalHeight = (decimal)_generalSetting.FocalHeight;
+            decimal partHeight = (decimal)_generalSetting.PartHeight;
+            decimal moveInterval = (decimal)_generalSetting.MoveInterval;
 
             if (_unitOfLength == UnitOfLength.Inches)
             {
-                _focalHeight = (decimal)(_generalSetting.FocalHeight * 25.4f);
-                _partheight = (decimal)(_generalSetting.PartHeight * 25.4f);
-                _moveInterval = (decimal)(_generalSetting.MoveInterval * 25.4f);
+                focalHeight = (decimal)(_generalSetting.FocalHeight * 25.4f);
+                partHeight = (decimal)(_generalSetting.PartHeight * 25.4f);
+                moveInterval = (decimal)(_generalSetting.MoveInterval * 25.4f);
             }
 
             _generalPropertyTable = new PropertyTable();
@@ -129,7 +129,7 @@ namespace AutoZLift
                                                 typeof(float),
                                                 "Height",
                                                  "Focal height.",
-                                                 _focalHeight
+                                                 focalHeight
                                                 ));
 
             _generalPropertyTable.Properties.Add(
@@ -137,20 +137,20 @@ namespace AutoZLift
                                                 typeof(float),
                                                 "Interval",
                                                 "How much the motor moves while clicking on up/down button.",
-                                                _moveInterval
+                                                moveInterval
                                                 ));
             PropertySpec partHeightPS = new PropertySpec("Part Height",
                                                            typeof(float),
                                                            "Height",
                                                            "Part height, 0 from the focal height.",
-                                                           _partheight
+                                                           partHeight
                                                            );
 
             _generalPropertyTable.Properties.Add(partHeightPS);
 
-            _generalPropertyTable["Part Height"] = _partheight;
-            _generalPropertyTable["Focal Height"] = _focalHeight;
-            _generalPropertyTable["Move Interval"] = _moveInterval;
+            _generalPropertyTable["Part Height"] = partHeight;
+            _generalPropertyTable["Focal Height"] = focalHeight;
+            _generalPropertyTable["Move Interval"] = moveInterval;
 
             return true;
         }

@@ -689,7 +689,7 @@ namespace AutoZLift
         /// only when it is at least this value. It is 0 unless a caller assigns it.
         /// </summary>
         public long m_nRangeMin;
-        private MethodInvoker miv;
+        private MethodInvoker listViewInvoker;
         /// <summary>
         /// Shared row buffer. The receive thread fills index and received, then UpdateListView
         /// reads them on the UI thread.
@@ -819,14 +819,14 @@ namespace AutoZLift
             // Saves the selected lens, both checkbox states and the loaded settings to the file
             // named after _previousComboBoxLensText, so the next MainForm_Load restores them. A
             // lens must be selected at this point, because ToString is called on SelectedItem.
-            SerializationManager ser2 = new SerializationManager();
+            SerializationManager ser = new SerializationManager();
             PreferenceHolder pr = new PreferenceHolder();
             pr.FThetaLens = comboBoxLensSize.SelectedItem.ToString();
             pr.EnableZControl = checkBoxEnableZControl.Checked;
             pr.RelativeZPosition = checkBoxRelative.Checked;
-            ser2.SerializePreference(pr);
+            ser.SerializePreference(pr);
             string fileName = _fileNamePropertySettingWithoutExtension + "_" + _previousComboBoxLensText + ".xml";
-            ser2.SerializeProperty(_propertyHolder, fileName);
+            ser.SerializeProperty(_propertyHolder, fileName);
         }
 
         /// <summary>
@@ -850,7 +850,7 @@ namespace AutoZLift
             // reply.
             decimal revolution = 1;
             decimal leadScrewPitch = 1;
-            decimal motor = 1;
+            decimal focalHeight = 1;
             decimal maxRange = 1;
             AdvanceSettingProperties.EMOTOR_LOCATION motorLocation;
             ThreadStart moveDoneInvoker = null;
@@ -938,7 +938,7 @@ namespace AutoZLift
 
                                 revolution = 1;
                                 leadScrewPitch = 1;
-                                motor = 1;
+                                focalHeight = 1;
                                 maxRange = 1;
                                 // The pitch is 12.7 for TYPE_2MM and 4 for any other type.
                                 // buttonSetFocal_Click repeats this choice, so the two must stay
@@ -954,19 +954,19 @@ namespace AutoZLift
                                 revolution = (decimal)_propertyHolder.AdvanceSetting.Revolution;
                                 motorLocation = _propertyHolder.AdvanceSetting.MotorLocation;
                                 
-                                motor = (decimal)_propertyHolder.GeneralSetting.FocalHeight;
+                                focalHeight = (decimal)_propertyHolder.GeneralSetting.FocalHeight;
                                 maxRange = (decimal)_propertyHolder.AdvanceSetting.MaxRange;
                                 // Motor height is the raw position divided by revolution times
                                 // pitch. For example, position 2540 with revolution 50 and pitch
                                 // 12.7 gives 2540 / 635 = 4.00.
-                                decimal partHeighAccumulate = m_nPosition / (revolution * leadScrewPitch);
+                                decimal motorHeight = m_nPosition / (revolution * leadScrewPitch);
 
                                 // In millimetre mode all three values are scaled by 25.4, so the
                                 // 4.00 above is shown as 101.60.
                                 if (_unitOfLength == UnitOfLength.None)
                                 {
-                                    motor *= (decimal)25.4;
-                                    partHeighAccumulate *= (decimal)(25.4);
+                                    focalHeight *= (decimal)25.4;
+                                    motorHeight *= (decimal)(25.4);
                                     maxRange *= (decimal)25.4;
                                     
                                 }
@@ -978,25 +978,25 @@ namespace AutoZLift
                                 if (motorLocation == AdvanceSettingProperties.EMOTOR_LOCATION.BOTTOM)
                                 {
                                     
-                                    var partHeightRefer = partHeighAccumulate - motor;
+                                    var partHeight = motorHeight - focalHeight;
                                     // Row text is part / focal / motor, each with thousands
                                     // separators and two decimals, matching the column header.
-                                    data = partHeightRefer.ToString("#,##0.00");
+                                    data = partHeight.ToString("#,##0.00");
                                     data = data + " / ";
-                                    data = data + motor.ToString("#,##0.00");
+                                    data = data + focalHeight.ToString("#,##0.00");
                                     data = data + " / ";
-                                    data = data + partHeighAccumulate.ToString("#,##0.00");
+                                    data = data + motorHeight.ToString("#,##0.00");
                                     isu.received = data;
                                     
                                 }
                                 else
                                 {
                                     
-                                    data = (maxRange - partHeighAccumulate - motor).ToString("#,##0.00");
+                                    data = (maxRange - motorHeight - focalHeight).ToString("#,##0.00");
                                     data = data + " / ";
-                                    data = data + motor.ToString("#,##0.00");
+                                    data = data + focalHeight.ToString("#,##0.00");
                                     data = data + " / ";
-                                    data = data + partHeighAccumulate.ToString("#,##0.00");
+                                    data = data + motorHeight.ToString("#,##0.00");
                                     isu.received = data;
                                     
                                 }
@@ -1004,11 +1004,11 @@ namespace AutoZLift
                                 // Marks the position as fresh. UpdateListView applies it to the
                                 // settings and then sets the status back to 1.
                                 m_nStatus = 2;
-                                miv = new System.Windows.Forms.MethodInvoker(UpdateListView);
+                                listViewInvoker = new System.Windows.Forms.MethodInvoker(UpdateListView);
                                 // Invoke waits until the list update has read the row and the
                                 // position. The thread then waits up to 500 ms for JobDone, which
                                 // the next command send sets, before it reads again.
-                                Invoke(miv);
+                                Invoke(listViewInvoker);
                                 JobDone.WaitOne(500);
                                 read = null;
                                 Array.Clear(bytes, 0, 100);
@@ -1236,14 +1236,14 @@ namespace AutoZLift
             MotorSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             Form frm = new ConnectionDialog();
 
-            ThreadStart miv = null;
+            ThreadStart showInvoker = null;
             ThreadStart connectedInvoker = null;
             ThreadStart failedInvoker = null;
             ThreadStart disposeInvoker = null;
-            miv = delegate { frm.Show(); frm.Update(); };
+            showInvoker = delegate { frm.Show(); frm.Update(); };
             // Invoke blocks until the dialog has been shown and painted on the UI thread, so it
             // stays visible while Connect blocks.
-            this.Invoke(miv);
+            this.Invoke(showInvoker);
 
             try
             {
@@ -1725,9 +1725,9 @@ namespace AutoZLift
             bool ret;
             if (_unitOfLength == UnitOfLength.Inches)
             {
-                ThreadStart miv = null;
-                miv = delegate { labelStatus.Text = "Marker head is moving to " + fdistance + " Inches"; };
-                this.Invoke(miv);
+                ThreadStart labelInvoker = null;
+                labelInvoker = delegate { labelStatus.Text = "Marker head is moving to " + fdistance + " Inches"; };
+                this.Invoke(labelInvoker);
                 _propertyHolder.GeneralSetting.PartHeight = fdistance;
             }
             else if (_unitOfLength == UnitOfLength.None)
@@ -1769,17 +1769,17 @@ namespace AutoZLift
         public bool StartMoving(float fPosition, bool isRelative)
         {
             _zLiftEventArrived = true;
-            bool direction;
+            bool ret;
             if (isRelative == true)
             {
-                direction = MoveRelative(fPosition);
+                ret = MoveRelative(fPosition);
             }
             else
             {
-                direction = MoveAbsolute(fPosition);
+                ret = MoveAbsolute(fPosition);
             }
 
-            return direction;
+            return ret;
         }
 
         /// <summary>
