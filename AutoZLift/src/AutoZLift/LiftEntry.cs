@@ -228,7 +228,7 @@ namespace AutoZLift
             _advancePropertyTable["Lead Screw Type"] = _advanceSetting.LeadScrewType;
             _advancePropertyTable["Max Range"] = maxRange;
             _advancePropertyTable["Min Range"] = minRange;
-            _advancePropertyTable["Host IP Address"] = (string)_advanceSetting.HostAddress;
+            _advancePropertyTable["Host IP Address"] = _advanceSetting.HostAddress;
             _advancePropertyTable["Motor Location"] = _advanceSetting.MotorLocation;
 
             return true;

@@ -758,7 +758,7 @@ namespace AutoZLift
             // Both LED helpers draw from this one bitmap copy. Only the connect LED gets an
             // explicit colour, state and shape.
             _ledImages = new System.Drawing.Bitmap(pbConnect.Image);
-            _smallLEDConnect = new PictureBoxLED((System.Windows.Forms.Control)this, pbConnect, _ledImages, PictureBoxLED16x16.LED16x16.LED_COLOR.RED, PictureBoxLED16x16.LED16x16.LED_STATE.OFF, PictureBoxLED16x16.LED16x16.LED_TYPE.ROUND);
+            _smallLEDConnect = new PictureBoxLED(this, pbConnect, _ledImages, PictureBoxLED16x16.LED16x16.LED_COLOR.RED, PictureBoxLED16x16.LED16x16.LED_STATE.OFF, PictureBoxLED16x16.LED16x16.LED_TYPE.ROUND);
             _smallLEDCommunicate = new PictureBoxLED(this, pbCommunicate, _ledImages);
 
             listView1.Columns.Add("Index");
@@ -951,7 +951,7 @@ namespace AutoZLift
                                 {
                                     leadScrewPitch = 4;
                                 }
-                                revolution = (decimal)_propertyHolder.AdvanceSetting.Revolution;
+                                revolution = _propertyHolder.AdvanceSetting.Revolution;
                                 motorLocation = _propertyHolder.AdvanceSetting.MotorLocation;
                                 
                                 focalHeight = (decimal)_propertyHolder.GeneralSetting.FocalHeight;
@@ -1348,7 +1348,7 @@ namespace AutoZLift
                 leadScrewPitch = 4;
             }
             var motorLocation = _propertyHolder.AdvanceSetting.MotorLocation;
-            decimal revolution = (decimal)_propertyHolder.AdvanceSetting.Revolution;
+            decimal revolution = _propertyHolder.AdvanceSetting.Revolution;
             var focalHeight = (decimal)_propertyHolder.GeneralSetting.FocalHeight;
             var maxRange = (decimal)_propertyHolder.AdvanceSetting.MaxRange;
             decimal motorTablepos = m_nPosition / (revolution * leadScrewPitch);

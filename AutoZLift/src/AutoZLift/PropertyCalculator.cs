@@ -21,7 +21,7 @@ namespace AutoZLift
 
             decimal nFocalHeight = (decimal)GeneralSetting.FocalHeight;
             decimal nPartHeight = (decimal)GeneralSetting.PartHeight;
-            decimal nRevolution = (decimal)AdvanceSetting.Revolution;
+            decimal nRevolution = AdvanceSetting.Revolution;
             decimal nLeadPerRevolution;
             // Screw factor is 12.7 for TYPE_2MM and 4 for any other type; the other two methods
             // repeat this choice and must stay in step with it.
@@ -53,7 +53,7 @@ namespace AutoZLift
         {
             long nPosition;
             decimal nMove = (decimal)fMove;
-            decimal nRevolution = (decimal)AdvanceSetting.Revolution;
+            decimal nRevolution = AdvanceSetting.Revolution;
             decimal nLeadPerRevolution;
             if (AdvanceSetting.LeadScrewType == AdvanceSettingProperties.ELEAD_SCREW_TYPE.TYPE_2MM)
                 nLeadPerRevolution = 12.7M;
@@ -92,7 +92,7 @@ namespace AutoZLift
             else
                 nLeadPerRevolution = 4;
 
-            decimal nRevolution = (decimal)AdvanceSetting.Revolution;
+            decimal nRevolution = AdvanceSetting.Revolution;
 
             // For TOP the window starts at 0 and spans MaxRange minus MinRange. With defaults
             // (MaxRange 6, MinRange 0, TYPE_2MM, Revolution 1000) both locations give 0 to 76200
