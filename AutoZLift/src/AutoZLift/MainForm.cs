@@ -1236,11 +1236,10 @@ namespace AutoZLift
             MotorSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             Form frm = new ConnectionDialog();
 
-            ThreadStart showInvoker = null;
             ThreadStart connectedInvoker = null;
             ThreadStart failedInvoker = null;
             ThreadStart disposeInvoker = null;
-            showInvoker = delegate { frm.Show(); frm.Update(); };
+            ThreadStart showInvoker = delegate { frm.Show(); frm.Update(); };
             // Invoke blocks until the dialog has been shown and painted on the UI thread, so it
             // stays visible while Connect blocks.
             this.Invoke(showInvoker);
@@ -1484,8 +1483,7 @@ namespace AutoZLift
         void loadSettings_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.OpenFileDialog openFileDlg = new System.Windows.Forms.OpenFileDialog();
-            string filePath = System.IO.Directory.GetCurrentDirectory();
-            openFileDlg.InitialDirectory = filePath;
+            openFileDlg.InitialDirectory = System.IO.Directory.GetCurrentDirectory();
             openFileDlg.Filter = "xml files (*.xml)|*.xml|All files (*.*)|*.*";
             openFileDlg.FilterIndex = 1;
             openFileDlg.RestoreDirectory = true;
@@ -1576,7 +1574,6 @@ namespace AutoZLift
 
         public void GeneralPropertyTable_GetValue(object sender, PropertySpecEventArgs e)
         {
-            var item = e.Property.Name;
         }
         /// <summary>
         /// Editing Part Height in the general grid moves the motor to the matching absolute
@@ -1591,7 +1588,6 @@ namespace AutoZLift
         }
         public void AdvancePropertyTable_GetValue(object sender, PropertySpecEventArgs e)
         {
-            var item = e.Property.Name;
         }
         /// <summary>
         /// The listed settings feed the height-to-position conversion, so editing any of them
@@ -1725,8 +1721,7 @@ namespace AutoZLift
             bool ret;
             if (_unitOfLength == UnitOfLength.Inches)
             {
-                ThreadStart labelInvoker = null;
-                labelInvoker = delegate { labelStatus.Text = "Marker head is moving to " + fdistance + " Inches"; };
+                ThreadStart labelInvoker = delegate { labelStatus.Text = "Marker head is moving to " + fdistance + " Inches"; };
                 this.Invoke(labelInvoker);
                 _propertyHolder.GeneralSetting.PartHeight = fdistance;
             }
@@ -1788,10 +1783,9 @@ namespace AutoZLift
         /// </summary>
         public bool StopMoving()
         {
-            bool ret = true;
             _zLiftEventArrived = false;
             btnSTOP_Click(null, new KeyEventArgs(Keys.Enter));
-            return ret;
+            return true;
         }
 
         /// <summary>

@@ -47,8 +47,7 @@ namespace AutoZLift
         private void btnLoad_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            string flName = System.IO.Directory.GetCurrentDirectory();
-            openFileDialog1.InitialDirectory = flName;
+            openFileDialog1.InitialDirectory = System.IO.Directory.GetCurrentDirectory();
             openFileDialog1.Filter = "xml files (*.xml)|*.xml|All files (*.*)|*.*";
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
@@ -61,8 +60,7 @@ namespace AutoZLift
         private void btnSave_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
-            string flName = System.IO.Directory.GetCurrentDirectory();
-            openFileDialog1.InitialDirectory = flName;
+            openFileDialog1.InitialDirectory = System.IO.Directory.GetCurrentDirectory();
             openFileDialog1.Filter = "xml files (*.xml)|*.xml|All files (*.*)|*.*";
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.RestoreDirectory = true;
@@ -96,7 +94,7 @@ namespace AutoZLift
             {
                 byte[] writeBytes;
                 string cmd;
-                int val = 20;
+                int val;
 
                 // Text that does not parse as an integer returns before anything is sent, so an HC
                 // command never goes out without its S.
@@ -133,7 +131,7 @@ namespace AutoZLift
             {
                 byte[] writeBytes;
                 string cmd;
-                int val = 20;
+                int val;
 
                 if (int.TryParse(numRC.Text, out val) == false)
                 {

@@ -17,7 +17,7 @@ namespace AutoZLift
 
         public long GetAbsoluteMotorPosition()
         {
-            long nPosition = 0;
+            long nPosition;
 
             decimal nFocalHeight = (decimal)GeneralSetting.FocalHeight;
             decimal nPartHeight = (decimal)GeneralSetting.PartHeight;
