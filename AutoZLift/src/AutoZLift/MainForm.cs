@@ -2,7 +2,7 @@
  * Hosts a Windows Forms user control that drives a motor controller over TCP port 503 and turns
  * its position replies into part, focal and motor heights shown in a list. Connect runs on a
  * background worker, which opens the socket and starts a receive thread. That thread parses each
- * reply ending in a line feed and passes updates to the UI thread through Invoke and BeginInvoke.
+ * reply ending in a line feed and passes updates to the UI thread through Invoke.
  * Button handlers and the public StartMoving, StopMoving and SetUnitOfLength methods send ASCII
  * commands, each ending in a carriage return, on the same socket. Settings live in a
  * PropertyCalculator loaded per lens size from XML files and written back when the lens changes or
@@ -1038,7 +1038,7 @@ namespace AutoZLift
         }
 
         /// <summary>
-        /// Runs on the UI thread through BeginInvoke. It applies a fresh position to the settings,
+        /// Runs on the UI thread through Invoke. It applies a fresh position to the settings,
         /// then adds or refreshes the row for isu.index. The row is shown briefly in highlight
         /// colours and then in its normal colours.
         /// </summary>
