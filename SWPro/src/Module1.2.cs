@@ -534,7 +534,7 @@ internal unsafe partial class Module1
 		{
 			if (!constructed)
 			{
-				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cfb), (void*)mainFrame);
+				___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), (void*)mainFrame);
 			}
 		}
 		return (CObject*)result;

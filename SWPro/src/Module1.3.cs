@@ -1,9 +1,9 @@
 /*
  * Reads fields of method-description records and picks entries from their pointer array by index,
  * frees or clears string holders and marker-tagged buffers, and returns on-screen text translated
- * when translation is on. csd checks the index against the array's count before it returns a slot.
+ * when translation is on. ElementAt checks the index against the array's count before it returns a slot.
  * _MarkAllocaS and cse are a pair: the first tags a block and hands out an address past its
- * header, and the second steps back to that header to decide whether to free. csf and csg both
+ * header, and the second steps back to that header to decide whether to free. Attach and GetBSTR both
  * build the same 12-byte record, and they raise the same error code when its allocation fails.
  */
 using System.Runtime.InteropServices;
@@ -37,7 +37,7 @@ public static unsafe partial void SysFreeString(char* p0);
 public static unsafe partial void enr(CPtrArray* p0);
 
     /// <summary>
-    /// Reads the 32-bit value at byte offset 4 of the record; crp and crr read offsets 8 and 20 the
+    /// Reads the 32-bit value at byte offset 4 of the record; GetInvokeKind and crr read offsets 8 and 20 the
     /// same way.
     /// </summary>
     internal static unsafe int crm(CMethodInfo* b)
@@ -45,7 +45,7 @@ public static unsafe partial void enr(CPtrArray* p0);
         return *(int*)((byte*)b + 4);
     }
     
-    internal static unsafe tagINVOKEKIND crp(CMethodInfo* b)
+    internal static unsafe tagINVOKEKIND GetInvokeKind(CMethodInfo* b)
     {
         return (tagINVOKEKIND)(*(int*)((byte*)b + 8));
     }
@@ -55,9 +55,9 @@ public static unsafe partial void enr(CPtrArray* p0);
         return *(int*)((byte*)b + 20);
     }
     
-    internal static unsafe void crx(ge* v_ge)
+    internal static unsafe void DestroyPtrArray(ge* b)
     {
-        enr((CPtrArray*)v_ge);
+        enr((CPtrArray*)b);
     }
     
     /// <summary>
@@ -65,11 +65,11 @@ public static unsafe partial void enr(CPtrArray* p0);
     /// count of 3, index 2 gives the array base plus two pointers, and index 3 or -1 goes to the
     /// invalid-argument call.
     /// </summary>
-    internal static unsafe CMethodInfo** csd(ge* v_q, int nIndex)
+    internal static unsafe CMethodInfo** ElementAt(ge* b, int nIndex)
     {
-        if (nIndex >= 0 && nIndex < *(int*)((byte*)v_q + 8))
+        if (nIndex >= 0 && nIndex < *(int*)((byte*)b + 8))
         {
-            return *(CMethodInfo***)((byte*)v_q + 4) + nIndex;
+            return *(CMethodInfo***)((byte*)b + 4) + nIndex;
         }
         AfxThrowInvalidArgException();
         return null;
@@ -109,15 +109,15 @@ public static unsafe partial void enr(CPtrArray* p0);
     }
     
     /// <summary>
-    /// Any old data is passed to cil and cleared first. The new 12-byte record stores s at offset
+    /// Any old data is passed to Release and cleared first. The new 12-byte record stores s at offset
     /// 0, 0 at offset 4 and 1 at offset 8.
     /// </summary>
-    internal static unsafe void csf(_bstr_t* b, char* s)
+    internal static unsafe void Attach(_bstr_t* b, char* s)
     {
         uint v_old = *(uint*)b;
         if (v_old != 0u)
         {
-            cil((_bstr_t.Data_t*)v_old);
+            Release((_bstr_t.Data_t*)v_old);
             *(uint*)b = 0;
         }
         _bstr_t.Data_t* v_deleter = (_bstr_t.Data_t*)@new(12u);
@@ -157,7 +157,7 @@ public static unsafe partial void enr(CPtrArray* p0);
     /// This creates an empty record only when none exists. The returned address is the record's
     /// string slot at offset 0, which callers can fill.
     /// </summary>
-    internal static unsafe char** csg(_bstr_t* b)
+    internal static unsafe char** GetBSTR(_bstr_t* b)
     {
         if (*(void**)b == null)
         {
@@ -212,7 +212,7 @@ public static unsafe partial void enr(CPtrArray* p0);
     /// <summary>
     /// Frees the string pointer at the start of b but leaves that pointer in place.
     /// </summary>
-    internal static unsafe void csj(ATL.CComBSTR* b)
+    internal static unsafe void ComBSTRDestruct(ATL.CComBSTR* b)
     {
         SysFreeString(*(char**)b);
     }

@@ -248,7 +248,7 @@ internal unsafe partial class Module1
         {
             if (!bOK)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&cfb), pObject);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), pObject);
             }
             
         }

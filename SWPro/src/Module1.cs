@@ -336,23 +336,23 @@ internal unsafe partial class Module1
         return (delegate*<void*>)functionPointer.ToPointer();
     }
 
-    internal static CRuntimeClass* cej()
+    internal static CRuntimeClass* AdminLoginGetBaseClass()
     {
         return egz();
     }
 
-    internal static void ceo(CAdminLoginDlg* dialog, CDataExchange* pDX)
+    internal static void DoDataExchange(CAdminLoginDlg* dialog, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1052, (CWnd*)((nint)dialog + 128));
         DDX_Control(pDX, 1051, (CWnd*)((nint)dialog + 212));
     }
 
-    internal static AFX_MSGMAP* cep(CAdminLoginDlg* dialog)
+    internal static AFX_MSGMAP* GetMessageMap(CAdminLoginDlg* dialog)
     {
         return ceq();
     }
 
-    internal static void cer(CAdminLoginDlg* dialog)
+    internal static void OnOK(CAdminLoginDlg* dialog)
     {
         if (egc((CWnd*)((nint)dialog + 212)) > 1)
         {
@@ -373,96 +373,96 @@ internal unsafe partial class Module1
         egb((CDialog*)dialog, 1);
     }
 
-    internal static int ceu(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
+    internal static int Create(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
     {
         return ceu(dialog, (ushort)nIDTemplate, pParentWnd);
     }
 
-    internal static void cev(CWnd* wnd)
+    internal static void EndModalState(CWnd* wnd)
     {
         EnableWindow(wnd->m_hWnd, 1);
     }
 
-    internal static void cew(CWnd* wnd)
+    internal static void BeginModalState(CWnd* wnd)
     {
         EnableWindow(wnd->m_hWnd, 0);
     }
 
-    internal static void cex(CObject* obj, CDumpContext* dc)
+    internal static void Dump(CObject* obj, CDumpContext* dc)
     {
     }
 
-    internal static void cey(CObject* obj)
+    internal static void AssertValid(CObject* obj)
     {
     }
 
-    internal static void cez(CObject* obj, CArchive* ar)
+    internal static void Serialize(CObject* obj, CArchive* ar)
     {
     }
 
-    internal static void cfa(CWnd* wnd, CDataExchange* pDX)
+    internal static void DoDataExchange(CWnd* wnd, CDataExchange* pDX)
     {
     }
 
-    internal static void cfb(void* p)
+    internal static void ObjectOperatorDelete(void* p)
     {
         delete(p);
     }
 
-    internal static CRuntimeClass* cff()
+    internal static CRuntimeClass* AutoZLiftWrapperGetBaseClass()
     {
         return ehj();
     }
 
-    internal static void cfn(ATL.cd* data)
+    internal static void TempBufferDestruct(ATL.cd* data)
     {
         if (!(*(sbyte**)data == (sbyte*)((nint)data + 4)))
         {
-            cfp(data);
+            FreeHeap(data);
         }
     }
 
-    internal static void cfo(ATL.ce* data)
+    internal static void TempBufferDestruct(ATL.ce* data)
     {
         if (!(*(char**)data == (char*)((nint)data + 4)))
         {
-            cfq(data);
+            FreeHeap(data);
         }
     }
 
-    internal static void cfp(ATL.cd* data)
+    internal static void FreeHeap(ATL.cd* data)
     {
         free(*(sbyte**)data);
     }
 
-    internal static void cfq(ATL.ce* data)
+    internal static void FreeHeap(ATL.ce* data)
     {
         free(*(char**)data);
     }
 
-    internal static void cfr(ATL.cd* data, uint nBytes)
+    internal static void AllocateHeap(ATL.cd* data, uint nBytes)
     {
         sbyte* buffer = (sbyte*)malloc(nBytes);
         if (buffer == null)
         {
-            cft(-2147024882);
+            AtlThrowImpl(-2147024882);
         }
 
         *(sbyte**)data = buffer;
     }
 
-    internal static void cfs(ATL.ce* data, uint nBytes)
+    internal static void AllocateHeap(ATL.ce* data, uint nBytes)
     {
         char* buffer = (char*)malloc(nBytes);
         if (buffer == null)
         {
-            cft(-2147024882);
+            AtlThrowImpl(-2147024882);
         }
 
         *(char**)data = buffer;
     }
 
-    internal static void cft(int hr)
+    internal static void AtlThrowImpl(int hr)
     {
         if (hr == -2147024882)
         {
@@ -471,57 +471,57 @@ internal unsafe partial class Module1
         AfxThrowOleException(hr);
     }
 
-    internal static void cfw(COleVariant* variant)
+    internal static void OleVariantDestruct(COleVariant* variant)
     {
         VariantClear((tagVARIANT*)variant);
     }
 
-    internal static COleVariant* cfx(COleVariant* variant)
+    internal static COleVariant* OleVariantConstruct(COleVariant* variant)
     {
         AfxVariantInit((tagVARIANT*)variant);
         return variant;
     }
 
-    internal static void* cfy(uint nSize)
+    internal static void* ObjectOperatorNew(uint nSize)
     {
         return @new(nSize);
     }
 
-    internal static void cfz(Microsoft.VisualC.MFC.CControlCreationInfoEx* info)
+    internal static void ControlCreationInfoExDestruct(Microsoft.VisualC.MFC.CControlCreationInfoEx* info)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)info + 4));
         handle.Free();
         *(int*)((nint)info + 4) = 0;
     }
 
-    internal static void cgd(Microsoft.VisualC.MFC.ci* dialog)
+    internal static void DestroyWnd(Microsoft.VisualC.MFC.ci* dialog)
     {
         egi((CWnd*)dialog);
     }
 
-    internal static int cgg(CAutoZLiftWrapperDlg* dialog)
+    internal static int OnInitDialog(CAutoZLiftWrapperDlg* dialog)
     {
         int result = cgq((Microsoft.VisualC.MFC.ch*)dialog);
         ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
         ehv((CWnd*)dialog, 0x101u, 4u, 0u);
         msclr.delegate_map.@internal.ck* proxies = (msclr.delegate_map.@internal.ck*)((nint)dialog + 204);
         GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
-        ((AutoZLift.MainForm)mainFormHandle.Target).MoveCompleted += new EventHandler(cgm(proxies, dialog).OnMoveCompleted);
+        ((AutoZLift.MainForm)mainFormHandle.Target).MoveCompleted += new EventHandler(GetDelegateProxy(proxies, dialog).OnMoveCompleted);
         mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
-        ((AutoZLift.MainForm)mainFormHandle.Target).PreferenceChanged += new EventHandler(cgm(proxies, dialog).OnPreferenceChanged);
+        ((AutoZLift.MainForm)mainFormHandle.Target).PreferenceChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnPreferenceChanged);
         ehu((CWnd*)dialog, 100, 100, 530, 550, 0);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cgh(CAutoZLiftWrapperDlg* dialog, float fPosition, [MarshalAs(UnmanagedType.U1)] bool IsRelative)
+    internal static bool StartMoving(CAutoZLiftWrapperDlg* dialog, float fPosition, [MarshalAs(UnmanagedType.U1)] bool IsRelative)
     {
         GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         return ((AutoZLift.MainForm)mainFormHandle.Target).StartMoving(fPosition, IsRelative);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cgi(CAutoZLiftWrapperDlg* dialog)
+    internal static bool StopMoving(CAutoZLiftWrapperDlg* dialog)
     {
         GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         ((AutoZLift.MainForm)mainFormHandle.Target).StopMoving();
@@ -529,21 +529,21 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cgj(CAutoZLiftWrapperDlg* dialog)
+    internal static bool GetConnection(CAutoZLiftWrapperDlg* dialog)
     {
         GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         return ((AutoZLift.MainForm)mainFormHandle.Target).GetConnection();
     }
 
     [DebuggerStepThrough]
-    internal static void cgk(cj* holder)
+    internal static void ReleaseHandle(cj* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
         handle.Free();
         *(int*)holder = 0;
     }
 
-    internal static CAutoZLiftWrapperDlg.delegate_proxy_type cgm(msclr.delegate_map.@internal.ck* proxies, CAutoZLiftWrapperDlg* pNativeTarget)
+    internal static CAutoZLiftWrapperDlg.delegate_proxy_type GetDelegateProxy(msclr.delegate_map.@internal.ck* proxies, CAutoZLiftWrapperDlg* pNativeTarget)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)proxies + 4));
         if (handle.Target == null)
@@ -558,55 +558,55 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static void cgo(cl* holder)
+    internal static void ReleaseHandle(cl* holder)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)holder);
         handle.Free();
         *(int*)holder = 0;
     }
 
-    internal static CPoint* cgx(CRect* rect)
+    internal static CPoint* TopLeft(CRect* rect)
     {
         return (CPoint*)rect;
     }
 
-    internal static CPoint* cgy(CPoint* point)
+    internal static CPoint* PointConstruct(CPoint* point)
     {
         return point;
     }
 
-    internal static int cgz(CRect* rect)
+    internal static int Width(CRect* rect)
     {
         return ((tagRECT*)rect)->right - ((tagRECT*)rect)->left;
     }
 
-    internal static int cha(CRect* rect)
+    internal static int Height(CRect* rect)
     {
         return ((tagRECT*)rect)->bottom - ((tagRECT*)rect)->top;
     }
 
-    internal static void chb(CWnd* wnd, tagRECT* lpRect)
+    internal static void GetClientRect(CWnd* wnd, tagRECT* lpRect)
     {
         GetClientRect(wnd->m_hWnd, lpRect);
     }
 
-    internal static CRect* chc(CRect* rect)
+    internal static CRect* RectConstruct(CRect* rect)
     {
         return rect;
     }
 
-    internal static int chd(CWnd* wnd, uint message, uint wParam, int lParam)
+    internal static int PostMessage(CWnd* wnd, uint message, uint wParam, int lParam)
     {
         return PostMessageW(wnd->m_hWnd, message, wParam, lParam);
     }
 
-    internal static uint chf(CTCBindHost* host)
+    internal static uint AddRef(CTCBindHost* host)
     {
         *(int*)((nint)host + 4) = *(int*)((nint)host + 4) + 1;
         return (uint)(*(int*)((nint)host + 4));
     }
 
-    internal static int chi(CTCBindHost* host, char* pszName, IBindCtx* pBindCtx, IMoniker** ppMoniker, uint dwReserved)
+    internal static int CreateMoniker(CTCBindHost* host, char* pszName, IBindCtx* pBindCtx, IMoniker** ppMoniker, uint dwReserved)
     {
         if (ppMoniker == null)
         {
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
         return hr >= 0 ? 0 : hr;
     }
 
-    internal static int chj(CTCBindHost* host, IMoniker* pMoniker, IBindCtx* pBindCtx, IBindStatusCallback* pBSC, _GUID* iid, void** ppObject)
+    internal static int MonikerBindToStorage(CTCBindHost* host, IMoniker* pMoniker, IBindCtx* pBindCtx, IBindStatusCallback* pBSC, _GUID* iid, void** ppObject)
     {
         if (ppObject == null)
         {
@@ -650,13 +650,13 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static ATL.de* chm(ATL.de* str, char* psz)
+    internal static ATL.de* W2CWConstruct(ATL.de* str, char* psz)
     {
         *(char**)str = psz;
         return str;
     }
 
-    internal static HWND__* chs(CWnd* wnd)
+    internal static HWND__* GetSafeHwnd(CWnd* wnd)
     {
         HWND__* handle;
         if (wnd == null)
@@ -671,29 +671,29 @@ internal unsafe partial class Module1
         return handle;
     }
 
-    internal static CRectFloat* cht(CRectFloat* rect)
+    internal static CRectFloat* RectFloatConstruct(CRectFloat* rect)
     {
         return rect;
     }
 
-    internal static CMeasurement* chu(CMeasurement* measurement, int dpi)
+    internal static CMeasurement* MeasurementConstruct(CMeasurement* measurement, int dpi)
     {
         *(int*)((nint)measurement + 4) = dpi;
         *(float*)((nint)measurement + 8) = (float)((float)dpi / 25.4);
         return measurement;
     }
 
-    internal static float chv(CMeasurement* measurement)
+    internal static float GetDots(CMeasurement* measurement)
     {
         return (float)((double)(*(float*)((nint)measurement + 8)) * (double)(float)(*(int*)measurement) / 1000d);
     }
 
-    internal static void chw(CMeasurement* measurement, int micron)
+    internal static void SetMicrons(CMeasurement* measurement, int micron)
     {
         *(int*)measurement = micron;
     }
 
-    internal static void chz(CMeasurement* measurement, float value, int type)
+    internal static void SetValue(CMeasurement* measurement, float value, int type)
     {
         switch (type)
         {
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static float cia(CMeasurement* measurement, int type)
+    internal static float GetValue(CMeasurement* measurement, int type)
     {
         float result;
         switch (type)
@@ -732,7 +732,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void cid(MyRectTracker* tracker, int xPos, int yPos)
+    internal static void SetGridOffset(MyRectTracker* tracker, int xPos, int yPos)
     {
         int gridX = *(int*)((nint)tracker + 92);
         *(int*)((nint)tracker + 76) = xPos - xPos / gridX * gridX;
@@ -740,7 +740,7 @@ internal unsafe partial class Module1
         *(int*)((nint)tracker + 80) = yPos - yPos / gridY * gridY;
     }
 
-    internal static void cie(MyRectTracker* tracker, int nHandle, tagRECT* lpRect)
+    internal static void AdjustRect(MyRectTracker* tracker, int nHandle, tagRECT* lpRect)
     {
         if (*(int*)((nint)tracker + 88) != 0 && nHandle == 8)
         {
@@ -776,7 +776,7 @@ internal unsafe partial class Module1
         eiy((CRectTracker*)tracker, nHandle, lpRect);
     }
 
-    internal static IDispatch* cii(er* pointer)
+    internal static IDispatch* OperatorArrow(er* pointer)
     {
         if (*(IDispatch**)pointer == null)
         {
@@ -786,18 +786,18 @@ internal unsafe partial class Module1
         return *(IDispatch**)pointer;
     }
 
-    internal static void cik(_bstr_t* bstr)
+    internal static void _Free(_bstr_t* bstr)
     {
         _bstr_t.Data_t* data = *(_bstr_t.Data_t**)bstr;
 
         if (data != null)
         {
-            cil(data);
+            Release(data);
             *(_bstr_t.Data_t**)bstr = null;
         }
     }
 
-    internal static uint cil(_bstr_t.Data_t* data)
+    internal static uint Release(_bstr_t.Data_t* data)
     {
         uint refCount = (uint)InterlockedDecrement((int*)((nint)data + 8));
         if (refCount == 0 && data != null)
@@ -820,12 +820,12 @@ internal unsafe partial class Module1
         return refCount;
     }
 
-    internal static void cim(CWnd* wnd, int bErase)
+    internal static void Invalidate(CWnd* wnd, int bErase)
     {
         InvalidateRect(wnd->m_hWnd, null, bErase);
     }
 
-    internal static int cin(CDockableBar* bar)
+    internal static int IsHorzDocked(CDockableBar* bar)
     {
         uint dockMode = (uint)(*(int*)((nint)bar + 312));
         switch (dockMode)
@@ -838,17 +838,17 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static AFX_MSGMAP* cir(CDockableBar* bar)
+    internal static AFX_MSGMAP* GetMessageMap(CDockableBar* bar)
     {
         return cis();
     }
 
-    internal static void cit(CDockableBar* bar, CFrameWnd* pTarget, int bDisableIfNoHndler)
+    internal static void OnUpdateCmdUI(CDockableBar* bar, CFrameWnd* pTarget, int bDisableIfNoHndler)
     {
         eke((CWnd*)bar, (CCmdTarget*)pTarget, bDisableIfNoHndler);
     }
 
-    internal static int ciy(CDockableBar* bar, CWnd* pWnd, uint nHitTest, uint message)
+    internal static int OnSetCursor(CDockableBar* bar, CWnd* pWnd, uint nHitTest, uint message)
     {
         int result = 1;
         switch (nHitTest)
@@ -858,7 +858,7 @@ internal unsafe partial class Module1
                 break;
 
             case 4:
-                if (cin(bar) != 0)
+                if (IsHorzDocked(bar) != 0)
                 {
                     SetCursor(LoadCursorW(null, (char*)32645));
                 }
@@ -876,7 +876,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void cjh(CDockableBar* bar, CWnd* pWnd)
+    internal static void OnCaptureChanged(CDockableBar* bar, CWnd* pWnd)
     {
         if (*(byte*)((nint)bar + 308) != 0 && (nint)pWnd != (nint)bar)
         {
@@ -889,7 +889,7 @@ internal unsafe partial class Module1
         ehq((CWnd*)bar);
     }
 
-    internal static CPoint* cjm(CDockableBar* bar, CPoint* point)
+    internal static CPoint* ClientToWnd(CDockableBar* bar, CPoint* point)
     {
         uint dockMode = (uint)(*(int*)((nint)bar + 312));
         int captionSize = *(int*)((nint)bar + 280);
@@ -905,19 +905,19 @@ internal unsafe partial class Module1
         return point;
     }
 
-    internal static int cjo(CRect* rect, tagPOINT point)
+    internal static int PtInRect(CRect* rect, tagPOINT point)
     {
         return PtInRect((tagRECT*)rect, point);
     }
 
-    internal static CPoint* cgy(CPoint* point, int initX, int initY)
+    internal static CPoint* PointConstruct(CPoint* point, int initX, int initY)
     {
         point->x = initX;
         point->y = initY;
         return point;
     }
 
-    internal static CRect* chc(CRect* rect, int l, int t, int r, int b)
+    internal static CRect* RectConstruct(CRect* rect, int l, int t, int r, int b)
     {
         tagRECT* bounds = (tagRECT*)rect;
         bounds->left = l;
@@ -927,17 +927,17 @@ internal unsafe partial class Module1
         return rect;
     }
 
-    internal static void cju(Microsoft.VisualC.MFC.ei* dialog)
+    internal static void DestroyWnd(Microsoft.VisualC.MFC.ei* dialog)
     {
         egi((CWnd*)dialog);
     }
 
-    internal static AFX_MSGMAP* cjw(CDockableDlg* dialog)
+    internal static AFX_MSGMAP* GetMessageMap(CDockableDlg* dialog)
     {
         return cjx();
     }
 
-    internal static int cjy(CDockableDlg* dialog)
+    internal static int OnInitDialog(CDockableDlg* dialog)
     {
         int result = ckn((Microsoft.VisualC.MFC.eh*)dialog);
         ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
@@ -956,7 +956,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void cjz(CDockableDlg* dialog, uint nType, int cx, int cy)
+    internal static void OnSize(CDockableDlg* dialog, uint nType, int cx, int cy)
     {
         cko((Microsoft.VisualC.MFC.eh*)dialog, nType, cx, cy);
         RedrawWindow(((CWnd*)dialog)->m_hWnd, null, null, 0x185u);

@@ -58,7 +58,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
             }
         }
         return (CObject*)result;
@@ -89,7 +89,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
             }
         }
         *(int*)((nint)b + 76) = (int)result;
@@ -138,15 +138,15 @@ internal partial class Module1
     {
         if (ppBuff == null)
         {
-            Module1.cft(-2147024809);
+            Module1.AtlThrowImpl(-2147024809);
         }
         if (nLength < 0)
         {
-            Module1.cft(-2147024809);
+            Module1.AtlThrowImpl(-2147024809);
         }
         if (pszFixedBuffer == null)
         {
-            Module1.cft(-2147024809);
+            Module1.AtlThrowImpl(-2147024809);
         }
         uint num = (uint)(*(int*)ppBuff);
         if ((int)num != (nint)pszFixedBuffer)
@@ -156,7 +156,7 @@ internal partial class Module1
                 sbyte* ptr = (sbyte*)Module1._recalloc((void*)num, (uint)nLength, 1u);
                 if (ptr == null)
                 {
-                    Module1.cft(-2147024882);
+                    Module1.AtlThrowImpl(-2147024882);
                 }
                 *(int*)ppBuff = (int)ptr;
             }
@@ -179,7 +179,7 @@ internal partial class Module1
         }
         if (*(int*)ppBuff == 0)
         {
-            Module1.cft(-2147024882);
+            Module1.AtlThrowImpl(-2147024882);
         }
     }
     internal static void cug()
@@ -194,7 +194,7 @@ internal partial class Module1
         {
             num = ((lastError & 65535u) | 2147942400u);
         }
-        Module1.cft((int)num);
+        Module1.AtlThrowImpl((int)num);
     }
     internal static unsafe AFX_MSGMAP* cul(CRulerBar* b)
     {
@@ -504,7 +504,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
             }
         }
         return (CObject*)result;
@@ -979,7 +979,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.cfb), ptr);
+                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
             }
         }
         return (CObject*)result;

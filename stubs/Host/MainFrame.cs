@@ -82,8 +82,8 @@ internal unsafe class MainFrame : Form
         tsMain = (CDockableDlgTSMain*)NewSink(toolstripMain, false);
         tsTools = (CDockableDlgTSTools*)NewSink(toolstripTools, false);
         zLiftDlg = (CAutoZLiftWrapperDlg*)NewSink(zLift, true);
-        global::Module1.cjy(dockableDlg);
-        global::Module1.cgg(zLiftDlg);
+        global::Module1.OnInitDialog(dockableDlg);
+        global::Module1.OnInitDialog(zLiftDlg);
         app = (CSWProApp*)global::Module1.@new((uint)sizeof(CSWProApp));
         ReadSettings(app);
         *(int*)((byte*)app + 752) = HandleOf(zLift);
@@ -253,8 +253,8 @@ internal unsafe class MainFrame : Form
         tools.DropDownItems.Add("Z-Lift &Motor Preferences...", null, delegate { new AutoZLift.PreferencesForm(zLift).ShowDialog(this); });
         ToolStripMenuItem z = new ToolStripMenuItem("&Z");
         z.DropDownItems.Add("&Move to the Object's Z", null, delegate { MoveToObjectZ(); });
-        z.DropDownItems.Add("S&top Z", null, delegate { global::Module1.cgi(zLiftDlg); });
-        z.DropDownItems.Add("&Connection", null, delegate { Report("Z connected: " + global::Module1.cgj(zLiftDlg)); });
+        z.DropDownItems.Add("S&top Z", null, delegate { global::Module1.StopMoving(zLiftDlg); });
+        z.DropDownItems.Add("&Connection", null, delegate { Report("Z connected: " + global::Module1.GetConnection(zLiftDlg)); });
         z.DropDownItems.Add("&Start Z Control", null, delegate
         {
             if (global::Module1.drf(zClientUnmanaged))

@@ -185,11 +185,11 @@ namespace SWPro.Tests
                 byte* dialog = (byte*)global::Module1.@new(212);
                 *(int*)(dialog + 200) = GCHandle.ToIntPtr(GCHandle.Alloc(z.Main)).ToInt32();
                 *(int*)(dialog + 208) = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt32();
-                global::Module1.cgg((CAutoZLiftWrapperDlg*)dialog);
+                global::Module1.OnInitDialog((CAutoZLiftWrapperDlg*)dialog);
                 int completed = 0;
                 z.Main.MoveCompleted += delegate { completed++; };
 
-                Assert.True(global::Module1.cgh((CAutoZLiftWrapperDlg*)dialog, 0.5f, true));
+                Assert.True(global::Module1.StartMoving((CAutoZLiftWrapperDlg*)dialog, 0.5f, true));
                 z.Rows(1);
                 z.Click("btnUP");
                 z.Rows(2);

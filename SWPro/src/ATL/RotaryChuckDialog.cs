@@ -118,7 +118,7 @@ internal partial class Module1
             faz(*((int*)(unchecked((nint)b + 104))), 0);
             *((int*)(unchecked((nint)b + 308))) = 1;
         }
-        // If ceu with 103 returns 0, creation is treated as failed and the function returns 0.
+        // If Create with 103 returns 0, creation is treated as failed and the function returns 0.
         if ((ceu((CDialog*)(b), 103, pParent) == 0))
         {
             // This is the same guarded undo as in TaskProgressDestroyWindow, so a failed create
