@@ -2,7 +2,7 @@
  * The document helper's members that write a marking object's controls into a document file and read
  * one control back: each control is a "Control<n>" element under "Controls", named by its Name
  * attribute, with its object properties as "ControlProperty<n>" elements under "ControlProperties" and
- * its positioning properties under "PositioningProperties" (dbv), each property a Key and a Value.
+ * its positioning properties under "PositioningProperties" (WritePositioningProperties), each property a Key and a Value.
  */
 using System.Xml;
 
@@ -13,7 +13,7 @@ internal unsafe partial class Module1
     /// holder of its own (the marking object's own name when its controls are other items) is no
     /// control: GetControlPropHolder then gives another control's holder.
     /// </summary>
-    internal static void dbr(CSWProDocHelper* b, XmlDocument xmlDocument, XmlElement markingObjectElement, SWPro.MarkingObject markingObject)
+    internal static void WriteControls(CSWProDocHelper* b, XmlDocument xmlDocument, XmlElement markingObjectElement, SWPro.MarkingObject markingObject)
     {
         XmlElement controls = xmlDocument.CreateElement("Controls");
         markingObjectElement.AppendChild(controls);
@@ -39,11 +39,11 @@ internal unsafe partial class Module1
                 XmlElement controlProperty = xmlDocument.CreateElement("ControlProperty" + num.ToString());
                 controlProperties.AppendChild(controlProperty);
                 controlProperty.SetAttribute("Key", key.ToString());
-                // An enumeration as its number, as dbp writes the marking properties.
+                // An enumeration as its number, as WriteMarkingProperties writes the marking properties.
                 controlProperty.SetAttribute("Value", value.GetType().IsEnum ? ((int)value).ToString() : value.ToString());
                 num = num + 1;
             }
-            dbv(b, xmlDocument, control, controlPropHolder.GetPositionPropHolder());
+            WritePositioningProperties(b, xmlDocument, control, controlPropHolder.GetPositionPropHolder());
         }
     }
 
@@ -53,7 +53,7 @@ internal unsafe partial class Module1
     /// holder keeps them. A control without a name, object or positioning properties raises
     /// XmlException.
     /// </summary>
-    internal static void dcb(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, XmlNode control)
+    internal static void ReadControl(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, XmlNode control)
     {
         XmlAttribute name = control.Attributes["Name"];
         if (name == null)
@@ -63,8 +63,8 @@ internal unsafe partial class Module1
         CSWProControlPropHolder controlPropHolder = new CSWProControlPropHolder(name.Value);
         // The positioning rows first, so that a value read takes the type of its row.
         controlPropHolder.CreatePositionPropertyTable();
-        dce(b, null, controlPropHolder, control.SelectSingleNode("ControlProperties"));
-        dci(b, controlPropHolder, control.SelectSingleNode("PositioningProperties"));
+        ReadControlProperties(b, null, controlPropHolder, control.SelectSingleNode("ControlProperties"));
+        ReadPositioningProperties(b, controlPropHolder, control.SelectSingleNode("PositioningProperties"));
         controlPropHolder.GetObjectPropHolder().CreatePropertyTable(name.Value);
         // The marking object's own name is its first control name already.
         if (name.Value != pMarkingObject.Name)
@@ -78,7 +78,7 @@ internal unsafe partial class Module1
     /// Reads one object property back into the control's holder; a property without its Key or its
     /// Value raises XmlException.
     /// </summary>
-    internal static void dcg(CSWProDocHelper* b, CSWProItem* pItem, CSWProControlPropHolder controlPropHolder, XmlNode propValue)
+    internal static void ReadControlProperty(CSWProDocHelper* b, CSWProItem* pItem, CSWProControlPropHolder controlPropHolder, XmlNode propValue)
     {
         XmlAttribute key = propValue.Attributes["Key"];
         XmlAttribute value = propValue.Attributes["Value"];
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
     /// The view that the document helper holds as an int, as the window it is (the view's CWnd part
     /// starts it).
     /// </summary>
-    internal static CWnd* daf(int view)
+    internal static CWnd* GetViewWindow(int view)
     {
         return (CWnd*)view;
     }

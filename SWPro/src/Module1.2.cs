@@ -106,7 +106,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void OnSize(CDockableDlgTSMain* b, uint nType, int cx, int cy)
 	{
-		cls((Microsoft.VisualC.MFC.ej*)b, nType, cx, cy);
+		OnSize((Microsoft.VisualC.MFC.ej*)b, nType, cx, cy);
 		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		DockableDlg.DockableToolstripMain dockableToolstripMain = (DockableDlg.DockableToolstripMain)gcharg.Target;
 		if (cx > cy)
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void OnSize(CDockableDlgTSTools* b, uint nType, int cx, int cy)
 	{
-		cmr((Microsoft.VisualC.MFC.el*)b, nType, cx, cy);
+		OnSize((Microsoft.VisualC.MFC.el*)b, nType, cx, cy);
 		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		DockableDlg.DockableToolstripTools dockableToolstripTools = (DockableDlg.DockableToolstripTools)gcharg.Target;
 		if (cx > cy)
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
 		int result = ejm((CControlBar*)b, message, wParam, lParam);
 		if (message == 5u)
 		{
-			cnw(b);
+			RepositionControls(b);
 		}
 		return result;
 	}
@@ -327,7 +327,7 @@ internal unsafe partial class Module1
 			uint style = (uint)(*(int*)((byte*)pPane + 8));
 			elp((CStatusBar*)b, nIndex, (uint)(*(int*)pPane), style, *(int*)((byte*)pPane + 4));
 			int enable = ~((int)style >> 26) & 1;
-			cnh(b, nIndex, enable);
+			EnableControl(b, nIndex, enable);
 			elb((CStatusBar*)b, nIndex, ehb((bw*)((byte*)pPane + 16)), 1);
 			return 1;
 		}
@@ -343,7 +343,7 @@ internal unsafe partial class Module1
 		else
 		{
 			uint count = ekz(archive);
-			coh(b, (int)count, -1);
+			SetSize(b, (int)count, -1);
 		}
 		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_CTRL_***)((byte*)b + 4), *(int*)((byte*)b + 8));
 	}
@@ -357,7 +357,7 @@ internal unsafe partial class Module1
 		else
 		{
 			uint count = ekz(archive);
-			coj(b, (int)count, -1);
+			SetSize(b, (int)count, -1);
 		}
 		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_***)((byte*)b + 4), *(int*)((byte*)b + 8));
 	}
@@ -522,7 +522,7 @@ internal unsafe partial class Module1
 		{
 			if (mainFrame != null)
 			{
-				result = cox(mainFrame);
+				result = MainFrameConstruct(mainFrame);
 			}
 			else
 			{

@@ -235,7 +235,7 @@ internal unsafe partial class Module1
         {
             if (pObject != null)
             {
-                pRetVal = dkm(pObject);
+                pRetVal = SWProViewConstruct(pObject);
             }
             else
             {
@@ -330,7 +330,7 @@ internal unsafe partial class Module1
         
         CSWProItem* pObj = objListNode->_data;
         newName = new string(ehb((ATL.bw*)str));
-        markingObj = dbl(sheetIndex, index);
+        markingObj = GetMarkingObject(sheetIndex, index);
         CSWProControlPropHolder controlPropHolder = markingObj.GetControlPropHolder(markingObj[0]);
         markingObj.Name = string.Copy(newName);
         markingObj[0] = string.Copy(newName);
@@ -348,7 +348,7 @@ internal unsafe partial class Module1
             AfxThrowInvalidArgException();
         }
         
-        dll(b, objListNode->_data, false);
+        SetSelection(b, objListNode->_data, false);
         dni(b);
     }
     
@@ -415,7 +415,7 @@ internal unsafe partial class Module1
     {
         CSWProItem* pObj;
         bool bCaptured = false;
-        pObj = dkx(b, nFlags, *point);
+        pObj = HitTestItems(b, nFlags, *point);
         if (pObj != null)
         {
             if ((nFlags & 12) != 0)
@@ -424,7 +424,7 @@ internal unsafe partial class Module1
             }
             else
             {
-                dll(b, pObj, true);
+                SetSelection(b, pObj, true);
             }
             
         }
@@ -723,7 +723,7 @@ internal unsafe partial class Module1
         else
         {
             uint nNewSize = ekz(e);
-            djx(b, (int)nNewSize, -1);
+            SetSize(b, (int)nNewSize, -1);
         }
         
         dqp(e, b->_desc, b->_dwSize);
@@ -1163,7 +1163,7 @@ internal unsafe partial class Module1
             }
             
             SendMessageW(b->_hWnd, 1135u, (nuint)0, *pRange);
-            dtx(b, dtv(b));
+            dtx(b, GetPos(b));
         }
         
     }
@@ -1202,7 +1202,7 @@ internal unsafe partial class Module1
         double bound;
         double tolerance;
         double newPos;
-        newPos = dtv(b) + (b->Unknown_0x68 * *(int*)((nint)pNMHDR + (nint)16));
+        newPos = GetPos(b) + (b->Unknown_0x68 * *(int*)((nint)pNMHDR + (nint)16));
         bool wrap;
         wrap = ((byte)ele((CWnd*)b) & 1) != 0;
         if (*(int*)((nint)pNMHDR + (nint)16) < 0)
@@ -1268,7 +1268,7 @@ internal unsafe partial class Module1
             
         }
         
-        dtu(b, newPos);
+        SetValueForBuddy(b, newPos);
         *pResult = 0;
         return 0;
     }

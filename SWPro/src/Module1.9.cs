@@ -43,15 +43,15 @@ internal unsafe partial class Module1
     /// The marking object of the active document's item at index; the sheet's objects are the
     /// document's, in the order of its items.
     /// </summary>
-    internal static SWPro.MarkingObject dbl(int sheetIndex, int index)
+    internal static SWPro.MarkingObject GetMarkingObject(int sheetIndex, int index)
     {
-        return (SWPro.MarkingObject)cvw(cvu(MainFrame.ActiveView->_pDocument))[index];
+        return (SWPro.MarkingObject)GetMarkingObjects(GetDocHelper(MainFrame.ActiveView->_pDocument))[index];
     }
 
     /// <summary>
     /// An object picked in the tree is selected in the view.
     /// </summary>
-    internal static void ckd(CDockableDlg* b, object sender, EventArgs e)
+    internal static void OnObjectSelectChanged(CDockableDlg* b, object sender, EventArgs e)
     {
         dli(MainFrame.ActiveView, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
     }
@@ -59,7 +59,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Delete pressed in the tree: the object leaves the document, its marking object and the tree.
     /// </summary>
-    internal static void cke(CDockableDlg* b, object sender, EventArgs e)
+    internal static void ObjectDeletePressed(CDockableDlg* b, object sender, EventArgs e)
     {
         CSWProView* view = MainFrame.ActiveView;
         int index = ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex;
@@ -69,9 +69,9 @@ internal unsafe partial class Module1
         {
             AfxThrowInvalidArgException();
         }
-        SWPro.MarkingObject markingObj = dbl(view->_pDocument->_activeSheetIndex, index);
+        SWPro.MarkingObject markingObj = GetMarkingObject(view->_pDocument->_activeSheetIndex, index);
         RemoveAt(items, position);
-        dcn(cvu(view->_pDocument), markingObj);
+        RemoveMarkingObject(GetDocHelper(view->_pDocument), markingObj);
         RemoveControlFromTreeView(b, markingObj.Name);
         dni(view);
     }
@@ -79,7 +79,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The tree's check box hides the object.
     /// </summary>
-    internal static void ckf(CDockableDlg* b, object sender, EventArgs e)
+    internal static void OnObjectCheckChanged(CDockableDlg* b, object sender, EventArgs e)
     {
         CSWProView* view = MainFrame.ActiveView;
         CObList.CNode* node = (CObList.CNode*)euy(&view->_pDocument->Unknown_0x54, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
@@ -87,14 +87,14 @@ internal unsafe partial class Module1
         {
             AfxThrowInvalidArgException();
         }
-        dde(node->_data, ((TreeNode)sender).Checked);
+        SetHidden(node->_data, ((TreeNode)sender).Checked);
         dei(node->_data);
     }
 
     /// <summary>
     /// A name edited in the tree renames the object.
     /// </summary>
-    internal static void ckg(CDockableDlg* b, object sender, EventArgs e)
+    internal static void OnObjectNameChanged(CDockableDlg* b, object sender, EventArgs e)
     {
         ATL.af name;
         *(int*)&name = 0;

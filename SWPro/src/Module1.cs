@@ -501,7 +501,7 @@ internal unsafe partial class Module1
 
     internal static int OnInitDialog(CAutoZLiftWrapperDlg* dialog)
     {
-        int result = cgq((Microsoft.VisualC.MFC.ch*)dialog);
+        int result = OnInitDialog((Microsoft.VisualC.MFC.ch*)dialog);
         ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
         ehv((CWnd*)dialog, 0x101u, 4u, 0u);
         msclr.delegate_map.@internal.ck* proxies = (msclr.delegate_map.@internal.ck*)((nint)dialog + 204);
@@ -880,7 +880,7 @@ internal unsafe partial class Module1
     {
         if (*(byte*)((nint)bar + 308) != 0 && (nint)pWnd != (nint)bar)
         {
-            cjl(bar, (CRect*)((nint)bar + 208));
+            OnInvertTracker(bar, (CRect*)((nint)bar + 208));
             LockWindowUpdate(null);
             *(byte*)((nint)bar + 308) = 0;
             ReleaseCapture();
@@ -939,7 +939,7 @@ internal unsafe partial class Module1
 
     internal static int OnInitDialog(CDockableDlg* dialog)
     {
-        int result = ckn((Microsoft.VisualC.MFC.eh*)dialog);
+        int result = OnInitDialog((Microsoft.VisualC.MFC.eh*)dialog);
         ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
         ehv((CWnd*)dialog, 0x101u, 4u, 0u);
         msclr.delegate_map.@internal.dw* proxies = (msclr.delegate_map.@internal.dw*)((nint)dialog + 204);
@@ -958,7 +958,7 @@ internal unsafe partial class Module1
 
     internal static void OnSize(CDockableDlg* dialog, uint nType, int cx, int cy)
     {
-        cko((Microsoft.VisualC.MFC.eh*)dialog, nType, cx, cy);
+        OnSize((Microsoft.VisualC.MFC.eh*)dialog, nType, cx, cy);
         RedrawWindow(((CWnd*)dialog)->m_hWnd, null, null, 0x185u);
     }
 }

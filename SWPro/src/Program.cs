@@ -20,7 +20,7 @@ namespace SWPro
                 SingleMutex* mutex = (SingleMutex*)global::Module1.@new((uint)sizeof(SingleMutex));
                 ATL.af* name = (ATL.af*)global::Module1.@new((uint)sizeof(ATL.af));
                 global::Module1.SetNativeString(name, Application.ProductName);
-                if (!global::Module1.cvh(mutex, name))
+                if (!global::Module1.Create(mutex, name))
                     throw new AppException(AppException.ExceptionCodes.ENFORCESINGLEINSTANCE);
 
                 try

@@ -30,13 +30,13 @@ internal partial class Module1
         return Module1.eof((CSocket*)b, lpBuf, nBufLen, nFlags);
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void ctk(gn* b)
+    internal static unsafe void ReleaseHandle(gn* b)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
         gCHandle.Free();
         *(int*)b = 0;
     }
-    internal static unsafe CObject* ctl()
+    internal static unsafe CObject* RMISocketThreadCreateObject()
     {
         CRMISocketThread* ptr = (CRMISocketThread*)Module1.@new(140u);
         bool flag = false;
@@ -45,7 +45,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = Module1.ctp(ptr);
+                result = Module1.RMISocketThreadConstruct(ptr);
                 flag = true;
             }
             else
@@ -63,11 +63,11 @@ internal partial class Module1
         }
         return (CObject*)result;
     }
-    internal static unsafe CRuntimeClass* ctm()
+    internal static unsafe CRuntimeClass* RMISocketThreadGetBaseClass()
     {
         return Module1.epb();
     }
-    internal static unsafe int cts(CRMISocketThread* b)
+    internal static unsafe int InitInstance(CRMISocketThread* b)
     {
         CRMISocket* ptr = (CRMISocket*)Module1.@new(36u);
         bool flag = false;
@@ -76,7 +76,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = Module1.ctc(ptr);
+                result = Module1.RMISocketConstruct(ptr);
                 flag = true;
             }
             else
@@ -98,7 +98,7 @@ internal partial class Module1
         Module1.SetTimer(0, 100u, 1000u, null);
         return 1;
     }
-    internal static unsafe void cud(ATL.gr* b)
+    internal static unsafe void W2ADestruct(ATL.gr* b)
     {
         sbyte* result = (sbyte*)*(int*)b;
         if ((nint)result != (nint)b + 4)
@@ -106,7 +106,7 @@ internal partial class Module1
             Module1.free((void*)result);
         }
     }
-    internal static unsafe void cue(ATL.gr* b, char* psz, uint nConvertCodePage)
+    internal static unsafe void Init(ATL.gr* b, char* psz, uint nConvertCodePage)
     {
         if (psz == null)
         {
@@ -117,24 +117,24 @@ internal partial class Module1
             int num;
             int num2 = Module1.lstrlenW(psz) + 1;
             num = num2 << 2;
-            Module1.cuf((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
+            Module1.AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
             if (0 == Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
             {
                 if (Module1.GetLastError() == 122u)
                 {
                     num = Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, 0, 0, 0, 0);
-                    Module1.cuf((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
+                    Module1.AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
                     if (0 != Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
                     {
                         return;
                     }
                 }
-                Module1.cug();
+                Module1.AtlThrowLastWin32();
                 return;
             }
         }
     }
-    internal static unsafe void cuf(sbyte** ppBuff, int nLength, sbyte* pszFixedBuffer, int nFixedBufferLength)
+    internal static unsafe void AtlConvAllocMemory(sbyte** ppBuff, int nLength, sbyte* pszFixedBuffer, int nFixedBufferLength)
     {
         if (ppBuff == null)
         {
@@ -182,7 +182,7 @@ internal partial class Module1
             Module1.AtlThrowImpl(-2147024882);
         }
     }
-    internal static void cug()
+    internal static void AtlThrowLastWin32()
     {
         uint lastError = Module1.GetLastError();
         uint num;
@@ -196,17 +196,17 @@ internal partial class Module1
         }
         Module1.AtlThrowImpl((int)num);
     }
-    internal static unsafe AFX_MSGMAP* cul(CRulerBar* b)
+    internal static unsafe AFX_MSGMAP* GetMessageMap(CRulerBar* b)
     {
         return Module1.cum();
     }
-    internal static unsafe void cvc(CRulerBar* b, int enumValue)
+    internal static unsafe void SetMeasurement(CRulerBar* b, int enumValue)
     {
         *(int*)((nint)b + 148) = enumValue;
         Module1.InvalidateRect(*(int*)((nint)b + 32), null, 1);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cvh(SingleMutex* b, ATL.af* name)
+    internal static unsafe bool Create(SingleMutex* b, ATL.af* name)
     {
         _SECURITY_ATTRIBUTES* ptr = (_SECURITY_ATTRIBUTES*)Module1.@new(12u);
         bool result = false;
@@ -229,7 +229,7 @@ internal partial class Module1
     {
         Module1._atexit_m((delegate*<void>)(&Module1.cvr));
     }
-    internal static unsafe CSWProDocHelper* cvu(CSWProDoc* b)
+    internal static unsafe CSWProDocHelper* GetDocHelper(CSWProDoc* b)
     {
         return (CSWProDocHelper*)*(int*)((nint)b + 252);
     }
@@ -238,7 +238,7 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
         return ((System.Collections.ArrayList)gCHandle.Target).Count;
     }
-    internal static unsafe System.Collections.ArrayList cvw(CSWProDocHelper* b)
+    internal static unsafe System.Collections.ArrayList GetMarkingObjects(CSWProDocHelper* b)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         return (System.Collections.ArrayList)gCHandle.Target;
@@ -248,11 +248,11 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
         return (System.Collections.ArrayList)gCHandle.Target;
     }
-    internal static unsafe AFX_MSGMAP* cvz(CSWProApp* b)
+    internal static unsafe AFX_MSGMAP* GetMessageMap(CSWProApp* b)
     {
         return Module1.cwa();
     }
-    internal static unsafe void cwk(CSWProApp* b)
+    internal static unsafe void SaveSecuritySetting(CSWProApp* b)
     {
         string specialFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
         specialFolder = specialFolder + "\\CALROREX\\Symbol Writer Pro";
@@ -301,7 +301,7 @@ internal partial class Module1
         xmlTextWriter.Flush();
         xmlTextWriter.Close();
     }
-    internal static unsafe int cwn(CSWProApp* b, tagMSG* pMsg)
+    internal static unsafe int PreTranslateMessage(CSWProApp* b, tagMSG* pMsg)
     {
         uint num = (uint)(*(int*)((nint)b + 3312));
         if (num != 0u)
@@ -324,7 +324,7 @@ internal partial class Module1
         }
         return Module1.eox((CWinThread*)b, pMsg);
     }
-    internal static unsafe void cwo(CSWProApp* b)
+    internal static unsafe void SaveChuckPreferences(CSWProApp* b)
     {
         string specialFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
         specialFolder = specialFolder + "\\CALROREX\\Symbol Writer Pro";
@@ -420,14 +420,14 @@ internal partial class Module1
     {
         return Module1.esw((CWinApp*)b);
     }
-    internal static unsafe void cxl(CAboutDlg* b, CDataExchange* pDX)
+    internal static unsafe void DoDataExchange(CAboutDlg* b, CDataExchange* pDX)
     {
     }
     internal static unsafe void cxm(CAboutDlg* b, uint nFlags, CPoint point)
     {
         Module1.egb((CDialog*)b, 1);
     }
-    internal static unsafe int cxn(CAboutDlg* b, tagCREATESTRUCTW* lpCreateStruct)
+    internal static unsafe int OnCreate(CAboutDlg* b, tagCREATESTRUCTW* lpCreateStruct)
     {
         if (Module1.ehq((CWnd*)b) == -1)
         {
@@ -436,7 +436,7 @@ internal partial class Module1
         Module1.eim((CWnd*)b, null, 0, 0, 594, 328, 2u);
         return 0;
     }
-    internal static unsafe AFX_MSGMAP* cxp(CAboutDlg* b)
+    internal static unsafe AFX_MSGMAP* GetMessageMap(CAboutDlg* b)
     {
         return Module1.cxq();
     }
@@ -447,7 +447,7 @@ internal partial class Module1
     internal static unsafe void cyt(CSWProApp* b)
     {
     }
-    internal static unsafe int cyy(CSWProApp* b)
+    internal static unsafe int StartMoving(CSWProApp* b)
     {
         byte b2;
         if (*(int*)((nint)b + 3324) == 0)
@@ -462,27 +462,27 @@ internal partial class Module1
         float f = *(float*)((nint)b + 3320);
         return ((AutoZLift.MainForm)gCHandle.Target).StartMoving(f, b2 != 0) ? 1 : 0;
     }
-    internal static unsafe System.Collections.ArrayList cyz(hx* b)
+    internal static unsafe System.Collections.ArrayList GetArrayList(gcroot_ArrayList* b)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
         return (System.Collections.ArrayList)gCHandle.Target;
     }
-    internal static unsafe ATL.af* czj(CDocument* b)
+    internal static unsafe ATL.af* GetPathName(CDocument* b)
     {
         return (ATL.af*)((nint)b + 36);
     }
-    internal static unsafe void czk(CWnd* b)
+    internal static unsafe void UpdateWindow(CWnd* b)
     {
         Module1.UpdateWindow(*(int*)((nint)b + 32));
     }
-    internal static unsafe void czm(CSWProItem* b, int scale)
+    internal static unsafe void SetScale(CSWProItem* b, int scale)
     {
         *(int*)((nint)b + 312) = scale;
     }
     internal static unsafe void czn(CSWProDoc* b)
     {
     }
-    internal static unsafe CObject* czq()
+    internal static unsafe CObject* SWProDocCreateObject()
     {
         CSWProDoc* ptr = (CSWProDoc*)Module1.@new(264u);
         bool flag = false;
@@ -491,7 +491,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = Module1.czw(ptr);
+                result = Module1.SWProDocConstruct(ptr);
                 flag = true;
             }
             else
@@ -509,40 +509,40 @@ internal partial class Module1
         }
         return (CObject*)result;
     }
-    internal static unsafe CRuntimeClass* czr()
+    internal static unsafe CRuntimeClass* SWProDocGetBaseClass()
     {
         return Module1.evh();
     }
-    internal static unsafe void czy(ir* b)
+    internal static unsafe void DestroyObArray(ir* b)
     {
         Module1.evb((CObArray*)b);
     }
-    internal static unsafe void dac(CSWProDoc* b, CArchive* ar)
+    internal static unsafe void Serialize(CSWProDoc* b, CArchive* ar)
     {
     }
-    internal static unsafe DockableDlg.DockableDlgControl dba(Microsoft.VisualC.MFC.eh* b)
+    internal static unsafe DockableDlg.DockableDlgControl GetDockableDlgControl(Microsoft.VisualC.MFC.eh* b)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 200)));
         return (DockableDlg.DockableDlgControl)gCHandle.Target;
     }
-    internal static unsafe void dbb(CDocument* b, int bModified)
+    internal static unsafe void SetModifiedFlag(CDocument* b, int bModified)
     {
         *(int*)((nint)b + 72) = bModified;
     }
-    internal static unsafe int dbc(CDocument* b)
+    internal static unsafe int IsModified(CDocument* b)
     {
         return *(int*)((nint)b + 72);
     }
-    internal static unsafe void dbe(CSWProItem* b, ATL.af* @alias)
+    internal static unsafe void SetAlias(CSWProItem* b, ATL.af* @alias)
     {
         Module1.egf((ATL.af*)((nint)b + 340), @alias);
     }
-    internal static unsafe int dbj(CSWProDocHelper* b, object markingObject)
+    internal static unsafe int AddMarkingObject(CSWProDocHelper* b, object markingObject)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         return ((System.Collections.ArrayList)gCHandle.Target).Add(markingObject);
     }
-    internal static unsafe void dbn(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlNode markingObjects)
+    internal static unsafe void WriteMarkingObjects(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlNode markingObjects)
     {
         string value = "MarkingObject";
         string text = "MarkingProperties";
@@ -565,8 +565,8 @@ internal partial class Module1
                 xmlElement.SetAttribute("DimY", markingObject.DimY.ToString());
                 System.Xml.XmlElement node2 = xmlDocument.CreateElement(text);
                 xmlElement.AppendChild(node2);
-                Module1.dbp(b, xmlDocument, node2, markingObject);
-                Module1.dbr(b, xmlDocument, xmlElement, markingObject);
+                Module1.WriteMarkingProperties(b, xmlDocument, node2, markingObject);
+                Module1.WriteControls(b, xmlDocument, xmlElement, markingObject);
                 num = num + 1;
             }
         }
@@ -579,7 +579,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void dbp(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlElement markingProperies, SWPro.MarkingObject markingObject)
+    internal static unsafe void WriteMarkingProperties(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlElement markingProperies, SWPro.MarkingObject markingObject)
     {
         CSWProMarkingPropHolder markingPropHolder = markingObject.GetMarkingPropHolder();
         System.Collections.ICollection keys = markingPropHolder.Keys;
@@ -620,7 +620,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void dbv(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlElement controlElement, CSWProPositionPropHolder positioningPropHolder)
+    internal static unsafe void WritePositioningProperties(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlElement controlElement, CSWProPositionPropHolder positioningPropHolder)
     {
         System.Collections.ICollection keys = positioningPropHolder.Keys;
         int count = keys.Count;
@@ -653,7 +653,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void dbw(CSWProDocHelper* b, System.Xml.XmlNode markingObjectsNode)
+    internal static unsafe void ReadMarkingObjects(CSWProDocHelper* b, System.Xml.XmlNode markingObjectsNode)
     {
         System.Xml.XmlNodeList childNodes = markingObjectsNode.ChildNodes;
         int count = childNodes.Count;
@@ -663,13 +663,13 @@ internal partial class Module1
             do
             {
                 System.Xml.XmlElement markingObject = (System.Xml.XmlElement)childNodes[num];
-                Module1.dbx(b, markingObject);
+                Module1.ReadMarkingObject(b, markingObject);
                 num = num + 1;
             } while (num < count);
         }
-        Module1.InvalidateRect(*(int*)((nint)Module1.daf(*(int*)((nint)b + 4)) + 32), null, 1);
+        Module1.InvalidateRect(*(int*)((nint)Module1.GetViewWindow(*(int*)((nint)b + 4)) + 32), null, 1);
     }
-    internal static unsafe void dbx(CSWProDocHelper* b, System.Xml.XmlElement markingObject)
+    internal static unsafe void ReadMarkingObject(CSWProDocHelper* b, System.Xml.XmlElement markingObject)
     {
         string name = null;
         int num = 0;
@@ -711,14 +711,14 @@ internal partial class Module1
             newMarkingObject.DimX = num2;
             newMarkingObject.DimY = num;
             System.Xml.XmlNode xmlNode2 = markingObject.SelectSingleNode("MarkingProperties");
-            Module1.dby(b, newMarkingObject, xmlNode2);
+            Module1.ReadMarkingProperties(b, newMarkingObject, xmlNode2);
             newMarkingObject.CreateMarkingPropertyTable();
             System.Xml.XmlNode xmlNode3 = markingObject.SelectSingleNode("Controls");
-            Module1.dca(b, newMarkingObject, xmlNode3);
-            Module1.dbj(b, newMarkingObject);
+            Module1.ReadControls(b, newMarkingObject, xmlNode3);
+            Module1.AddMarkingObject(b, newMarkingObject);
         }
     }
-    internal static unsafe void dby(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperties)
+    internal static unsafe void ReadMarkingProperties(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperties)
     {
         System.Collections.IEnumerator enumerator = markingProperties.ChildNodes.GetEnumerator();
         System.IDisposable disposable;
@@ -727,7 +727,7 @@ internal partial class Module1
             while (enumerator.MoveNext())
             {
                 System.Xml.XmlNode xmlNode = (System.Xml.XmlNode)enumerator.Current;
-                Module1.dbz(b, pMarkingObject, xmlNode);
+                Module1.ReadMarkingProperty(b, pMarkingObject, xmlNode);
             }
         }
         finally
@@ -739,7 +739,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void dbz(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperty)
+    internal static unsafe void ReadMarkingProperty(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperty)
     {
         int num = 0;
         string name = null;
@@ -777,7 +777,7 @@ internal partial class Module1
         }
         pMarkingObject.SetMarkingProperty(name, value);
     }
-    internal static unsafe void dca(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode controls)
+    internal static unsafe void ReadControls(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode controls)
     {
         System.Collections.IEnumerator enumerator = controls.ChildNodes.GetEnumerator();
         System.IDisposable disposable;
@@ -786,7 +786,7 @@ internal partial class Module1
             while (enumerator.MoveNext())
             {
                 System.Xml.XmlNode xmlNode = (System.Xml.XmlNode)enumerator.Current;
-                Module1.dcb(b, pMarkingObject, xmlNode);
+                Module1.ReadControl(b, pMarkingObject, xmlNode);
             }
         }
         finally
@@ -798,7 +798,7 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe void dce(CSWProDocHelper* b, CSWProItem* pItem, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode controlProperties)
+    internal static unsafe void ReadControlProperties(CSWProDocHelper* b, CSWProItem* pItem, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode controlProperties)
     {
         if (controlProperties != null)
         {
@@ -809,7 +809,7 @@ internal partial class Module1
                 while (enumerator.MoveNext())
                 {
                     System.Xml.XmlNode propValue = (System.Xml.XmlNode)enumerator.Current;
-                    Module1.dcg(b, pItem, controlPropHolder, propValue);
+                    Module1.ReadControlProperty(b, pItem, controlPropHolder, propValue);
                 }
             }
             finally
@@ -826,7 +826,7 @@ internal partial class Module1
             throw new System.Xml.XmlException();
         }
     }
-    internal static unsafe void dci(CSWProDocHelper* b, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode positioningProperties)
+    internal static unsafe void ReadPositioningProperties(CSWProDocHelper* b, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode positioningProperties)
     {
         if (positioningProperties != null)
         {
@@ -837,7 +837,7 @@ internal partial class Module1
                 while (enumerator.MoveNext())
                 {
                     System.Xml.XmlNode propValue = (System.Xml.XmlNode)enumerator.Current;
-                    Module1.dck(b, controlPropHolder, propValue);
+                    Module1.ReadPositioningProperty(b, controlPropHolder, propValue);
                 }
             }
             finally
@@ -854,7 +854,7 @@ internal partial class Module1
             throw new System.Xml.XmlException();
         }
     }
-    internal static unsafe void dck(CSWProDocHelper* b, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode positioningProperty)
+    internal static unsafe void ReadPositioningProperty(CSWProDocHelper* b, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode positioningProperty)
     {
         int num = 0;
         string name = null;
@@ -897,7 +897,7 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
         return (SWPro.MarkingObject)((System.Collections.ArrayList)gCHandle.Target)[index];
     }
-    internal static unsafe SWPro.MarkingObject dcm(CSWProDocHelper* b, string controlName)
+    internal static unsafe SWPro.MarkingObject FindMarkingObject(CSWProDocHelper* b, string controlName)
     {
         SWPro.MarkingObject result = null;
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
@@ -941,13 +941,13 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe void dcn(CSWProDocHelper* b, SWPro.MarkingObject markingObject)
+    internal static unsafe void RemoveMarkingObject(CSWProDocHelper* b, SWPro.MarkingObject markingObject)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         ((System.Collections.ArrayList)gCHandle.Target).Remove(markingObject);
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void dcw(hx* b)
+    internal static unsafe void ReleaseHandle(gcroot_ArrayList* b)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
         gCHandle.Free();
@@ -957,7 +957,7 @@ internal partial class Module1
     {
         return Module1.DeleteFileW(lpFileName);
     }
-    internal static unsafe CObject* dcx()
+    internal static unsafe CObject* SWProItemCreateObject()
     {
         CSWProItem* ptr = (CSWProItem*)Module1.@new(488u);
         bool flag = false;
@@ -966,7 +966,7 @@ internal partial class Module1
         {
             if (ptr != null)
             {
-                result = Module1.ddb(ptr, 0);
+                result = Module1.SWProItemConstruct(ptr, 0);
                 flag = true;
             }
             else
@@ -984,16 +984,16 @@ internal partial class Module1
         }
         return (CObject*)result;
     }
-    internal static unsafe CRuntimeClass* dcy()
+    internal static unsafe CRuntimeClass* SWProItemGetBaseClass()
     {
         return Module1.exj();
     }
-    internal static unsafe void dde(CSWProItem* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool hidden)
+    internal static unsafe void SetHidden(CSWProItem* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool hidden)
     {
         *(bool*)((nint)b + 316) = hidden;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ddf(CSWProItem* b)
+    internal static unsafe bool IsHidden(CSWProItem* b)
     {
         return *(byte*)((nint)b + 316) != 0;
     }

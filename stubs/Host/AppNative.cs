@@ -28,27 +28,27 @@ internal unsafe partial class Module1
     }
 
     // CWinFormsDialog / CWinFormsView OnInitDialog and OnSize: the host created the control already.
-    internal static int cgq(Microsoft.VisualC.MFC.ch* dialog)
+    internal static int OnInitDialog(Microsoft.VisualC.MFC.ch* dialog)
     {
         return 1;
     }
 
-    internal static int ckn(Microsoft.VisualC.MFC.eh* dialog)
+    internal static int OnInitDialog(Microsoft.VisualC.MFC.eh* dialog)
     {
         return 1;
     }
 
-    internal static void cko(Microsoft.VisualC.MFC.eh* dialog, uint nType, int cx, int cy)
+    internal static void OnSize(Microsoft.VisualC.MFC.eh* dialog, uint nType, int cx, int cy)
     {
         ResizeHostedControl(dialog, cx, cy);
     }
 
-    internal static void cls(Microsoft.VisualC.MFC.ej* dialog, uint nType, int cx, int cy)
+    internal static void OnSize(Microsoft.VisualC.MFC.ej* dialog, uint nType, int cx, int cy)
     {
         ResizeHostedControl(dialog, cx, cy);
     }
 
-    internal static void cmr(Microsoft.VisualC.MFC.el* dialog, uint nType, int cx, int cy)
+    internal static void OnSize(Microsoft.VisualC.MFC.el* dialog, uint nType, int cx, int cy)
     {
         ResizeHostedControl(dialog, cx, cy);
     }
@@ -63,32 +63,32 @@ internal unsafe partial class Module1
     }
 
     // Constructors of the native objects: the host hands out zeroed memory, which they keep.
-    internal static CMainFrame* cox(CMainFrame* b)
+    internal static CMainFrame* MainFrameConstruct(CMainFrame* b)
     {
         return b;
     }
 
-    internal static CRMISocket* ctc(CRMISocket* b)
+    internal static CRMISocket* RMISocketConstruct(CRMISocket* b)
     {
         return b;
     }
 
-    internal static CRMISocketThread* ctp(CRMISocketThread* b)
+    internal static CRMISocketThread* RMISocketThreadConstruct(CRMISocketThread* b)
     {
         return b;
     }
 
-    internal static CSWProDoc* czw(CSWProDoc* b)
+    internal static CSWProDoc* SWProDocConstruct(CSWProDoc* b)
     {
         return b;
     }
 
-    internal static CSWProView* dkm(CSWProView* b)
+    internal static CSWProView* SWProViewConstruct(CSWProView* b)
     {
         return b;
     }
 
-    internal static CSWProItem* ddb(CSWProItem* b, int pContainer)
+    internal static CSWProItem* SWProItemConstruct(CSWProItem* b, int pContainer)
     {
         return b;
     }
@@ -101,28 +101,28 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void cjl(CDockableBar* bar, CRect* rect)
+    internal static void OnInvertTracker(CDockableBar* bar, CRect* rect)
     {
     }
 
-    internal static void cnh(CExtStatusControlBar* bar, int nIndex, int bShow)
+    internal static void EnableControl(CExtStatusControlBar* bar, int nIndex, int bEnable)
     {
     }
 
-    internal static void cnw(CExtStatusControlBar* bar)
+    internal static void RepositionControls(CExtStatusControlBar* bar)
     {
     }
 
     // CArray::SetSize of the status bar panes and of the GUID array.
-    internal static void coh(fd* b, int nNewSize, int nGrowBy)
+    internal static void SetSize(fd* b, int nNewSize, int nGrowBy)
     {
     }
 
-    internal static void coj(fe* b, int nNewSize, int nGrowBy)
+    internal static void SetSize(fe* b, int nNewSize, int nGrowBy)
     {
     }
 
-    internal static void djx(ix* b, int nNewSize, int nGrowBy)
+    internal static void SetSize(ix* b, int nNewSize, int nGrowBy)
     {
     }
 
@@ -145,12 +145,12 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static CSWProItem* dkx(CSWProView* b, uint nFlags, CPoint point)
+    internal static CSWProItem* HitTestItems(CSWProView* b, uint nFlags, CPoint point)
     {
         return null;
     }
 
-    internal static void dll(CSWProView* b, CSWProItem* pItem, [MarshalAs(UnmanagedType.U1)] bool bSelect)
+    internal static void SetSelection(CSWProView* b, CSWProItem* pItem, [MarshalAs(UnmanagedType.U1)] bool bSelect)
     {
     }
 
@@ -175,11 +175,11 @@ internal unsafe partial class Module1
     }
 
     // The numeric spin control: no buddy window holds a value.
-    internal static void dtu(CNumSpinCtrl* b, double value)
+    internal static void SetValueForBuddy(CNumSpinCtrl* b, double value)
     {
     }
 
-    internal static double dtv(CNumSpinCtrl* b)
+    internal static double GetPos(CNumSpinCtrl* b)
     {
         return 0;
     }
@@ -197,7 +197,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void dvm(CTaskProgressDialog* b)
+    internal static void TaskProgressPumpMessages(CTaskProgressDialog* b)
     {
     }
 
@@ -209,7 +209,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static int dws(CUIDPage1* b)
+    internal static int UIDPage1IsValid(CUIDPage1* b)
     {
         return 1;
     }

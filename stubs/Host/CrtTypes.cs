@@ -111,7 +111,7 @@ public struct gn
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-public struct hx
+public struct gcroot_ArrayList
 {
 }
 

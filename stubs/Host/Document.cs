@@ -2,7 +2,7 @@
  * Stand-in for the native document's (CSWProDoc) side of its marking objects: the document makes
  * its helper (CSWProDocHelper: the view at 4, the GCHandles of two ArrayLists of marking objects at 8
  * and 12) and keeps it at 252; its save and open make the XML document, its MarkingObjects root and the
- * file, and the helper's native-compiled code (dbn, dbw) writes and reads the objects.
+ * file, and the helper's native-compiled code (WriteMarkingObjects, ReadMarkingObjects) writes and reads the objects.
  */
 using System.Collections;
 using System.Runtime.InteropServices;
@@ -32,9 +32,9 @@ internal unsafe partial class Module1
         xmlDocument.AppendChild(xmlDocument.CreateXmlDeclaration("1.0", "utf-8", null));
         XmlElement markingObjects = xmlDocument.CreateElement("MarkingObjects");
         xmlDocument.AppendChild(markingObjects);
-        dbn(cvu(doc), xmlDocument, markingObjects);
+        WriteMarkingObjects(GetDocHelper(doc), xmlDocument, markingObjects);
         xmlDocument.Save(fileName);
-        dbb((CDocument*)doc, 0);
+        SetModifiedFlag((CDocument*)doc, 0);
         MainFrame.Report("Document saved: " + fileName);
     }
 
@@ -46,9 +46,9 @@ internal unsafe partial class Module1
     {
         XmlDocument xmlDocument = new XmlDocument();
         xmlDocument.Load(fileName);
-        cvw(cvu(doc)).Clear();
-        dbw(cvu(doc), xmlDocument.DocumentElement);
-        dbb((CDocument*)doc, 0);
+        GetMarkingObjects(GetDocHelper(doc)).Clear();
+        ReadMarkingObjects(GetDocHelper(doc), xmlDocument.DocumentElement);
+        SetModifiedFlag((CDocument*)doc, 0);
         MainFrame.Report("Document opened: " + fileName);
     }
 }

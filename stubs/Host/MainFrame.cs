@@ -88,7 +88,7 @@ internal unsafe class MainFrame : Form
         ReadSettings(app);
         *(int*)((byte*)app + 752) = HandleOf(zLift);
 
-        document = (CSWProDoc*)global::Module1.czq();
+        document = (CSWProDoc*)global::Module1.SWProDocCreateObject();
         ActiveView = (CSWProView*)global::Module1.dkh();
         ActiveView->_pDocument = document;
         *(int*)((byte*)ActiveView + 32) = (int)drawing.Handle;
@@ -162,7 +162,7 @@ internal unsafe class MainFrame : Form
     }
 
     /// <summary>
-    /// The elements of the files that cwk and cwo write, each with the offset of the application
+    /// The elements of the files that SaveSecuritySetting and SaveChuckPreferences write, each with the offset of the application
     /// object's field it is written from; those in floatSettings are floats, the others ints.
     /// </summary>
     private static readonly Dictionary<string, int> settingOffsets = new Dictionary<string, int>
@@ -187,7 +187,7 @@ internal unsafe class MainFrame : Form
 
     /// <summary>
     /// The native application loaded its security limits and chuck preferences at start: each
-    /// element of SecuritySetting.xml and ChuckPreferences.xml goes into the field that cwk and cwo
+    /// element of SecuritySetting.xml and ChuckPreferences.xml goes into the field that SaveSecuritySetting and SaveChuckPreferences
     /// write it from. A missing file leaves its fields as they are.
     /// </summary>
     internal static void ReadSettings(CSWProApp* application)
@@ -262,7 +262,7 @@ internal unsafe class MainFrame : Form
                 Report("Z control busy: True");
                 return;
             }
-            global::Module1.drd(zClientUnmanaged, global::Module1.cvw(global::Module1.cvu(document)).Count);
+            global::Module1.drd(zClientUnmanaged, global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(document)).Count);
             Report("Z control started");
         });
         z.DropDownItems.Add("Stop Z C&ontrol", null, delegate { global::Module1.dre(zClientUnmanaged); Report("Z control busy: " + global::Module1.drf(zClientUnmanaged)); });
@@ -313,7 +313,7 @@ internal unsafe class MainFrame : Form
         }
         string[] kinds = { "Line", "Rectangle", "Ellipse", "LinearText", "EllipticText", "Barcode", "DataMatrix", "Maxicode", "PDF417", "QRCode", "UID", "SEMI" };
         string name = kinds[drawingTool - ToolStripButtonsEnum.ID_LINE] + " " + ++objectNumber;
-        CSWProItem* item = (CSWProItem*)global::Module1.dcx();
+        CSWProItem* item = (CSWProItem*)global::Module1.SWProItemCreateObject();
         global::Module1.SetNativeString(&item->field_0x150, name);
         global::Module1.SetItemPosition(item, e.X, e.Y, 120, 40, 0);
         global::Module1.AddTail(&document->Unknown_0x54, item);
@@ -327,7 +327,7 @@ internal unsafe class MainFrame : Form
         control.CreatePositionPropertyTable();
         control.CreateObjectPropertyTable(item, null);
         markingObject.AddControlProperties(control);
-        global::Module1.dbj(global::Module1.cvu(document), markingObject);
+        global::Module1.AddMarkingObject(global::Module1.GetDocHelper(document), markingObject);
 
         global::Module1.AddControlToTreeView(dockableDlg, name, false, false);
         global::Module1.SelectSelectionTool(tsTools);
@@ -347,7 +347,7 @@ internal unsafe class MainFrame : Form
     {
         for (CObList.CNode* node = (CObList.CNode*)global::Module1.euy(&document->Unknown_0x54, 0); node != null; node = (CObList.CNode*)node->pNext)
         {
-            if (global::Module1.ddf(node->_data))
+            if (global::Module1.IsHidden(node->_data))
             {
                 continue;
             }
@@ -364,7 +364,7 @@ internal unsafe class MainFrame : Form
     private void objectTree_ObjectSelectChanged(object sender, EventArgs e)
     {
         selectedIndex = ((ObjectSelectionEventArg)e).selectionIndex;
-        MarkingObject markingObject = global::Module1.dbl(0, selectedIndex);
+        MarkingObject markingObject = global::Module1.GetMarkingObject(0, selectedIndex);
         CSWProControlPropHolder control = markingObject.GetControlPropHolder(markingObject.Name);
         markingGrid.SelectedObject = markingObject.GetMarkingPropTable();
         positionGrid.SelectedObject = control == null ? null : control.GetPositionPropTable();
@@ -386,7 +386,7 @@ internal unsafe class MainFrame : Form
         {
             units = dialog.m_Measurements;
             global::Module1.GetMainForm((Microsoft.VisualC.MFC.ch*)zLiftDlg).SetUnitOfLength((int)units);
-            foreach (MarkingObject markingObject in global::Module1.cvw(global::Module1.cvu(document)))
+            foreach (MarkingObject markingObject in global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(document)))
             {
                 for (int i = 0; i < markingObject.Count; i++)
                 {
@@ -414,7 +414,7 @@ internal unsafe class MainFrame : Form
             Report("Z control is off");
             return;
         }
-        MarkingObject markingObject = global::Module1.dbl(0, selectedIndex);
+        MarkingObject markingObject = global::Module1.GetMarkingObject(0, selectedIndex);
         CSWProControlPropHolder control = markingObject.GetControlPropHolder(markingObject.Name);
         if (control == null)
         {
@@ -424,7 +424,7 @@ internal unsafe class MainFrame : Form
         CSWProPositionPropHolder position = control.GetPositionPropHolder();
         *(float*)((byte*)app + 3320) = position.GetPositionZ();
         *(int*)((byte*)app + 3324) = position.GetMovementZ() == ZMOVEMENT.ZMovement.Relative ? 1 : 0;
-        Report("Z move asked: " + global::Module1.cyy(app));
+        Report("Z move asked: " + global::Module1.StartMoving(app));
     }
 
     private void toolstripMain_ButtonClick(object sender, EventArgs e)
@@ -492,7 +492,7 @@ internal unsafe class MainFrame : Form
     {
         while (global::Module1.euy(&document->Unknown_0x54, 0) != null)
         {
-            global::Module1.cke(dockableDlg, null, new ObjectSelectionEventArg(0));
+            global::Module1.ObjectDeletePressed(dockableDlg, null, new ObjectSelectionEventArg(0));
         }
         selectedIndex = -1;
         markingGrid.SelectedObject = positionGrid.SelectedObject = null;
@@ -514,12 +514,12 @@ internal unsafe class MainFrame : Form
         }
         catch (Exception ex) when (ex is XmlException || ex is FormatException)
         {
-            global::Module1.cvw(global::Module1.cvu(document)).Clear();
+            global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(document)).Clear();
             MessageBox.Show(ex.Message, Text);
         }
-        foreach (MarkingObject markingObject in global::Module1.cvw(global::Module1.cvu(document)))
+        foreach (MarkingObject markingObject in global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(document)))
         {
-            CSWProItem* item = (CSWProItem*)global::Module1.dcx();
+            CSWProItem* item = (CSWProItem*)global::Module1.SWProItemCreateObject();
             global::Module1.SetNativeString(&item->field_0x150, markingObject.Name);
             CSWProControlPropHolder control = markingObject.GetControlPropHolder(markingObject.Name);
             if (control != null)
@@ -563,8 +563,8 @@ internal unsafe class MainFrame : Form
     /// </summary>
     protected override void OnFormClosed(FormClosedEventArgs e)
     {
-        global::Module1.cwk(app);
-        global::Module1.cwo(app);
+        global::Module1.SaveSecuritySetting(app);
+        global::Module1.SaveChuckPreferences(app);
         global::Module1.SwitchOffAll(markersUnmanaged);
         markers.Dispose();
         base.OnFormClosed(e);

@@ -66,14 +66,14 @@ namespace SWPro.Tests
             group.SetMarkingProperty("Power (%)", "42.5");
             AddControl(group, "Line3", "7", "L");
             AddControl(group, "Rect4", "8.25", "R");
-            global::Module1.dbj(global::Module1.cvu(doc), text);
-            global::Module1.dbj(global::Module1.cvu(doc), group);
+            global::Module1.AddMarkingObject(global::Module1.GetDocHelper(doc), text);
+            global::Module1.AddMarkingObject(global::Module1.GetDocHelper(doc), group);
             global::Module1.SaveDocument(doc, File1);
 
             CSWProDoc* opened = NewDocument();
             global::Module1.OpenDocument(opened, File1);
 
-            ArrayList objects = global::Module1.cvw(global::Module1.cvu(opened));
+            ArrayList objects = global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(opened));
             Assert.Equal(new[] { Describe(text), Describe(group) }, objects.Cast<MarkingObject>().Select(Describe));
             var read = (MarkingObject)objects[1];
             Assert.Equal(new[] { "Group2", "Line3", "Rect4" }, Enumerable.Range(0, read.Count).Select(read.GetControlNameAt));
@@ -119,8 +119,8 @@ namespace SWPro.Tests
             *(int*)((byte*)app + 464) = 2;
             *(float*)((byte*)app + 496) = 31.5f;
             *(int*)((byte*)app + 520) = 1;
-            global::Module1.cwk(app);
-            global::Module1.cwo(app);
+            global::Module1.SaveSecuritySetting(app);
+            global::Module1.SaveChuckPreferences(app);
 
             var security = new XmlDocument();
             security.Load(securityFile);
@@ -140,8 +140,8 @@ namespace SWPro.Tests
             chuck.Save(chuckFile);
             CSWProApp* started = (CSWProApp*)global::Module1.@new(3328u);
             MainFrame.ReadSettings(started);
-            global::Module1.cwk(started);
-            global::Module1.cwo(started);
+            global::Module1.SaveSecuritySetting(started);
+            global::Module1.SaveChuckPreferences(started);
             security.Load(securityFile);
             chuck.Load(chuckFile);
             Assert.Equal(Enumerable.Range(1, edited).Select(n => n.ToString()),

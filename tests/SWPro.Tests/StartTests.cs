@@ -16,7 +16,7 @@ namespace SWPro.Tests
             SingleMutex* mutex = (SingleMutex*)global::Module1.@new((uint)sizeof(SingleMutex));
             ATL.af* name = (ATL.af*)global::Module1.@new((uint)sizeof(ATL.af));
             global::Module1.SetNativeString(name, "SWPro");
-            Assert.True(global::Module1.cvh(mutex, name));
+            Assert.True(global::Module1.Create(mutex, name));
 
             var start = new ProcessStartInfo("mono", "SWPro.exe") { UseShellExecute = false, RedirectStandardError = true };
             using (Process second = Process.Start(start))

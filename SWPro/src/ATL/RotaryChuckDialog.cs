@@ -154,12 +154,12 @@ internal partial class Module1
 
     /// <summary>
     /// Read-and-clear: one cancel request is reported once, and then the flag goes back to 0. For
-    /// example, RequestCancel followed by two checks returns 1 and then 0. dvm runs before the
+    /// example, RequestCancel followed by two checks returns 1 and then 0. TaskProgressPumpMessages runs before the
     /// read, so a request set during that call is returned by this same check.
     /// </summary>
     internal static unsafe int TaskProgressCheckCancelled(CTaskProgressDialog* b)
     {
-        dvm(b);
+        TaskProgressPumpMessages(b);
         int cancelled = *((int*)(unchecked((nint)b + 304)));
         *((int*)(unchecked((nint)b + 304))) = 0;
         return cancelled;
@@ -311,14 +311,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Validation runs first. When dws returns 0, an error box is shown (resource 86,
+    /// Validation runs first. When UIDPage1IsValid returns 0, an error box is shown (resource 86,
     /// MB_ICONERROR), efz is called on the control at 304, and -1 keeps the wizard on this page.
     /// Otherwise the texts of the controls at 220 and 304 go to the sheet strings at 192 and 196.
     /// The combo selection goes to sheet offset 172, which page 2 then reads as its mode.
     /// </summary>
     internal static unsafe int UIDPage1OnWizardNext(CUIDPage1* b)
     {
-        if ((dws(b) == 0))
+        if ((UIDPage1IsValid(b) == 0))
         {
             AfxMessageBox(86, 16, uint.MaxValue);
             efz((CWnd*)(unchecked((nint)b + 304)));
@@ -876,7 +876,7 @@ internal unsafe partial struct CDockableDlg
             {
                 throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
             }
-            Module1.ckd(target, arg0, arg1);
+            Module1.OnObjectSelectChanged(target, arg0, arg1);
         }
 
         public unsafe void OnObjectCheckChanged(object arg0, EventArgs arg1)
@@ -886,7 +886,7 @@ internal unsafe partial struct CDockableDlg
             {
                 throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
             }
-            Module1.ckf(target, arg0, arg1);
+            Module1.OnObjectCheckChanged(target, arg0, arg1);
         }
 
         public unsafe void ObjectDeletePressed(object arg0, EventArgs arg1)
@@ -896,7 +896,7 @@ internal unsafe partial struct CDockableDlg
             {
                 throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
             }
-            Module1.cke(target, arg0, arg1);
+            Module1.ObjectDeletePressed(target, arg0, arg1);
         }
 
         public unsafe void OnObjectNameChanged(object arg0, EventArgs arg1)
@@ -906,7 +906,7 @@ internal unsafe partial struct CDockableDlg
             {
                 throw new ArgumentNullException("Delegate call failed: Native sink was not attached or has already detached from the managed proxy (m_p_native_target == NULL). Hint: see if native sink was destructed or not constructed properly");
             }
-            Module1.ckg(target, arg0, arg1);
+            Module1.OnObjectNameChanged(target, arg0, arg1);
         }
 
         public unsafe void OnPropertyChanged(object arg0, EventArgs arg1)
