@@ -7,12 +7,12 @@ internal unsafe partial class Module1
         return b->Unknown_0x13D != 0;
     }
     
-    internal static void ddo(CSWProItem* b, int dispID, tagVARIANT* propType)
+    internal static void GetProperty(CSWProItem* b, int dispID, tagVARIANT* propType)
     {
         dkc(b->Unknown_0x1C8, dispID, propType);
     }
     
-    internal static void ddr(CSWProItem* b, OLE_NOTIFICATION wNotification, uint dwParam)
+    internal static void OnChange(CSWProItem* b, OLE_NOTIFICATION wNotification, uint dwParam)
     {
         exa((COleClientItem*)b, wNotification, dwParam);
         if (wNotification != OLE_NOTIFICATION.OLE_CHANGED)
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
     {
     }
     
-    internal static void ddx(CSWProItem* b, int bUndoable)
+    internal static void OnDeactivateUI(CSWProItem* b, int bUndoable)
     {
         ewx((COleClientItem*)b, bUndoable);
         if (ddy(b) == 0)
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
     {
     }
     
-    internal static CInterfaceInfo* def(CSWProItem* b)
+    internal static CInterfaceInfo* GetInterfaceInfo(CSWProItem* b)
     {
         return b->_pInterfaceMap;
     }
@@ -75,17 +75,17 @@ internal unsafe partial class Module1
     {
     }
     
-    internal static void dei(CSWProItem* b)
+    internal static void Invalidate(CSWProItem* b)
     {
         ews(b->field_0x20, 0, 1, (CObject*)b);
     }
     
-    internal static int dfr(CSWProItem.XPropertyNotifySink* b, int dispid)
+    internal static int OnChanged(CSWProItem.XPropertyNotifySink* b, int dispid)
     {
         return 0;
     }
     
-    internal static int dfs(CSWProItem.XPropertyNotifySink* b, int dispid)
+    internal static int OnRequestEdit(CSWProItem.XPropertyNotifySink* b, int dispid)
     {
         return 0;
     }
@@ -100,7 +100,7 @@ internal unsafe partial class Module1
         dfv(b, 0);
     }
     
-    internal static IPersistStreamInit* djb(jf* b)
+    internal static IPersistStreamInit* CheckedPointer(jf* b)
     {
         if (b->_Pointer == null)
         {
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool djc(jf* b, int @null)
+    internal static bool IsNullComPtr(jf* b, int @null)
     {
         if (@null != 0)
         {
@@ -121,7 +121,7 @@ internal unsafe partial class Module1
         return b->_Pointer == null;
     }
     
-    internal static IStream* djh(ji* b)
+    internal static IStream* CheckedPointer(ji* b)
     {
         if (b->_Pointer == null)
         {
@@ -131,7 +131,7 @@ internal unsafe partial class Module1
         return b->_Pointer;
     }
     
-    internal static jf* djn(jf* b, IOleObject* p)
+    internal static jf* InitComPtr(jf* b, IOleObject* p)
     {
         int hr = djr(b, p);
         if (hr < 0 && hr != -2147467262)
@@ -142,7 +142,7 @@ internal unsafe partial class Module1
         return b;
     }
     
-    internal static jh* djo(jh* b, IOleObject* p)
+    internal static jh* InitComPtr(jh* b, IOleObject* p)
     {
         int hr = djs(b, p);
         if (hr < 0 && hr != -2147467262)
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
         return b;
     }
     
-    internal static jg* djp(jg* b, IOleObject* p)
+    internal static jg* InitComPtr(jg* b, IOleObject* p)
     {
         int hr = dju(b, p);
         if (hr < 0 && hr != -2147467262)
@@ -164,7 +164,7 @@ internal unsafe partial class Module1
         return b;
     }
     
-    internal static jj* djq(jj* b, IUnknown* p)
+    internal static jj* InitComPtr(jj* b, IUnknown* p)
     {
         int hr = djv(b, p);
         if (hr < 0 && hr != -2147467262)
@@ -181,7 +181,7 @@ internal unsafe partial class Module1
         return b->Unknown_0x3C != 0;
     }
     
-    internal static _bstr_t* dkf(_bstr_t* b, char* s)
+    internal static _bstr_t* InitBstr(_bstr_t* b, char* s)
     {
         _bstr_t.Data_t* Data = (_bstr_t.Data_t*)@new(12u);
         bool bOK = false;
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
         return b;
     }
     
-    internal static CObject* dkh()
+    internal static CObject* SWProViewCreateObject()
     {
         CSWProView* pObject = (CSWProView*)@new(456u);
         bool bOK = false;
@@ -256,37 +256,37 @@ internal unsafe partial class Module1
         return (CObject*)(pRetVal);
     }
     
-    internal static CRuntimeClass* dki()
+    internal static CRuntimeClass* SWProViewGetBaseClass()
     {
         return ezy();
     }
     
-    internal static AFX_MSGMAP* dkk(CSWProView* b)
+    internal static AFX_MSGMAP* GetMessageMap(CSWProView* b)
     {
         return dkl();
     }
     
-    internal static void dko(kl* b)
+    internal static void DestroyObList(kl* b)
     {
         ezq((CObList*)b);
     }
     
-    internal static void dkp(km* b)
+    internal static void DestroyObList(km* b)
     {
         ezq((CObList*)b);
     }
     
-    internal static int dkr(CSWProView* b, tagCREATESTRUCTW* cs)
+    internal static int PreCreateWindow(CSWProView* b, tagCREATESTRUCTW* cs)
     {
         return ezp((CView*)b, cs);
     }
     
-    internal static int dkw(CSWProView* b, CPrintInfo* pInfo)
+    internal static int OnPreparePrinting(CSWProView* b, CPrintInfo* pInfo)
     {
         return ezm((CView*)b, pInfo);
     }
     
-    internal static void dld(CSWProView* b, int hitTest)
+    internal static void SetTrackerCursor(CSWProView* b, int hitTest)
     {
         char* cursorName = (char*)32512;
         switch (hitTest)
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
         SetCursor(LoadCursorW(null, cursorName));
     }
     
-    internal static void dlh(CSWProView* b, ATL.af* str, int index)
+    internal static void RenameItemAt(CSWProView* b, ATL.af* str, int index)
     {
         SWPro.MarkingObject markingObj;
         string newName;
@@ -340,7 +340,7 @@ internal unsafe partial class Module1
         dni(b);
     }
     
-    internal static void dli(CSWProView* b, int index)
+    internal static void SelectItemAt(CSWProView* b, int index)
     {
         CObList.CNode* objListNode = (CObList.CNode*)(euy(&b->_pDocument->Unknown_0x54, index));
         if (objListNode == null)
@@ -352,7 +352,7 @@ internal unsafe partial class Module1
         dni(b);
     }
     
-    internal static PointD* dly(CSWProView* b, PointD* e, PointD* point)
+    internal static PointD* UnscalePoint(CSWProView* b, PointD* e, PointD* point)
     {
         double num = b->_scaleAngle;
         *(double*)(e) = *(double*)(point) * 100d / num;
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
         return e;
     }
     
-    internal static PointD* dlz(CSWProView* b, PointD* e, PointD* point)
+    internal static PointD* ScalePoint(CSWProView* b, PointD* e, PointD* point)
     {
         double num = b->_scaleAngle;
         *(double*)(e) = *(double*)(point) * num / 100d;
@@ -368,11 +368,11 @@ internal unsafe partial class Module1
         return e;
     }
     
-    internal static void dmr(CSWProView* b, CDC* pDC, CPrintInfo* pInfo)
+    internal static void OnBeginPrinting(CSWProView* b, CDC* pDC, CPrintInfo* pInfo)
     {
     }
     
-    internal static void dms(CSWProView* b, CDC* pDC, CPrintInfo* pInfo)
+    internal static void OnEndPrinting(CSWProView* b, CDC* pDC, CPrintInfo* pInfo)
     {
     }
     
@@ -382,7 +382,7 @@ internal unsafe partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dnu(CSWProView* b, int* calculatedValue, CSize* clientSize)
+    internal static bool CalcFitZoom(CSWProView* b, int* calculatedValue, CSize* clientSize)
     {
         int zoomValue;
         int minZoomValue;
@@ -411,7 +411,7 @@ internal unsafe partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool dnw(CSWProView* b, uint nFlags, CPoint* point)
+    internal static bool SelectAtPoint(CSWProView* b, uint nFlags, CPoint* point)
     {
         CSWProItem* pObj;
         bool bCaptured = false;
@@ -436,12 +436,12 @@ internal unsafe partial class Module1
         return bCaptured;
     }
     
-    internal static uint doi(CSWProView* b, COleDataObject* pDataObject, uint dwKeyState, CPoint point)
+    internal static uint OnDragEnter(CSWProView* b, COleDataObject* pDataObject, uint dwKeyState, CPoint point)
     {
         return 1;
     }
     
-    internal static uint doj(CSWProView* b, COleDataObject* pDataObject, uint dwKeyState, CPoint point)
+    internal static uint OnDragOver(CSWProView* b, COleDataObject* pDataObject, uint dwKeyState, CPoint point)
     {
         return 1;
     }
@@ -452,7 +452,7 @@ internal unsafe partial class Module1
         dni(b);
     }
     
-    internal static int dpd(CSWProView* b, char* str)
+    internal static int HasPrintableChar(CSWProView* b, char* str)
     {
         int index;
         char* lpsz = str;
@@ -482,7 +482,7 @@ internal unsafe partial class Module1
         return 0;
     }
     
-    internal static int dpl(CSWProView* b, _iobuf* file, int delimiter, sbyte* s)
+    internal static int ReadField(CSWProView* b, _iobuf* file, int delimiter, sbyte* s)
     {
         int c;
         int i = 0;
@@ -532,7 +532,7 @@ internal unsafe partial class Module1
         return result;
     }
     
-    internal static int dpl(CSWProView* b, _iobuf* file, int delimiter, char* s)
+    internal static int ReadField(CSWProView* b, _iobuf* file, int delimiter, char* s)
     {
         int c;
         int i = 0;
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
         dlv(b, 29);
     }
     
-    internal static void dqc(ATL.kn* b)
+    internal static void Free(ATL.kn* b)
     {
         void* p;
         p = b->_p;
@@ -632,18 +632,18 @@ internal unsafe partial class Module1
         b->_p = null;
     }
     
-    internal static IUnknown** dqd(ATL.kn* b)
+    internal static IUnknown** GetPointer(ATL.kn* b)
     {
         return b->_p;
     }
     
-    internal static ATL.ko* dqe(ATL.ko* b, _GUID* p)
+    internal static ATL.ko* InitPtr(ATL.ko* b, _GUID* p)
     {
         b->_p = p;
         return b;
     }
     
-    internal static void dqf(ATL.ko* b)
+    internal static void Free(ATL.ko* b)
     {
         void* p;
         p = b->_p;
@@ -660,12 +660,12 @@ internal unsafe partial class Module1
         b->_p = null;
     }
     
-    internal static int dqi(ix* b)
+    internal static int GetSize(ix* b)
     {
         return b->_dwSize;
     }
     
-    internal static void dqj(ix* b)
+    internal static void RemoveAll(ix* b)
     {
         _GUID* desc = b->_desc;
         if (desc != null)
@@ -678,7 +678,7 @@ internal unsafe partial class Module1
         b->_dwSize = 0;
     }
     
-    internal static _GUID* dqk(ix* b, int nIndex)
+    internal static _GUID* ElementAt(ix* b, int nIndex)
     {
         if (nIndex >= 0 && nIndex < b->_dwSize)
         {
@@ -689,7 +689,7 @@ internal unsafe partial class Module1
         return null;
     }
     
-    internal static void dql(ix* b, int nIndex, int nCount)
+    internal static void RemoveAt(ix* b, int nIndex, int nCount)
     {
         int nUpperIndex = nIndex + nCount;
         if (nIndex >= 0 && nCount >= 0)
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
         AfxThrowInvalidArgException();
     }
     
-    internal static void dqn(ix* b, CArchive* e)
+    internal static void Serialize(ix* b, CArchive* e)
     {
         if ((e->_nMode & 1) == 0)
         {
@@ -726,10 +726,10 @@ internal unsafe partial class Module1
             SetSize(b, (int)nNewSize, -1);
         }
         
-        dqp(e, b->_desc, b->_dwSize);
+        SerializeElements(e, b->_desc, b->_dwSize);
     }
     
-    internal static void dqp(CArchive* ar, _GUID* pElements, int nCount)
+    internal static void SerializeElements(CArchive* ar, _GUID* pElements, int nCount)
     {
         if (nCount != 0 && pElements == null)
         {
@@ -799,17 +799,17 @@ internal unsafe partial class Module1
         
     }
     
-    internal static void dqq(COleDataObject* b)
+    internal static void DestroyDataObject(COleDataObject* b)
     {
         eyo(b);
     }
     
-    internal static int dqr(CMenu* b, uint nFlags, uint nIDNewItem, char* lpszNewItem)
+    internal static int AppendMenu(CMenu* b, uint nFlags, uint nIDNewItem, char* lpszNewItem)
     {
         return AppendMenuW(b->m_hMenu, nFlags, nIDNewItem, lpszNewItem);
     }
     
-    internal static void dqs(CRect* b)
+    internal static void NormalizeRect(CRect* b)
     {
         int top;
         int bottom;
@@ -833,12 +833,12 @@ internal unsafe partial class Module1
         
     }
     
-    internal static int dqt(_GUID* guidOne, _GUID* guidOther)
+    internal static int IsNotEqualGUID(_GUID* guidOne, _GUID* guidOther)
     {
         return IsEqualGUID(guidOne, guidOther) == 0 ? 1 : 0;
     }
     
-    internal static int dqu(CRect* b)
+    internal static int IsRectNull(CRect* b)
     {
         int num;
         if (b->left == 0 && b->right == 0 && b->top == 0 && b->bottom == 0)
@@ -853,28 +853,28 @@ internal unsafe partial class Module1
         return num;
     }
     
-    internal static void drb(CZControlClientUnmanaged* b)
+    internal static void Show(CZControlClientUnmanaged* b)
     {
         nint target = (nint)((nuint)b->_handle);
         GCHandle handle = (GCHandle)(target);
         ((System.Windows.Forms.Control)(handle.Target)).Show();
     }
     
-    internal static void drc(CZControlClientUnmanaged* b)
+    internal static void Hide(CZControlClientUnmanaged* b)
     {
         nint target = (nint)((nuint)b->_handle);
         GCHandle handle = (GCHandle)(target);
         ((System.Windows.Forms.Control)(handle.Target)).Hide();
     }
     
-    internal static void drd(CZControlClientUnmanaged* b, int nTotalObjects)
+    internal static void Start(CZControlClientUnmanaged* b, int nTotalObjects)
     {
         nint target = (nint)((nuint)b->_handle);
         GCHandle handle = (GCHandle)(target);
         ((SWPro.ZControlClient)(handle.Target)).Start(nTotalObjects);
     }
     
-    internal static void dre(CZControlClientUnmanaged* b)
+    internal static void Stop(CZControlClientUnmanaged* b)
     {
         nint target = (nint)((nuint)b->_handle);
         GCHandle handle = (GCHandle)(target);
@@ -882,7 +882,7 @@ internal unsafe partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool drf(CZControlClientUnmanaged* b)
+    internal static bool IsBusyThread(CZControlClientUnmanaged* b)
     {
         nint target = (nint)((nuint)b->_handle);
         GCHandle handle = (GCHandle)(target);
@@ -890,7 +890,7 @@ internal unsafe partial class Module1
     }
     
     [System.Diagnostics.DebuggerStepThrough()]
-    internal static void drg(hy* b)
+    internal static void ReleaseHandle(hy* b)
     {
         nint target = (nint)((nuint)b->_p);
         GCHandle handle = (GCHandle)(target);
@@ -898,27 +898,27 @@ internal unsafe partial class Module1
         b->_p = null;
     }
     
-    internal static CRuntimeClass* drh()
+    internal static CRuntimeClass* AutoDownloadGetBaseClass()
     {
         return egz();
     }
     
-    internal static void drl(CAutoDownloadDlg* b, CDataExchange* pDX)
+    internal static void AutoDownloadDoDataExchange(CAutoDownloadDlg* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1120, (CWnd*)(&b->_zStaticSeparator));
     }
     
-    internal static AFX_MSGMAP* drm(CAutoDownloadDlg* b)
+    internal static AFX_MSGMAP* AutoDownloadGetMessageMap(CAutoDownloadDlg* b)
     {
         return drn();
     }
     
-    internal static AFX_MSGMAP* drt(CButtonCtrl* b)
+    internal static AFX_MSGMAP* GetMessageMap(CButtonCtrl* b)
     {
         return dru();
     }
     
-    internal static void drv(CButtonCtrl* b, uint nFlags, CPoint point)
+    internal static void OnLButtonDown(CButtonCtrl* b, uint nFlags, CPoint point)
     {
         ehq((CWnd*)b);
         if (b->Unknown_0x54 != 0)
@@ -936,7 +936,7 @@ internal unsafe partial class Module1
         
     }
     
-    internal static void drw(CButtonCtrl* b, uint nFlags, CPoint point)
+    internal static void OnLButtonUp(CButtonCtrl* b, uint nFlags, CPoint point)
     {
         ehq((CWnd*)b);
         if (b->Unknown_0x54 != 0)
@@ -946,12 +946,12 @@ internal unsafe partial class Module1
         
     }
     
-    internal static CRuntimeClass* dry()
+    internal static CRuntimeClass* FlyMarkingGetBaseClass()
     {
         return egz();
     }
     
-    internal static void dsd(CFlyMarkingDlg* b, CDataExchange* pDX)
+    internal static void FlyMarkingDoDataExchange(CFlyMarkingDlg* b, CDataExchange* pDX)
     {
         DDX_Text(pDX, 1044, (&b->Unknown_0x8C));
         DDX_Text(pDX, 1063, (&b->Unknown_0x98));
@@ -1008,7 +1008,7 @@ internal unsafe partial class Module1
         DDX_Control(pDX, 1043, (CWnd*)(&b->Unknown_0x1F8));
     }
     
-    internal static AFX_MSGMAP* dse(CFlyMarkingDlg* b)
+    internal static AFX_MSGMAP* FlyMarkingGetMessageMap(CFlyMarkingDlg* b)
     {
         return dsf();
     }
@@ -1056,18 +1056,18 @@ internal unsafe partial class Module1
         eid((CWnd*)b, 1);
     }
     
-    internal static void dsu(CFlyMarkingDlg* b, uint nIDEvent)
+    internal static void FlyMarkingOnTimer(CFlyMarkingDlg* b, uint nIDEvent)
     {
         AfxGetModuleState();
         ehq((CWnd*)b);
     }
     
-    internal static CRuntimeClass* dsw()
+    internal static CRuntimeClass* MinMaxGetBaseClass()
     {
         return egz();
     }
     
-    internal static void dta(CMinMaxDialog* b, CDataExchange* pDX)
+    internal static void MinMaxDoDataExchange(CMinMaxDialog* b, CDataExchange* pDX)
     {
         DDX_Text(pDX, 1099, (&b->xMin));
         DDX_Text(pDX, 1100, (&b->yMin));
@@ -1083,7 +1083,7 @@ internal unsafe partial class Module1
         DDX_Text(pDX, 1111, (&b->xmin_1));
     }
     
-    internal static AFX_MSGMAP* dtb(CMinMaxDialog* b)
+    internal static AFX_MSGMAP* MinMaxGetMessageMap(CMinMaxDialog* b)
     {
         return dtc();
     }
@@ -1136,12 +1136,12 @@ internal unsafe partial class Module1
     {
     }
     
-    internal static AFX_MSGMAP* dts(CNumSpinCtrl* b)
+    internal static AFX_MSGMAP* GetMessageMap(CNumSpinCtrl* b)
     {
         return dtt();
     }
     
-    internal static void dtw(CNumSpinCtrl* b, double lower, double upper, double delta)
+    internal static void SetRangeAndDelta(CNumSpinCtrl* b, double lower, double upper, double delta)
     {
         int* pRange;
         b->Unknown_0x58 = lower;
@@ -1163,12 +1163,12 @@ internal unsafe partial class Module1
             }
             
             SendMessageW(b->_hWnd, 1135u, (nuint)0, *pRange);
-            dtx(b, GetPos(b));
+            SetIntPos(b, GetPos(b));
         }
         
     }
     
-    internal static void dtx(CNumSpinCtrl* b, double pos)
+    internal static void SetIntPos(CNumSpinCtrl* b, double pos)
     {
         int* pRange;
         if (b->Unknown_0x60 != b->Unknown_0x58)
@@ -1197,7 +1197,7 @@ internal unsafe partial class Module1
         
     }
     
-    internal static int dty(CNumSpinCtrl* b, tagNMHDR* pNMHDR, int* pResult)
+    internal static int OnDeltapos(CNumSpinCtrl* b, tagNMHDR* pNMHDR, int* pResult)
     {
         double bound;
         double tolerance;
@@ -1273,30 +1273,30 @@ internal unsafe partial class Module1
         return 0;
     }
     
-    internal static int dtz(CNumSpinCtrl* b, tagCREATESTRUCTW* lpCreateStruct)
+    internal static int OnCreate(CNumSpinCtrl* b, tagCREATESTRUCTW* lpCreateStruct)
     {
         if (ehq((CWnd*)b) == -1)
         {
             return -1;
         }
         
-        dtw(b, b->Unknown_0x58, b->Unknown_0x60, b->Unknown_0x68);
+        SetRangeAndDelta(b, b->Unknown_0x58, b->Unknown_0x60, b->Unknown_0x68);
         return 0;
     }
     
-    internal static void dua(CNumSpinCtrl* b)
+    internal static void PreSubclassWindow(CNumSpinCtrl* b)
     {
         efi((CWnd*)b);
-        dtw(b, b->Unknown_0x58, b->Unknown_0x60, b->Unknown_0x68);
+        SetRangeAndDelta(b, b->Unknown_0x58, b->Unknown_0x60, b->Unknown_0x68);
     }
     
-    internal static void duf(CPasswordDlg* b, CDataExchange* pDX)
+    internal static void PasswordDoDataExchange(CPasswordDlg* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 1000, (CWnd*)(&b->Unknown_0x74));
         DDX_Control(pDX, 1001, (CWnd*)(&b->Unknown_0xC8));
     }
     
-    internal static CRuntimeClass* dui()
+    internal static CRuntimeClass* RotaryChuckGetBaseClass()
     {
         return egz();
     }

@@ -20,7 +20,7 @@ internal unsafe partial class Module1
         position->top = y;
         position->right = x + width;
         position->bottom = y + height;
-        dei(pItem);
+        Invalidate(pItem);
     }
 
     /// <summary>
@@ -53,7 +53,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void OnObjectSelectChanged(CDockableDlg* b, object sender, EventArgs e)
     {
-        dli(MainFrame.ActiveView, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
+        SelectItemAt(MainFrame.ActiveView, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ internal unsafe partial class Module1
             AfxThrowInvalidArgException();
         }
         SetHidden(node->_data, ((TreeNode)sender).Checked);
-        dei(node->_data);
+        Invalidate(node->_data);
     }
 
     /// <summary>
@@ -99,7 +99,7 @@ internal unsafe partial class Module1
         ATL.af name;
         *(int*)&name = 0;
         SetNativeString(&name, ((TreeNode)sender).Text);
-        dlh(MainFrame.ActiveView, &name, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
+        RenameItemAt(MainFrame.ActiveView, &name, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
         egv(&name);
     }
 }

@@ -89,7 +89,7 @@ internal unsafe class MainFrame : Form
         *(int*)((byte*)app + 752) = HandleOf(zLift);
 
         document = (CSWProDoc*)global::Module1.SWProDocCreateObject();
-        ActiveView = (CSWProView*)global::Module1.dkh();
+        ActiveView = (CSWProView*)global::Module1.SWProViewCreateObject();
         ActiveView->_pDocument = document;
         *(int*)((byte*)ActiveView + 32) = (int)drawing.Handle;
         global::Module1.CreateDocHelper(document, ActiveView);
@@ -257,15 +257,15 @@ internal unsafe class MainFrame : Form
         z.DropDownItems.Add("&Connection", null, delegate { Report("Z connected: " + global::Module1.GetConnection(zLiftDlg)); });
         z.DropDownItems.Add("&Start Z Control", null, delegate
         {
-            if (global::Module1.drf(zClientUnmanaged))
+            if (global::Module1.IsBusyThread(zClientUnmanaged))
             {
                 Report("Z control busy: True");
                 return;
             }
-            global::Module1.drd(zClientUnmanaged, global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(document)).Count);
+            global::Module1.Start(zClientUnmanaged, global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(document)).Count);
             Report("Z control started");
         });
-        z.DropDownItems.Add("Stop Z C&ontrol", null, delegate { global::Module1.dre(zClientUnmanaged); Report("Z control busy: " + global::Module1.drf(zClientUnmanaged)); });
+        z.DropDownItems.Add("Stop Z C&ontrol", null, delegate { global::Module1.Stop(zClientUnmanaged); Report("Z control busy: " + global::Module1.IsBusyThread(zClientUnmanaged)); });
         menu.Items.AddRange(new ToolStripItem[] { file, tools, z });
 
         log.Dock = DockStyle.Bottom;

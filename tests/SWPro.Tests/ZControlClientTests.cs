@@ -7,7 +7,7 @@ using Xunit;
 
 namespace SWPro.Tests
 {
-    // D4: the Z-control client, started, stopped and asked through the host's thunks (drd, dre, drf).
+    // D4: the Z-control client, started, stopped and asked through the host's thunks (Start, Stop, IsBusyThread).
     public unsafe class ZControlClientTests : IDisposable
     {
         readonly ZControlClient client = new ZControlClient();
@@ -43,7 +43,7 @@ namespace SWPro.Tests
         [Fact]
         public void Start_EachObjectWaitsForZMoveThenMarking()
         {
-            global::Module1.drd(native, 3);
+            global::Module1.Start(native, 3);
             for (int i = 1; i <= 3; i++)
             {
                 client.ZMoveDone();
@@ -51,26 +51,26 @@ namespace SWPro.Tests
                 Assert.True(Until(() => client.CurrentIndex == i));
             }
 
-            Assert.True(Until(() => !global::Module1.drf(native)));
+            Assert.True(Until(() => !global::Module1.IsBusyThread(native)));
             Assert.Equal(3, client.CurrentIndex);
         }
 
         [Fact]
         public void Stop_CancelsAndLeavesNoSignalForTheNextRun()
         {
-            global::Module1.drd(native, 2);
-            Assert.True(global::Module1.drf(native));
-            global::Module1.dre(native);
-            Assert.True(Until(() => !global::Module1.drf(native)));
+            global::Module1.Start(native, 2);
+            Assert.True(global::Module1.IsBusyThread(native));
+            global::Module1.Stop(native);
+            Assert.True(Until(() => !global::Module1.IsBusyThread(native)));
             Assert.Equal(0, client.CurrentIndex);
 
             client.ZMoveDone();
             client.MarkingDone();
-            global::Module1.drd(native, 1);
+            global::Module1.Start(native, 1);
             client.ZMoveDone();
-            Assert.False(Until(() => !global::Module1.drf(native), 500));
+            Assert.False(Until(() => !global::Module1.IsBusyThread(native), 500));
             client.MarkingDone();
-            Assert.True(Until(() => !global::Module1.drf(native)));
+            Assert.True(Until(() => !global::Module1.IsBusyThread(native)));
             Assert.Equal(1, client.CurrentIndex);
         }
     }
