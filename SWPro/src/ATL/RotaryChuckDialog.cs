@@ -213,7 +213,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CRuntimeClass* TaskProgressGetBaseClass()
+    internal static unsafe CRuntimeClass* UIDConstructGetBaseClass()
     {
         return fbv();
     }
@@ -271,7 +271,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe CRuntimeClass* UIDConstructGetBaseClass()
+    internal static unsafe CRuntimeClass* UIDPage1GetBaseClass()
     {
         return fbv();
     }
@@ -331,7 +331,7 @@ internal partial class Module1
         return fbq((CPropertyPage*)(b));
     }
 
-    internal static unsafe CRuntimeClass* UIDPage1GetBaseClass()
+    internal static unsafe CRuntimeClass* UIDPage2GetBaseClass()
     {
         return fbv();
     }
@@ -431,7 +431,7 @@ internal partial class Module1
         return 1;
     }
 
-    internal static unsafe CRuntimeClass* UIDPage2GetBaseClass()
+    internal static unsafe CRuntimeClass* UIDPreviewGetBaseClass()
     {
         return fbv();
     }
@@ -568,7 +568,7 @@ internal partial class Module1
         AfxThrowDBException(nRetCode, (HDBC__*)(*((int*)(unchecked((nint)b + 8)))), statementHandle);
     }
 
-    internal static unsafe CRuntimeClass* ViewDatabaseSetGetBaseClass()
+    internal static unsafe CRuntimeClass* DatabaseSettingGetBaseClass()
     {
         return egz();
     }
@@ -604,7 +604,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe CRuntimeClass* DatabaseSettingGetBaseClass()
+    internal static unsafe CRuntimeClass* InputDialogGetBaseClass()
     {
         return egz();
     }
@@ -623,7 +623,7 @@ internal partial class Module1
         egb((CDialog*)(b), 1);
     }
 
-    internal static unsafe CRuntimeClass* InputDialogGetBaseClass()
+    internal static unsafe CRuntimeClass* RelinkGetBaseClass()
     {
         return egz();
     }
@@ -639,7 +639,7 @@ internal partial class Module1
         return dzp();
     }
 
-    internal static unsafe CRuntimeClass* RelinkGetBaseClass()
+    internal static unsafe CRuntimeClass* TemplateGetBaseClass()
     {
         return egz();
     }
@@ -654,7 +654,7 @@ internal partial class Module1
         return ead();
     }
 
-    internal static unsafe CRuntimeClass* TemplateGetBaseClass()
+    internal static unsafe CRuntimeClass* AimingDiodeGetBaseClass()
     {
         return egz();
     }
@@ -670,7 +670,7 @@ internal partial class Module1
         return eap();
     }
 
-    internal static unsafe CRuntimeClass* AimingDiodeGetBaseClass()
+    internal static unsafe CRuntimeClass* CenterAdjustmentGetBaseClass()
     {
         return egz();
     }
@@ -685,7 +685,7 @@ internal partial class Module1
         return ebd();
     }
 
-    internal static unsafe CRuntimeClass* CenterAdjustmentGetBaseClass()
+    internal static unsafe CRuntimeClass* DistortionCorrectionGetBaseClass()
     {
         return egz();
     }
