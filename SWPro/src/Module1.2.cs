@@ -59,7 +59,7 @@ internal unsafe partial class Module1
 		*(int*)b = 0;
 	}
 
-	internal static unsafe CDockableDlg.delegate_proxy_type GetDelegateProxy(dw* b, CDockableDlg* pNativeTarget)
+	internal static unsafe CDockableDlg.delegate_proxy_type GetDelegateProxy(delegate_proxy_factory_CDockableDlg* b, CDockableDlg* pNativeTarget)
 	{
 		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 		if (gcharg.Target == null)
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
 		*(int*)b = 0;
 	}
 
-	internal static unsafe CDockableDlgTSMain.delegate_proxy_type GetDelegateProxy(dz* b, CDockableDlgTSMain* pNativeTarget)
+	internal static unsafe CDockableDlgTSMain.delegate_proxy_type GetDelegateProxy(delegate_proxy_factory_CDockableDlgTSMain* b, CDockableDlgTSMain* pNativeTarget)
 	{
 		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 		if (gcharg.Target == null)
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
 		*(int*)b = 0;
 	}
 
-	internal static unsafe CDockableDlgTSTools.delegate_proxy_type GetDelegateProxy(ea* b, CDockableDlgTSTools* pNativeTarget)
+	internal static unsafe CDockableDlgTSTools.delegate_proxy_type GetDelegateProxy(delegate_proxy_factory_CDockableDlgTSTools* b, CDockableDlgTSTools* pNativeTarget)
 	{
 		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 4));
 		if (gcharg.Target == null)

@@ -10,175 +10,175 @@ using Microsoft.VisualC;
 internal unsafe partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ccq()
+    internal static bool IsSafeForManagedCode()
     {
         return __native_dllmain_reason == unchecked((uint)(-1)) || __native_vcclrit_reason != unchecked((uint)(-1)) || (__native_dllmain_reason != 1 && __native_dllmain_reason != 0);
     }
 
-    internal static int ccr(void* cookie)
+    internal static int DefaultDomainDoNothing(void* cookie)
     {
         GC.KeepAlive((object)0x7FFFFFFF);
         return 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ccu()
+    internal static bool DefaultDomainNeedsInitialization()
     {
-        return ccs() && !mg || cct() && !mi && (int)__native_startup_state == 0;
+        return DefaultDomainHasPerProcess() && !DefaultDomainInitializedPerProcess || DefaultDomainHasNative() && !DefaultDomainInitializedNative && (int)__native_startup_state == 0;
     }
 
-    internal static void ccw()
+    internal static void InitCurrentDomainInitialized()
     {
-        ly = 0;
+        CurrentDomainInitialized = 0;
     }
 
-    internal static void ccx()
+    internal static void InitCurrentDomainUninitialized()
     {
-        ln = 0;
+        CurrentDomainUninitialized = 0;
     }
 
-    internal static void ccy()
+    internal static void InitCurrentDomainIsDefaultDomain()
     {
-        lt = false;
+        CurrentDomainIsDefaultDomain = false;
     }
 
-    internal static void ccz()
+    internal static void InitCurrentDomainInitializedVtables()
     {
-        mb = c.Progress.State.Uninitialized;
+        CurrentDomainInitializedVtables = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static void cda()
+    internal static void InitCurrentDomainInitializedNative()
     {
-        lw = c.Progress.State.Uninitialized;
+        CurrentDomainInitializedNative = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static void cdb()
+    internal static void InitCurrentDomainInitializedPerProcess()
     {
-        me = c.Progress.State.Uninitialized;
+        CurrentDomainInitializedPerProcess = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static void cdc()
+    internal static void InitCurrentDomainInitializedPerAppDomain()
     {
-        lr = c.Progress.State.Uninitialized;
+        CurrentDomainInitializedPerAppDomain = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
-    internal static void cde(c.LanguageSupport* support)
+    internal static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* support)
     {
-        cdu((g*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        ccv();
+        gcroot_StringAssign((gcroot_String*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        DefaultDomainInitialize();
     }
 
     [DebuggerStepThrough]
-    internal static void cdi(c.LanguageSupport* support)
+    internal static void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* support)
     {
-        cdu((g*)support, "The C++ module failed to load during registration for the unload events.\n");
-        ecz(new EventHandler(cdn));
+        gcroot_StringAssign((gcroot_String*)support, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new EventHandler(LanguageSupportDomainUnload));
     }
 
-    internal static void cdk()
+    internal static void LanguageSupportUninitializeAppDomain()
     {
         _app_exit_callback();
     }
 
-    internal static int cdl(void* cookie)
+    internal static int LanguageSupport_UninitializeDefaultDomain(void* cookie)
     {
         _exit_callback();
-        mg = false;
-        if (mm)
+        DefaultDomainInitializedPerProcess = false;
+        if (DefaultDomainInitializedNativeFromCCTOR)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.uninitialized;
-            mm = false;
+            DefaultDomainInitializedNativeFromCCTOR = false;
         }
 
-        mi = false;
+        DefaultDomainInitializedNative = false;
         return 0;
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [PrePrepareMethod]
-    internal static void cdn(object source, EventArgs arguments)
+    internal static void LanguageSupportDomainUnload(object source, EventArgs arguments)
     {
-        if (ly != 0 && Interlocked.Exchange(ref ln, 1) == 0)
+        if (CurrentDomainInitialized != 0 && Interlocked.Exchange(ref CurrentDomainUninitialized, 1) == 0)
         {
-            bool lastReference = Interlocked.Decrement(ref mj) == 0;
+            bool lastReference = Interlocked.Decrement(ref AllDomainsCount) == 0;
             _app_exit_callback();
             if (lastReference)
-                cdm();
+                LanguageSupportUninitializeDefaultDomain();
         }
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal static void cdo(c.LanguageSupport* support, Exception innerException)
+    internal static void Cleanup(CrtImplementationDetails.LanguageSupport* support, Exception innerException)
     {
         try
         {
-            bool lastReference = Interlocked.Decrement(ref mj) == 0;
-            cdk();
+            bool lastReference = Interlocked.Decrement(ref AllDomainsCount) == 0;
+            LanguageSupportUninitializeAppDomain();
             if (lastReference)
-                cdm();
+                LanguageSupportUninitializeDefaultDomain();
         }
         catch (Exception ex)
         {
-            ecy(innerException, ex);
+            ThrowNestedModuleLoadException(innerException, ex);
         }
         catch
         {
-            ecy(innerException, null);
+            ThrowNestedModuleLoadException(innerException, null);
         }
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal static void cdp(c.LanguageSupport* support)
+    internal static void Initialize(CrtImplementationDetails.LanguageSupport* support)
     {
         bool registered = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            cdu((g*)support, "The C++ module failed to load.\n");
+            gcroot_StringAssign((gcroot_String*)support, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref mj);
+                Interlocked.Increment(ref AllDomainsCount);
                 registered = true;
             }
 
-            cdj(support);
+            _Initialize(support);
         }
         catch (Exception e)
         {
             if (registered)
-                cdo(support, e);
+                Cleanup(support, e);
 
-            ecw(cdv((g*)support), e);
+            ThrowModuleLoadException(gcroot_StringToString((gcroot_String*)support), e);
         }
         catch
         {
             if (registered)
-                cdo(support, null);
+                Cleanup(support, null);
 
-            ecw(cdv((g*)support), (Exception)null);
+            ThrowModuleLoadException(gcroot_StringToString((gcroot_String*)support), (Exception)null);
         }
     }
 
-    internal static c.LanguageSupport* cdq(c.LanguageSupport* support)
+    internal static CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* support)
     {
-        cds((g*)support);
+        gcroot_StringConstruct((gcroot_String*)support);
         return support;
     }
 
-    internal static void cdr(c.LanguageSupport* support)
+    internal static void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* support)
     {
-        cdt((g*)support);
+        ReleaseHandle((gcroot_String*)support);
     }
 
     [DebuggerStepThrough]
-    internal static g* cds(g* cookie)
+    internal static gcroot_String* gcroot_StringConstruct(gcroot_String* cookie)
     {
         IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
         *(int*)cookie = handle.ToInt32();
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static void cdt(g* cookie)
+    internal static void ReleaseHandle(gcroot_String* cookie)
     {
         IntPtr pointer = new IntPtr(*(int*)cookie);
         GCHandle handle = (GCHandle)pointer;
@@ -195,7 +195,7 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static g* cdu(g* cookie, string message)
+    internal static gcroot_String* gcroot_StringAssign(gcroot_String* cookie, string message)
     {
         IntPtr pointer = new IntPtr(*(int*)cookie);
         GCHandle handle = (GCHandle)pointer;
@@ -204,7 +204,7 @@ internal unsafe partial class Module1
         return cookie;
     }
 
-    internal static string cdv(g* cookie)
+    internal static string gcroot_StringToString(gcroot_String* cookie)
     {
         IntPtr pointer = new IntPtr(*(int*)cookie);
         GCHandle handle = (GCHandle)pointer;
@@ -212,11 +212,11 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static ValueType cdx()
+    internal static ValueType AtExitLock_handle()
     {
-        if (mt != null)
+        if (AtExitLock_lock != null)
         {
-            IntPtr pointer = new IntPtr(mt);
+            IntPtr pointer = new IntPtr(AtExitLock_lock);
 
             return (ValueType)GCHandle.FromIntPtr(pointer);
         }
@@ -226,33 +226,33 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ceb()
+    internal static bool AtExitLockIsInitialized()
     {
-        return cdz() != null;
+        return AtExitLock_lock_Get() != null;
     }
 
     [DebuggerStepThrough]
-    internal static void cec()
+    internal static void AtExitLockAddRef()
     {
-        if (!ceb())
+        if (!AtExitLockIsInitialized())
         {
             object lockObject = new object();
-            mt = 0;
-            cdy(lockObject);
-            mu = 0;
+            AtExitLock_lock = 0;
+            AtExitLock_lock_Set(lockObject);
+            AtExitLock_ref_count = 0;
         }
 
-        mu += 1;
+        AtExitLock_ref_count += 1;
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ced()
+    internal static bool AtExitLockEnter()
     {
         bool locked = false;
-        if (ceb())
+        if (AtExitLockIsInitialized())
         {
-            Monitor.Enter(cdz());
+            Monitor.Enter(AtExitLock_lock_Get());
             locked = true;
         }
 
@@ -261,12 +261,12 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cee()
+    internal static bool AtExitLockExit()
     {
         bool unlocked = false;
-        if (ceb())
+        if (AtExitLockIsInitialized())
         {
-            Monitor.Exit(cdz());
+            Monitor.Exit(AtExitLock_lock_Get());
             unlocked = true;
         }
 
@@ -275,18 +275,18 @@ internal unsafe partial class Module1
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cef()
+    internal static bool __alloc_global_lock()
     {
-        cec();
-        return ceb();
+        AtExitLockAddRef();
+        return AtExitLockIsInitialized();
     }
 
     [DebuggerStepThrough]
-    internal static void ceg()
+    internal static void AtExitLockRemoveRef()
     {
-        mu -= 1;
-        if (mu == 0)
-            cea();
+        AtExitLock_ref_count -= 1;
+        if (AtExitLock_ref_count == 0)
+            AtExitLock_lock_Destruct();
     }
 
     [DebuggerStepThrough]
@@ -294,12 +294,12 @@ internal unsafe partial class Module1
     {
         bool expected = true;
         int result = 0;
-        if (cef() == expected)
+        if (__alloc_global_lock() == expected)
         {
             IntPtr buffer = Marshal.AllocHGlobal(128);
-            mr = (delegate*<void>*)_encode_pointer(buffer.ToPointer());
-            ms = mr;
-            mq = 0x20;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(buffer.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 0x20;
             result = 1;
         }
 
@@ -310,7 +310,7 @@ internal unsafe partial class Module1
     internal static int _initatexit_app_domain()
     {
         bool expected = true;
-        if (cef() == expected)
+        if (__alloc_global_lock() == expected)
         {
             IntPtr buffer = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(buffer.ToPointer());
@@ -322,15 +322,15 @@ internal unsafe partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal static ModuleHandle ceh()
+    internal static ModuleHandle ThisModuleHandle()
     {
-        return typeof(c.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
-    internal static delegate*<void*> cei(delegate*<void*> methodToken)
+    internal static delegate*<void*> ThisModuleResolveMethod(delegate*<void*> methodToken)
     {
-        ModuleHandle module = ceh();
+        ModuleHandle module = ThisModuleHandle();
         RuntimeMethodHandle method = module.ResolveMethodHandle((int)methodToken);
         IntPtr functionPointer = method.GetFunctionPointer();
         return (delegate*<void*>)functionPointer.ToPointer();
@@ -504,7 +504,7 @@ internal unsafe partial class Module1
         int result = OnInitDialog((Microsoft.VisualC.MFC.ch*)dialog);
         ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
         ehv((CWnd*)dialog, 0x101u, 4u, 0u);
-        msclr.delegate_map.@internal.ck* proxies = (msclr.delegate_map.@internal.ck*)((nint)dialog + 204);
+        msclr.delegate_map.@internal.delegate_proxy_factory_CAutoZLiftWrapperDlg* proxies = (msclr.delegate_map.@internal.delegate_proxy_factory_CAutoZLiftWrapperDlg*)((nint)dialog + 204);
         GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         ((AutoZLift.MainForm)mainFormHandle.Target).MoveCompleted += new EventHandler(GetDelegateProxy(proxies, dialog).OnMoveCompleted);
         mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
@@ -543,7 +543,7 @@ internal unsafe partial class Module1
         *(int*)holder = 0;
     }
 
-    internal static CAutoZLiftWrapperDlg.delegate_proxy_type GetDelegateProxy(msclr.delegate_map.@internal.ck* proxies, CAutoZLiftWrapperDlg* pNativeTarget)
+    internal static CAutoZLiftWrapperDlg.delegate_proxy_type GetDelegateProxy(msclr.delegate_map.@internal.delegate_proxy_factory_CAutoZLiftWrapperDlg* proxies, CAutoZLiftWrapperDlg* pNativeTarget)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)((nint)proxies + 4));
         if (handle.Target == null)
@@ -942,7 +942,7 @@ internal unsafe partial class Module1
         int result = OnInitDialog((Microsoft.VisualC.MFC.eh*)dialog);
         ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
         ehv((CWnd*)dialog, 0x101u, 4u, 0u);
-        msclr.delegate_map.@internal.dw* proxies = (msclr.delegate_map.@internal.dw*)((nint)dialog + 204);
+        msclr.delegate_map.@internal.delegate_proxy_factory_CDockableDlg* proxies = (msclr.delegate_map.@internal.delegate_proxy_factory_CDockableDlg*)((nint)dialog + 204);
         GCHandle controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectSelectChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnObjectSelectChanged);
         controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));

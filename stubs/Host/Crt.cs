@@ -17,13 +17,13 @@ internal unsafe partial class Module1
     internal static delegate*<void>* __onexitend_app_domain;
     internal static int __exit_list_size_app_domain;
 
-    // The <CrtImplementationDetails> state: initialization flags and progress, the reference count of
-    // the default domain (mj), the at-exit list (mr, ms, mq) and the GCHandle of the lock object (mt)
-    // with its use count (mu).
-    internal static bool mg, mi, mm, lt;
-    internal static int ly, ln, mj, mq, mt, mu;
-    internal static c.Progress.State mb, lw, me, lr;
-    internal static delegate*<void>* mr, ms;
+    // The <CrtImplementationDetails> state: initialization flags and progress, the count of app
+    // domains (AllDomainsCount), the at-exit list (__onexitbegin_m, __onexitend_m, __exit_list_size)
+    // and the GCHandle of the lock object (AtExitLock_lock) with its use count (AtExitLock_ref_count).
+    internal static bool DefaultDomainInitializedPerProcess, DefaultDomainInitializedNative, DefaultDomainInitializedNativeFromCCTOR, CurrentDomainIsDefaultDomain;
+    internal static int CurrentDomainInitialized, CurrentDomainUninitialized, AllDomainsCount, __exit_list_size, AtExitLock_lock, AtExitLock_ref_count;
+    internal static CrtImplementationDetails.Progress.State CurrentDomainInitializedVtables, CurrentDomainInitializedNative, CurrentDomainInitializedPerProcess, CurrentDomainInitializedPerAppDomain;
+    internal static delegate*<void>* __onexitbegin_m, __onexitend_m;
 
     public static void* @new(uint size)
     {
@@ -185,59 +185,59 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ccs()
+    internal static bool DefaultDomainHasPerProcess()
     {
         return __native_startup_state == __enative_startup_state.initializing;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cct()
+    internal static bool DefaultDomainHasNative()
     {
         return __native_startup_state == __enative_startup_state.initialized;
     }
 
-    internal static void ccv()
+    internal static void DefaultDomainInitialize()
     {
     }
 
-    internal static void cdj(c.LanguageSupport* support)
+    internal static void _Initialize(CrtImplementationDetails.LanguageSupport* support)
     {
     }
 
-    internal static void cdm()
+    internal static void LanguageSupportUninitializeDefaultDomain()
     {
     }
 
-    internal static void cdy(object lockObject)
+    internal static void AtExitLock_lock_Set(object lockObject)
     {
-        mt = GCHandle.ToIntPtr(GCHandle.Alloc(lockObject)).ToInt32();
+        AtExitLock_lock = GCHandle.ToIntPtr(GCHandle.Alloc(lockObject)).ToInt32();
     }
 
-    internal static object cdz()
+    internal static object AtExitLock_lock_Get()
     {
-        return mt != 0 ? GCHandle.FromIntPtr(new IntPtr(mt)).Target : null;
+        return AtExitLock_lock != 0 ? GCHandle.FromIntPtr(new IntPtr(AtExitLock_lock)).Target : null;
     }
 
-    internal static void cea()
+    internal static void AtExitLock_lock_Destruct()
     {
-        if (mt != 0)
+        if (AtExitLock_lock != 0)
         {
-            GCHandle.FromIntPtr(new IntPtr(mt)).Free();
-            mt = 0;
+            GCHandle.FromIntPtr(new IntPtr(AtExitLock_lock)).Free();
+            AtExitLock_lock = 0;
         }
     }
 
-    internal static void ecw(string message, Exception innerException)
+    internal static void ThrowModuleLoadException(string message, Exception innerException)
     {
         throw new TypeLoadException(message, innerException);
     }
 
-    internal static void ecy(Exception innerException, Exception nestedException)
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
         throw new TypeLoadException(innerException?.Message, nestedException ?? innerException);
     }
 
-    internal static void ecz(EventHandler unloadHandler)
+    internal static void RegisterModuleUninitializer(EventHandler unloadHandler)
     {
         AppDomain.CurrentDomain.DomainUnload += unloadHandler;
         AppDomain.CurrentDomain.ProcessExit += unloadHandler;

@@ -1,11 +1,11 @@
 /*
- * Stand-in for the native C/C++ runtime and the C++/CLI start-up (<CrtImplementationDetails>, here
- * the namespace c), and the gcroot / delegate_map holders the compiler generated: each holds a
- * GCHandle as a 32-bit int (the delegate_map holders at offset 4).
+ * Stand-in for the native C/C++ runtime and the C++/CLI start-up (<CrtImplementationDetails>), and
+ * the gcroot / delegate_map holders the compiler generated: each holds a GCHandle as a 32-bit int
+ * (the delegate_map holders at offset 4).
  */
 using System.Runtime.InteropServices;
 
-namespace c
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Holds the GCHandle of the start-up error message.
@@ -32,7 +32,7 @@ namespace c
 /// The cookie that holds a GCHandle.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-public struct g
+public struct gcroot_String
 {
 }
 
@@ -50,23 +50,23 @@ public struct _iobuf
 namespace msclr.delegate_map.@internal
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    public struct ck
+    public struct delegate_proxy_factory_CAutoZLiftWrapperDlg
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    public struct dw
+    public struct delegate_proxy_factory_CDockableDlg
     {
     }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-public struct dz
+public struct delegate_proxy_factory_CDockableDlgTSMain
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-public struct ea
+public struct delegate_proxy_factory_CDockableDlgTSTools
 {
 }
 
