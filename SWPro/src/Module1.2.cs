@@ -88,14 +88,14 @@ internal unsafe partial class Module1
 	{
 	}
 
-	internal static unsafe void DestroyWnd(Microsoft.VisualC.MFC.ek* b)
+	internal static unsafe void DestroyWnd(Microsoft.VisualC.MFC.CWinFormsControl_DockableToolstripMain* b)
 	{
-		egi((CWnd*)b);
+		WndDestruct((CWnd*)b);
 	}
 
 	internal static unsafe AFX_MSGMAP* GetMessageMap(CDockableDlgTSMain* b)
 	{
-		return clb();
+		return DockableDlgTSMainGetThisMessageMap();
 	}
 
 	internal static unsafe void ResetMarkersNamesDropDown(CDockableDlgTSMain* b)
@@ -106,7 +106,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe void OnSize(CDockableDlgTSMain* b, uint nType, int cx, int cy)
 	{
-		OnSize((Microsoft.VisualC.MFC.ej*)b, nType, cx, cy);
+		OnSize((Microsoft.VisualC.MFC.CWinFormsDialog_DockableToolstripMain*)b, nType, cx, cy);
 		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		DockableDlg.DockableToolstripMain dockableToolstripMain = (DockableDlg.DockableToolstripMain)gcharg.Target;
 		if (cx > cy)
@@ -166,19 +166,19 @@ internal unsafe partial class Module1
 		*(int*)b = 0;
 	}
 
-	internal static unsafe void DestroyWnd(Microsoft.VisualC.MFC.em* b)
+	internal static unsafe void DestroyWnd(Microsoft.VisualC.MFC.CWinFormsControl_DockableToolstripTools* b)
 	{
-		egi((CWnd*)b);
+		WndDestruct((CWnd*)b);
 	}
 
 	internal static unsafe AFX_MSGMAP* GetMessageMap(CDockableDlgTSTools* b)
 	{
-		return cme();
+		return DockableDlgTSToolsGetThisMessageMap();
 	}
 
 	internal static unsafe void OnSize(CDockableDlgTSTools* b, uint nType, int cx, int cy)
 	{
-		OnSize((Microsoft.VisualC.MFC.el*)b, nType, cx, cy);
+		OnSize((Microsoft.VisualC.MFC.CWinFormsDialog_DockableToolstripTools*)b, nType, cx, cy);
 		GCHandle gcharg = (GCHandle)new IntPtr(*(int*)((byte*)b + 200));
 		DockableDlg.DockableToolstripTools dockableToolstripTools = (DockableDlg.DockableToolstripTools)gcharg.Target;
 		if (cx > cy)
@@ -243,23 +243,23 @@ internal unsafe partial class Module1
 
 	internal static unsafe void DestroyPane(CExtStatusControlBar._STATUSBAR_PANE_* b)
 	{
-		egv((ATL.af*)((byte*)b + 16));
+		StringDestruct((ATL.CStringT_wchar_t_StrTraitMFC_DLL*)((byte*)b + 16));
 	}
 
 	internal static unsafe void DestroyProgressCtrl(CExtStatusBarProgressCtrl* b)
 	{
-		elo((CProgressCtrl*)b);
+		ProgressCtrlDestruct((CProgressCtrl*)b);
 	}
 
 	internal static unsafe AFX_MSGMAP* GetMessageMap(CExtStatusControlBar* b)
 	{
-		return cno();
+		return ExtStatusControlBarGetThisMessageMap();
 	}
 
 	internal static unsafe int OnCreate(CExtStatusControlBar* b, tagCREATESTRUCTW* lpCreateStruct)
 	{
 		int result = -1;
-		if (elj((CControlBar*)b, lpCreateStruct) != -1)
+		if (OnCreate((CControlBar*)b, lpCreateStruct) != -1)
 		{
 			result = ~result;
 		}
@@ -280,7 +280,7 @@ internal unsafe partial class Module1
 				*(int*)((byte*)progressCtrl + 84) = 0;
 			}
 		}
-		eli((CControlBar*)b);
+		OnDestroy((CControlBar*)b);
 	}
 
 	internal static unsafe void StopProgress(CExtStatusControlBar* b)
@@ -312,7 +312,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe int StatusBarWindowProc(CExtStatusControlBar* b, uint message, uint wParam, int lParam)
 	{
-		int result = ejm((CControlBar*)b, message, wParam, lParam);
+		int result = WindowProc((CControlBar*)b, message, wParam, lParam);
 		if (message == 5u)
 		{
 			RepositionControls(b);
@@ -325,38 +325,38 @@ internal unsafe partial class Module1
 		if (nIndex < *(int*)((byte*)b + 116) && nIndex >= 0)
 		{
 			uint style = (uint)(*(int*)((byte*)pPane + 8));
-			elp((CStatusBar*)b, nIndex, (uint)(*(int*)pPane), style, *(int*)((byte*)pPane + 4));
+			SetPaneInfo((CStatusBar*)b, nIndex, (uint)(*(int*)pPane), style, *(int*)((byte*)pPane + 4));
 			int enable = ~((int)style >> 26) & 1;
 			EnableControl(b, nIndex, enable);
-			elb((CStatusBar*)b, nIndex, ehb((bw*)((byte*)pPane + 16)), 1);
+			SetPaneText((CStatusBar*)b, nIndex, GetString((CSimpleStringT_wchar_t_1*)((byte*)pPane + 16)), 1);
 			return 1;
 		}
 		return 0;
 	}
 
-	internal static unsafe void Serialize(fd* b, CArchive* archive)
+	internal static unsafe void Serialize(CArray_STATUSBAR_PANE_CTRL* b, CArchive* archive)
 	{
 		if ((*(int*)((byte*)archive + 24) & 1) == 0)
 		{
-			ela(archive, (uint)(*(int*)((byte*)b + 8)));
+			WriteCount(archive, (uint)(*(int*)((byte*)b + 8)));
 		}
 		else
 		{
-			uint count = ekz(archive);
+			uint count = ReadCount(archive);
 			SetSize(b, (int)count, -1);
 		}
 		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_CTRL_***)((byte*)b + 4), *(int*)((byte*)b + 8));
 	}
 
-	internal static unsafe void Serialize(fe* b, CArchive* archive)
+	internal static unsafe void Serialize(CArray_STATUSBAR_PANE* b, CArchive* archive)
 	{
 		if ((*(int*)((byte*)archive + 24) & 1) == 0)
 		{
-			ela(archive, (uint)(*(int*)((byte*)b + 8)));
+			WriteCount(archive, (uint)(*(int*)((byte*)b + 8)));
 		}
 		else
 		{
-			uint count = ekz(archive);
+			uint count = ReadCount(archive);
 			SetSize(b, (int)count, -1);
 		}
 		SerializeElements(archive, *(CExtStatusControlBar._STATUSBAR_PANE_***)((byte*)b + 4), *(int*)((byte*)b + 8));
@@ -385,7 +385,7 @@ internal unsafe partial class Module1
 					{
 						countToWrite = 536870911u;
 					}
-					ehd(ar, (void*)data, countToWrite * 4u);
+					Write(ar, (void*)data, countToWrite * 4u);
 					countLeft -= countToWrite;
 					data = (CExtStatusControlBar._STATUSBAR_PANE_CTRL_**)((int)(countToWrite * 4u) + (byte*)data);
 				}
@@ -407,7 +407,7 @@ internal unsafe partial class Module1
 				{
 					countToRead = 536870911u;
 				}
-				if (eha(ar, (void*)data, countToRead * 4u) != countToRead * 4u)
+				if (Read(ar, (void*)data, countToRead * 4u) != countToRead * 4u)
 				{
 					AfxThrowArchiveException(3, null);
 					break;
@@ -441,7 +441,7 @@ internal unsafe partial class Module1
 					{
 						countToWrite = 536870911u;
 					}
-					ehd(ar, (void*)data, countToWrite * 4u);
+					Write(ar, (void*)data, countToWrite * 4u);
 					countLeft -= countToWrite;
 					data = (CExtStatusControlBar._STATUSBAR_PANE_**)((int)(countToWrite * 4u) + (byte*)data);
 				}
@@ -463,7 +463,7 @@ internal unsafe partial class Module1
 				{
 					countToRead = 536870911u;
 				}
-				if (eha(ar, (void*)data, countToRead * 4u) != countToRead * 4u)
+				if (Read(ar, (void*)data, countToRead * 4u) != countToRead * 4u)
 				{
 					AfxThrowArchiveException(3, null);
 					break;
@@ -542,18 +542,18 @@ internal unsafe partial class Module1
 
 	internal static unsafe CRuntimeClass* GetMainFrameRuntimeClass()
 	{
-		return eni();
+		return FrameWndGetThisClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* GetMessageMap(CMainFrame* b)
 	{
-		return cou();
+		return MainFrameGetThisMessageMap();
 	}
 
 	internal static unsafe int PreCreateWindow(CMainFrame* b, tagCREATESTRUCTW* cs)
 	{
 		int result;
-		if (emo((CFrameWnd*)b, cs) != 0)
+		if (PreCreateWindow((CFrameWnd*)b, cs) != 0)
 		{
 			result = 1;
 		}
@@ -564,7 +564,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static unsafe AutoZLift.MainForm GetMainForm(ch* b)
+	internal static unsafe AutoZLift.MainForm GetMainForm(CWinFormsDialog_MainForm* b)
 	{
 		return (AutoZLift.MainForm)((GCHandle)new IntPtr(*(int*)((byte*)b + 200))).Target;
 	}
@@ -595,16 +595,16 @@ internal unsafe partial class Module1
 
 	internal static unsafe CMenu* GetSubMenuAt(CMenu* b, int nPos)
 	{
-		return emq(GetSubMenu(*(int*)((byte*)b + 4), nPos));
+		return MenuFromHandle(GetSubMenu(*(int*)((byte*)b + 4), nPos));
 	}
 
 	internal static unsafe int LoadMenuResource(CMenu* b, uint nIDResource)
 	{
 		ushort resourceId = (ushort)nIDResource;
-		return emr(b, LoadMenuW(AfxFindResourceHandle(resourceId, 4), resourceId));
+		return Attach(b, LoadMenuW(AfxFindResourceHandle(resourceId, 4), resourceId));
 	}
 
-	internal static unsafe er* InitNullComPtr(er* b, int @null)
+	internal static unsafe _com_ptr_t_IDispatch* InitNullComPtr(_com_ptr_t_IDispatch* b, int @null)
 	{
 		*(int*)b = 0;
 		if (@null != 0)
@@ -715,6 +715,6 @@ internal unsafe partial class Module1
 
 	internal static unsafe void DestroyPtrArray(gd* b)
 	{
-		enr((CPtrArray*)b);
+		PtrArrayDestruct((CPtrArray*)b);
 	}
 }

@@ -34,7 +34,7 @@ public static partial void _com_issue_error(int p0);
 public static unsafe partial void SysFreeString(char* p0);
 
 [SuppressUnmanagedCodeSecurity]
-public static unsafe partial void enr(CPtrArray* p0);
+public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
 
     /// <summary>
     /// Reads the 32-bit value at byte offset 4 of the record; GetInvokeKind and crr read offsets 8 and 20 the
@@ -55,9 +55,9 @@ public static unsafe partial void enr(CPtrArray* p0);
         return *(int*)((byte*)b + 20);
     }
     
-    internal static unsafe void DestroyPtrArray(ge* b)
+    internal static unsafe void DestroyPtrArray(CTypedPtrArray_CMethodInfo* b)
     {
-        enr((CPtrArray*)b);
+        PtrArrayDestruct((CPtrArray*)b);
     }
     
     /// <summary>
@@ -65,7 +65,7 @@ public static unsafe partial void enr(CPtrArray* p0);
     /// count of 3, index 2 gives the array base plus two pointers, and index 3 or -1 goes to the
     /// invalid-argument call.
     /// </summary>
-    internal static unsafe CMethodInfo** ElementAt(ge* b, int nIndex)
+    internal static unsafe CMethodInfo** ElementAt(CTypedPtrArray_CMethodInfo* b, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((byte*)b + 8))
         {

@@ -9,23 +9,23 @@ internal unsafe partial class Module1
     
     internal static void GetProperty(CSWProItem* b, int dispID, tagVARIANT* propType)
     {
-        dkc(b->Unknown_0x1C8, dispID, propType);
+        GetProperty(b->Unknown_0x1C8, dispID, propType);
     }
     
     internal static void OnChange(CSWProItem* b, OLE_NOTIFICATION wNotification, uint dwParam)
     {
-        exa((COleClientItem*)b, wNotification, dwParam);
+        OnChange((COleClientItem*)b, wNotification, dwParam);
         if (wNotification != OLE_NOTIFICATION.OLE_CHANGED)
         {
             if (wNotification > OLE_NOTIFICATION.OLE_RENAMED && wNotification <= OLE_NOTIFICATION.OLE_CHANGED_ASPECT)
             {
-                ews(b->field_0x20, 0, 1, (CObject*)b);
+                UpdateAllViews(b->field_0x20, 0, 1, (CObject*)b);
             }
             
         }
         else
         {
-            ews(b->field_0x20, 0, 1, (CObject*)b);
+            UpdateAllViews(b->field_0x20, 0, 1, (CObject*)b);
             if (b->Unknown_0x28 != null)
             {
                 deh(b);
@@ -46,10 +46,10 @@ internal unsafe partial class Module1
     
     internal static void OnDeactivateUI(CSWProItem* b, int bUndoable)
     {
-        ewx((COleClientItem*)b, bUndoable);
+        OnDeactivateUI((COleClientItem*)b, bUndoable);
         if (ddy(b) == 0)
         {
-            eww((COleClientItem*)b, tagOLECLOSE.OLECLOSE_SAVEIFDIRTY);
+            Close((COleClientItem*)b, tagOLECLOSE.OLECLOSE_SAVEIFDIRTY);
         }
         
     }
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
     
     internal static void Invalidate(CSWProItem* b)
     {
-        ews(b->field_0x20, 0, 1, (CObject*)b);
+        UpdateAllViews(b->field_0x20, 0, 1, (CObject*)b);
     }
     
     internal static int OnChanged(CSWProItem.XPropertyNotifySink* b, int dispid)
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
     
     internal static void dft(CSWProItem* b, CRect* rect)
     {
-        ews(b->field_0x20, 0, 1, (CObject*)b);
+        UpdateAllViews(b->field_0x20, 0, 1, (CObject*)b);
     }
     
     internal static void dfv(CSWProItem* b)
@@ -100,7 +100,7 @@ internal unsafe partial class Module1
         dfv(b, 0);
     }
     
-    internal static IPersistStreamInit* CheckedPointer(jf* b)
+    internal static IPersistStreamInit* CheckedPointer(_com_ptr_t_IPersistStreamInit* b)
     {
         if (b->_Pointer == null)
         {
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsNullComPtr(jf* b, int @null)
+    internal static bool IsNullComPtr(_com_ptr_t_IPersistStreamInit* b, int @null)
     {
         if (@null != 0)
         {
@@ -121,7 +121,7 @@ internal unsafe partial class Module1
         return b->_Pointer == null;
     }
     
-    internal static IStream* CheckedPointer(ji* b)
+    internal static IStream* CheckedPointer(_com_ptr_t_IStream* b)
     {
         if (b->_Pointer == null)
         {
@@ -131,9 +131,9 @@ internal unsafe partial class Module1
         return b->_Pointer;
     }
     
-    internal static jf* InitComPtr(jf* b, IOleObject* p)
+    internal static _com_ptr_t_IPersistStreamInit* InitComPtr(_com_ptr_t_IPersistStreamInit* b, IOleObject* p)
     {
-        int hr = djr(b, p);
+        int hr = _QueryInterface(b, p);
         if (hr < 0 && hr != -2147467262)
         {
             _com_issue_error(hr);
@@ -144,7 +144,7 @@ internal unsafe partial class Module1
     
     internal static jh* InitComPtr(jh* b, IOleObject* p)
     {
-        int hr = djs(b, p);
+        int hr = _QueryInterface(b, p);
         if (hr < 0 && hr != -2147467262)
         {
             _com_issue_error(hr);
@@ -155,7 +155,7 @@ internal unsafe partial class Module1
     
     internal static jg* InitComPtr(jg* b, IOleObject* p)
     {
-        int hr = dju(b, p);
+        int hr = _QueryInterface(b, p);
         if (hr < 0 && hr != -2147467262)
         {
             _com_issue_error(hr);
@@ -166,7 +166,7 @@ internal unsafe partial class Module1
     
     internal static jj* InitComPtr(jj* b, IUnknown* p)
     {
-        int hr = djv(b, p);
+        int hr = _QueryInterface(b, p);
         if (hr < 0 && hr != -2147467262)
         {
             _com_issue_error(hr);
@@ -258,32 +258,32 @@ internal unsafe partial class Module1
     
     internal static CRuntimeClass* SWProViewGetBaseClass()
     {
-        return ezy();
+        return ViewGetThisClass();
     }
     
     internal static AFX_MSGMAP* GetMessageMap(CSWProView* b)
     {
-        return dkl();
+        return SWProViewGetThisMessageMap();
     }
     
     internal static void DestroyObList(kl* b)
     {
-        ezq((CObList*)b);
+        RemoveAll((CObList*)b);
     }
     
     internal static void DestroyObList(km* b)
     {
-        ezq((CObList*)b);
+        RemoveAll((CObList*)b);
     }
     
     internal static int PreCreateWindow(CSWProView* b, tagCREATESTRUCTW* cs)
     {
-        return ezp((CView*)b, cs);
+        return PreCreateWindow((CView*)b, cs);
     }
     
     internal static int OnPreparePrinting(CSWProView* b, CPrintInfo* pInfo)
     {
-        return ezm((CView*)b, pInfo);
+        return DoPreparePrinting((CView*)b, pInfo);
     }
     
     internal static void SetTrackerCursor(CSWProView* b, int hitTest)
@@ -315,34 +315,34 @@ internal unsafe partial class Module1
         SetCursor(LoadCursorW(null, cursorName));
     }
     
-    internal static void RenameItemAt(CSWProView* b, ATL.af* str, int index)
+    internal static void RenameItemAt(CSWProView* b, ATL.CStringT_wchar_t_StrTraitMFC_DLL* str, int index)
     {
         SWPro.MarkingObject markingObj;
         string newName;
         CObList.CNode* objListNode;
         CSWProDoc* pDoc = b->_pDocument;
         int sheetIndex = pDoc->_activeSheetIndex;
-        objListNode = (CObList.CNode*)(euy(&pDoc->Unknown_0x54, index));
+        objListNode = (CObList.CNode*)(FindIndex(&pDoc->Unknown_0x54, index));
         if (objListNode == null)
         {
             AfxThrowInvalidArgException();
         }
         
         CSWProItem* pObj = objListNode->_data;
-        newName = new string(ehb((ATL.bw*)str));
+        newName = new string(GetString((ATL.CSimpleStringT_wchar_t_1*)str));
         markingObj = GetMarkingObject(sheetIndex, index);
         CSWProControlPropHolder controlPropHolder = markingObj.GetControlPropHolder(markingObj[0]);
         markingObj.Name = string.Copy(newName);
         markingObj[0] = string.Copy(newName);
         markingObj.UpdateMarkingProperties();
         controlPropHolder.SetControlName((ATL.CStringW*)str);
-        egf(&pObj->field_0x150, str);
+        StringAssign(&pObj->field_0x150, str);
         dni(b);
     }
     
     internal static void SelectItemAt(CSWProView* b, int index)
     {
-        CObList.CNode* objListNode = (CObList.CNode*)(euy(&b->_pDocument->Unknown_0x54, index));
+        CObList.CNode* objListNode = (CObList.CNode*)(FindIndex(&b->_pDocument->Unknown_0x54, index));
         if (objListNode == null)
         {
             AfxThrowInvalidArgException();
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
         dlv(b, 29);
     }
     
-    internal static void Free(ATL.kn* b)
+    internal static void Free(ATL.CAutoStackPtr_IUnknownPtr* b)
     {
         void* p;
         p = b->_p;
@@ -632,18 +632,18 @@ internal unsafe partial class Module1
         b->_p = null;
     }
     
-    internal static IUnknown** GetPointer(ATL.kn* b)
+    internal static IUnknown** GetPointer(ATL.CAutoStackPtr_IUnknownPtr* b)
     {
         return b->_p;
     }
     
-    internal static ATL.ko* InitPtr(ATL.ko* b, _GUID* p)
+    internal static ATL.CAutoStackPtr_GUID* InitPtr(ATL.CAutoStackPtr_GUID* b, _GUID* p)
     {
         b->_p = p;
         return b;
     }
     
-    internal static void Free(ATL.ko* b)
+    internal static void Free(ATL.CAutoStackPtr_GUID* b)
     {
         void* p;
         p = b->_p;
@@ -660,52 +660,52 @@ internal unsafe partial class Module1
         b->_p = null;
     }
     
-    internal static int GetSize(ix* b)
+    internal static int GetSize(CArray_GUID* b)
     {
-        return b->_dwSize;
+        return b->_nSize;
     }
     
-    internal static void RemoveAll(ix* b)
+    internal static void RemoveAll(CArray_GUID* b)
     {
-        _GUID* desc = b->_desc;
+        _GUID* desc = b->_pData;
         if (desc != null)
         {
             ege(desc);
-            b->_desc = null;
+            b->_pData = null;
         }
         
-        b->_m_nMaxSize = 0;
-        b->_dwSize = 0;
+        b->_nMaxSize = 0;
+        b->_nSize = 0;
     }
     
-    internal static _GUID* ElementAt(ix* b, int nIndex)
+    internal static _GUID* ElementAt(CArray_GUID* b, int nIndex)
     {
-        if (nIndex >= 0 && nIndex < b->_dwSize)
+        if (nIndex >= 0 && nIndex < b->_nSize)
         {
-            return (_GUID*)((nint)b->_desc + (nint)nIndex * (nint)16);
+            return (_GUID*)((nint)b->_pData + (nint)nIndex * (nint)16);
         }
         
         AfxThrowInvalidArgException();
         return null;
     }
     
-    internal static void RemoveAt(ix* b, int nIndex, int nCount)
+    internal static void RemoveAt(CArray_GUID* b, int nIndex, int nCount)
     {
         int nUpperIndex = nIndex + nCount;
         if (nIndex >= 0 && nCount >= 0)
         {
-            if (nUpperIndex <= b->_dwSize && nUpperIndex >= nIndex && nUpperIndex >= nCount)
+            if (nUpperIndex <= b->_nSize && nUpperIndex >= nIndex && nUpperIndex >= nCount)
             {
                 uint nMoveBytes;
-                int nLeftoverElems = b->_dwSize - nUpperIndex;
+                int nLeftoverElems = b->_nSize - nUpperIndex;
                 if (nLeftoverElems != 0)
                 {
                     nMoveBytes = (uint)(nLeftoverElems * 16);
-                    _GUID* pDesc = b->_desc;
+                    _GUID* pDesc = b->_pData;
                     com(pDesc + nIndex, nMoveBytes, pDesc + nUpperIndex, nMoveBytes);
                 }
                 
-                b->_dwSize = b->_dwSize - nCount;
+                b->_nSize = b->_nSize - nCount;
                 return;
             }
             
@@ -714,19 +714,19 @@ internal unsafe partial class Module1
         AfxThrowInvalidArgException();
     }
     
-    internal static void Serialize(ix* b, CArchive* e)
+    internal static void Serialize(CArray_GUID* b, CArchive* e)
     {
         if ((e->_nMode & 1) == 0)
         {
-            ela(e, (uint)(b->_dwSize));
+            WriteCount(e, (uint)(b->_nSize));
         }
         else
         {
-            uint nNewSize = ekz(e);
+            uint nNewSize = ReadCount(e);
             SetSize(b, (int)nNewSize, -1);
         }
         
-        SerializeElements(e, b->_desc, b->_dwSize);
+        SerializeElements(e, b->_pData, b->_nSize);
     }
     
     internal static void SerializeElements(CArchive* ar, _GUID* pElements, int nCount)
@@ -759,7 +759,7 @@ internal unsafe partial class Module1
                     }
                     
                     uint dwBytesSerializing = dwChunk * 16;
-                    ehd(ar, src, dwBytesSerializing);
+                    Write(ar, src, dwBytesSerializing);
                     dwGuidsToSerialize = dwGuidsToSerialize - dwChunk;
                     src = (_GUID*)((nint)dwBytesSerializing + (nint)src);
                 } while (dwGuidsToSerialize > 0);
@@ -784,7 +784,7 @@ internal unsafe partial class Module1
                     }
                     
                     dwBytesToSerialize = dwNumElements * 16;
-                    if (eha(ar, dest, dwBytesToSerialize) != dwBytesToSerialize)
+                    if (Read(ar, dest, dwBytesToSerialize) != dwBytesToSerialize)
                     {
                         AfxThrowArchiveException(3, null);
                         return;
@@ -801,7 +801,7 @@ internal unsafe partial class Module1
     
     internal static void DestroyDataObject(COleDataObject* b)
     {
-        eyo(b);
+        Release(b);
     }
     
     internal static int AppendMenu(CMenu* b, uint nFlags, uint nIDNewItem, char* lpszNewItem)
@@ -900,7 +900,7 @@ internal unsafe partial class Module1
     
     internal static CRuntimeClass* AutoDownloadGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
     
     internal static void AutoDownloadDoDataExchange(CAutoDownloadDlg* b, CDataExchange* pDX)
@@ -910,26 +910,26 @@ internal unsafe partial class Module1
     
     internal static AFX_MSGMAP* AutoDownloadGetMessageMap(CAutoDownloadDlg* b)
     {
-        return drn();
+        return AutoDownloadDlgGetThisMessageMap();
     }
     
     internal static AFX_MSGMAP* GetMessageMap(CButtonCtrl* b)
     {
-        return dru();
+        return ButtonCtrlGetThisMessageMap();
     }
     
     internal static void OnLButtonDown(CButtonCtrl* b, uint nFlags, CPoint point)
     {
-        ehq((CWnd*)b);
+        Default((CWnd*)b);
         if (b->Unknown_0x54 != 0)
         {
             if (b->Unknown_0x58 != 0)
             {
-                duu((CRotaryChuckDialog*)ein(GetParent(b->_hWnd)));
+                duu((CRotaryChuckDialog*)WndFromHandle(GetParent(b->_hWnd)));
             }
             else
             {
-                duv((CRotaryChuckDialog*)ein(GetParent(b->_hWnd)));
+                duv((CRotaryChuckDialog*)WndFromHandle(GetParent(b->_hWnd)));
             }
             
         }
@@ -938,17 +938,17 @@ internal unsafe partial class Module1
     
     internal static void OnLButtonUp(CButtonCtrl* b, uint nFlags, CPoint point)
     {
-        ehq((CWnd*)b);
+        Default((CWnd*)b);
         if (b->Unknown_0x54 != 0)
         {
-            duz((CRotaryChuckDialog*)ein(GetParent(b->_hWnd)));
+            duz((CRotaryChuckDialog*)WndFromHandle(GetParent(b->_hWnd)));
         }
         
     }
     
     internal static CRuntimeClass* FlyMarkingGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
     
     internal static void FlyMarkingDoDataExchange(CFlyMarkingDlg* b, CDataExchange* pDX)
@@ -1010,7 +1010,7 @@ internal unsafe partial class Module1
     
     internal static AFX_MSGMAP* FlyMarkingGetMessageMap(CFlyMarkingDlg* b)
     {
-        return dsf();
+        return FlyMarkingDlgGetThisMessageMap();
     }
     
     internal static void dsh(CFlyMarkingDlg* b)
@@ -1027,44 +1027,44 @@ internal unsafe partial class Module1
     {
         b->Unknown_0x9C = 0;
         SendMessageW(b->Unknown_0x218, 334u, (nuint)0, 0);
-        eid((CWnd*)b, 0);
+        UpdateData((CWnd*)b, 0);
     }
     
     internal static void dsl(CFlyMarkingDlg* b)
     {
         b->Unknown_0x9C = 1;
         SendMessageW(b->Unknown_0x218, 334u, (nuint)1, 0);
-        eid((CWnd*)b, 0);
+        UpdateData((CWnd*)b, 0);
     }
     
     internal static void dsm(CFlyMarkingDlg* b)
     {
         b->Unknown_0x9C = 2;
         SendMessageW(b->Unknown_0x218, 334u, (nuint)2, 0);
-        eid((CWnd*)b, 0);
+        UpdateData((CWnd*)b, 0);
     }
     
     internal static void dsn(CFlyMarkingDlg* b)
     {
         b->Unknown_0x9C = 3;
         SendMessageW(b->Unknown_0x218, 334u, (nuint)3, 0);
-        eid((CWnd*)b, 0);
+        UpdateData((CWnd*)b, 0);
     }
     
     internal static void dso(CFlyMarkingDlg* b)
     {
-        eid((CWnd*)b, 1);
+        UpdateData((CWnd*)b, 1);
     }
     
     internal static void FlyMarkingOnTimer(CFlyMarkingDlg* b, uint nIDEvent)
     {
         AfxGetModuleState();
-        ehq((CWnd*)b);
+        Default((CWnd*)b);
     }
     
     internal static CRuntimeClass* MinMaxGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
     
     internal static void MinMaxDoDataExchange(CMinMaxDialog* b, CDataExchange* pDX)
@@ -1085,7 +1085,7 @@ internal unsafe partial class Module1
     
     internal static AFX_MSGMAP* MinMaxGetMessageMap(CMinMaxDialog* b)
     {
-        return dtc();
+        return MinMaxDialogGetThisMessageMap();
     }
     
     internal static void dtd(CMinMaxDialog* b)
@@ -1138,7 +1138,7 @@ internal unsafe partial class Module1
     
     internal static AFX_MSGMAP* GetMessageMap(CNumSpinCtrl* b)
     {
-        return dtt();
+        return NumSpinCtrlGetThisMessageMap();
     }
     
     internal static void SetRangeAndDelta(CNumSpinCtrl* b, double lower, double upper, double delta)
@@ -1204,7 +1204,7 @@ internal unsafe partial class Module1
         double newPos;
         newPos = GetPos(b) + (b->Unknown_0x68 * *(int*)((nint)pNMHDR + (nint)16));
         bool wrap;
-        wrap = ((byte)ele((CWnd*)b) & 1) != 0;
+        wrap = ((byte)GetStyle((CWnd*)b) & 1) != 0;
         if (*(int*)((nint)pNMHDR + (nint)16) < 0)
         {
             if (newPos > b->Unknown_0x58)
@@ -1275,7 +1275,7 @@ internal unsafe partial class Module1
     
     internal static int OnCreate(CNumSpinCtrl* b, tagCREATESTRUCTW* lpCreateStruct)
     {
-        if (ehq((CWnd*)b) == -1)
+        if (Default((CWnd*)b) == -1)
         {
             return -1;
         }
@@ -1286,7 +1286,7 @@ internal unsafe partial class Module1
     
     internal static void PreSubclassWindow(CNumSpinCtrl* b)
     {
-        efi((CWnd*)b);
+        PreSubclassWindow((CWnd*)b);
         SetRangeAndDelta(b, b->Unknown_0x58, b->Unknown_0x60, b->Unknown_0x68);
     }
     
@@ -1298,6 +1298,6 @@ internal unsafe partial class Module1
     
     internal static CRuntimeClass* RotaryChuckGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 }

@@ -197,7 +197,7 @@ internal partial class CSWProObjectPropHolder : CSWProPropHolder
     /// </summary>
     public unsafe void CreatePropertyTable(CSWProItem* pItem, string typeLibName)
     {
-        CreatePropertyTable(new string(Module1.ehb((ATL.bw*)&pItem->field_0x150)));
+        CreatePropertyTable(new string(Module1.GetString((ATL.CSimpleStringT_wchar_t_1*)&pItem->field_0x150)));
         return;
     }
 

@@ -28,7 +28,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static sbyte* CString2Char(ATL.CString* str)
     {
-        return (sbyte*)Marshal.StringToHGlobalAnsi(new string(ehb((ATL.bw*)str)));
+        return (sbyte*)Marshal.StringToHGlobalAnsi(new string(GetString((ATL.CSimpleStringT_wchar_t_1*)str)));
     }
 
     /// <summary>
@@ -36,7 +36,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static char* GetString(ATL.CSimpleStringW* str)
     {
-        return ehb((ATL.bw*)str);
+        return GetString((ATL.CSimpleStringT_wchar_t_1*)str);
     }
 
     /// <summary>
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
         CSWProView* view = MainFrame.ActiveView;
         int index = ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex;
         CObList* items = &view->_pDocument->Unknown_0x54;
-        void* position = euy(items, index);
+        void* position = FindIndex(items, index);
         if (position == null)
         {
             AfxThrowInvalidArgException();
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
     internal static void OnObjectCheckChanged(CDockableDlg* b, object sender, EventArgs e)
     {
         CSWProView* view = MainFrame.ActiveView;
-        CObList.CNode* node = (CObList.CNode*)euy(&view->_pDocument->Unknown_0x54, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
+        CObList.CNode* node = (CObList.CNode*)FindIndex(&view->_pDocument->Unknown_0x54, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
         if (node == null)
         {
             AfxThrowInvalidArgException();
@@ -96,10 +96,10 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void OnObjectNameChanged(CDockableDlg* b, object sender, EventArgs e)
     {
-        ATL.af name;
+        ATL.CStringT_wchar_t_StrTraitMFC_DLL name;
         *(int*)&name = 0;
         SetNativeString(&name, ((TreeNode)sender).Text);
         RenameItemAt(MainFrame.ActiveView, &name, ((DockableDlg.ObjectSelectionEventArg)e).selectionIndex);
-        egv(&name);
+        StringDestruct(&name);
     }
 }

@@ -338,7 +338,7 @@ internal unsafe partial class Module1
 
     internal static CRuntimeClass* AdminLoginGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static void DoDataExchange(CAdminLoginDlg* dialog, CDataExchange* pDX)
@@ -349,12 +349,12 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* GetMessageMap(CAdminLoginDlg* dialog)
     {
-        return ceq();
+        return AdminLoginDlgGetThisMessageMap();
     }
 
     internal static void OnOK(CAdminLoginDlg* dialog)
     {
-        if (egc((CWnd*)((nint)dialog + 212)) > 1)
+        if (GetWindowTextLength((CWnd*)((nint)dialog + 212)) > 1)
         {
             cet(dialog);
         }
@@ -362,7 +362,7 @@ internal unsafe partial class Module1
         {
             *(int*)((nint)dialog + 120) = 0;
             *(int*)((nint)dialog + 124) = 0;
-            egb((CDialog*)dialog, 1);
+            EndDialog((CDialog*)dialog, 1);
         }
     }
 
@@ -370,12 +370,12 @@ internal unsafe partial class Module1
     {
         *(int*)((nint)dialog + 120) = 0;
         *(int*)((nint)dialog + 124) = 0;
-        egb((CDialog*)dialog, 1);
+        EndDialog((CDialog*)dialog, 1);
     }
 
     internal static int Create(CDialog* dialog, uint nIDTemplate, CWnd* pParentWnd)
     {
-        return ceu(dialog, (ushort)nIDTemplate, pParentWnd);
+        return Create(dialog, (ushort)nIDTemplate, pParentWnd);
     }
 
     internal static void EndModalState(CWnd* wnd)
@@ -414,7 +414,7 @@ internal unsafe partial class Module1
         return ehj();
     }
 
-    internal static void TempBufferDestruct(ATL.cd* data)
+    internal static void TempBufferDestruct(ATL.CTempBuffer_char* data)
     {
         if (!(*(sbyte**)data == (sbyte*)((nint)data + 4)))
         {
@@ -422,7 +422,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void TempBufferDestruct(ATL.ce* data)
+    internal static void TempBufferDestruct(ATL.CTempBuffer_wchar_t* data)
     {
         if (!(*(char**)data == (char*)((nint)data + 4)))
         {
@@ -430,17 +430,17 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void FreeHeap(ATL.cd* data)
+    internal static void FreeHeap(ATL.CTempBuffer_char* data)
     {
         free(*(sbyte**)data);
     }
 
-    internal static void FreeHeap(ATL.ce* data)
+    internal static void FreeHeap(ATL.CTempBuffer_wchar_t* data)
     {
         free(*(char**)data);
     }
 
-    internal static void AllocateHeap(ATL.cd* data, uint nBytes)
+    internal static void AllocateHeap(ATL.CTempBuffer_char* data, uint nBytes)
     {
         sbyte* buffer = (sbyte*)malloc(nBytes);
         if (buffer == null)
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
         *(sbyte**)data = buffer;
     }
 
-    internal static void AllocateHeap(ATL.ce* data, uint nBytes)
+    internal static void AllocateHeap(ATL.CTempBuffer_wchar_t* data, uint nBytes)
     {
         char* buffer = (char*)malloc(nBytes);
         if (buffer == null)
@@ -494,22 +494,22 @@ internal unsafe partial class Module1
         *(int*)((nint)info + 4) = 0;
     }
 
-    internal static void DestroyWnd(Microsoft.VisualC.MFC.ci* dialog)
+    internal static void DestroyWnd(Microsoft.VisualC.MFC.CWinFormsControl_MainForm* dialog)
     {
-        egi((CWnd*)dialog);
+        WndDestruct((CWnd*)dialog);
     }
 
     internal static int OnInitDialog(CAutoZLiftWrapperDlg* dialog)
     {
-        int result = OnInitDialog((Microsoft.VisualC.MFC.ch*)dialog);
-        ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
-        ehv((CWnd*)dialog, 0x101u, 4u, 0u);
+        int result = OnInitDialog((Microsoft.VisualC.MFC.CWinFormsDialog_MainForm*)dialog);
+        ModifyStyle((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
+        ModifyStyleEx((CWnd*)dialog, 0x101u, 4u, 0u);
         msclr.delegate_map.@internal.delegate_proxy_factory_CAutoZLiftWrapperDlg* proxies = (msclr.delegate_map.@internal.delegate_proxy_factory_CAutoZLiftWrapperDlg*)((nint)dialog + 204);
         GCHandle mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         ((AutoZLift.MainForm)mainFormHandle.Target).MoveCompleted += new EventHandler(GetDelegateProxy(proxies, dialog).OnMoveCompleted);
         mainFormHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         ((AutoZLift.MainForm)mainFormHandle.Target).PreferenceChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnPreferenceChanged);
-        ehu((CWnd*)dialog, 100, 100, 530, 550, 0);
+        MoveWindow((CWnd*)dialog, 100, 100, 530, 550, 0);
         return result;
     }
 
@@ -650,7 +650,7 @@ internal unsafe partial class Module1
         return 1;
     }
 
-    internal static ATL.de* W2CWConstruct(ATL.de* str, char* psz)
+    internal static ATL.CW2CW* W2CWConstruct(ATL.CW2CW* str, char* psz)
     {
         *(char**)str = psz;
         return str;
@@ -773,10 +773,10 @@ internal unsafe partial class Module1
             }
         }
 
-        eiy((CRectTracker*)tracker, nHandle, lpRect);
+        AdjustRect((CRectTracker*)tracker, nHandle, lpRect);
     }
 
-    internal static IDispatch* OperatorArrow(er* pointer)
+    internal static IDispatch* OperatorArrow(_com_ptr_t_IDispatch* pointer)
     {
         if (*(IDispatch**)pointer == null)
         {
@@ -840,12 +840,12 @@ internal unsafe partial class Module1
 
     internal static AFX_MSGMAP* GetMessageMap(CDockableBar* bar)
     {
-        return cis();
+        return DockableBarGetThisMessageMap();
     }
 
     internal static void OnUpdateCmdUI(CDockableBar* bar, CFrameWnd* pTarget, int bDisableIfNoHndler)
     {
-        eke((CWnd*)bar, (CCmdTarget*)pTarget, bDisableIfNoHndler);
+        UpdateDialogControls((CWnd*)bar, (CCmdTarget*)pTarget, bDisableIfNoHndler);
     }
 
     internal static int OnSetCursor(CDockableBar* bar, CWnd* pWnd, uint nHitTest, uint message)
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
                 break;
 
             default:
-                result = ehq((CWnd*)bar);
+                result = Default((CWnd*)bar);
                 break;
         }
 
@@ -886,7 +886,7 @@ internal unsafe partial class Module1
             ReleaseCapture();
         }
 
-        ehq((CWnd*)bar);
+        Default((CWnd*)bar);
     }
 
     internal static CPoint* ClientToWnd(CDockableBar* bar, CPoint* point)
@@ -927,21 +927,21 @@ internal unsafe partial class Module1
         return rect;
     }
 
-    internal static void DestroyWnd(Microsoft.VisualC.MFC.ei* dialog)
+    internal static void DestroyWnd(Microsoft.VisualC.MFC.CWinFormsControl_DockableDlgControl* dialog)
     {
-        egi((CWnd*)dialog);
+        WndDestruct((CWnd*)dialog);
     }
 
     internal static AFX_MSGMAP* GetMessageMap(CDockableDlg* dialog)
     {
-        return cjx();
+        return DockableDlgGetThisMessageMap();
     }
 
     internal static int OnInitDialog(CDockableDlg* dialog)
     {
-        int result = OnInitDialog((Microsoft.VisualC.MFC.eh*)dialog);
-        ehw((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
-        ehv((CWnd*)dialog, 0x101u, 4u, 0u);
+        int result = OnInitDialog((Microsoft.VisualC.MFC.CWinFormsDialog_DockableDlgControl*)dialog);
+        ModifyStyle((CWnd*)dialog, 0x86C90080u, 0x40000000u, 0u);
+        ModifyStyleEx((CWnd*)dialog, 0x101u, 4u, 0u);
         msclr.delegate_map.@internal.delegate_proxy_factory_CDockableDlg* proxies = (msclr.delegate_map.@internal.delegate_proxy_factory_CDockableDlg*)((nint)dialog + 204);
         GCHandle controlHandle = (GCHandle)new IntPtr(*(int*)((nint)dialog + 200));
         ((DockableDlg.DockableDlgControl)controlHandle.Target).ObjectSelectChanged += new EventHandler(GetDelegateProxy(proxies, dialog).OnObjectSelectChanged);
@@ -958,7 +958,7 @@ internal unsafe partial class Module1
 
     internal static void OnSize(CDockableDlg* dialog, uint nType, int cx, int cy)
     {
-        OnSize((Microsoft.VisualC.MFC.eh*)dialog, nType, cx, cy);
+        OnSize((Microsoft.VisualC.MFC.CWinFormsDialog_DockableDlgControl*)dialog, nType, cx, cy);
         RedrawWindow(((CWnd*)dialog)->m_hWnd, null, null, 0x185u);
     }
 }

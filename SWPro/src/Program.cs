@@ -18,7 +18,7 @@ namespace SWPro
             try
             {
                 SingleMutex* mutex = (SingleMutex*)global::Module1.@new((uint)sizeof(SingleMutex));
-                ATL.af* name = (ATL.af*)global::Module1.@new((uint)sizeof(ATL.af));
+                ATL.CStringT_wchar_t_StrTraitMFC_DLL* name = (ATL.CStringT_wchar_t_StrTraitMFC_DLL*)global::Module1.@new((uint)sizeof(ATL.CStringT_wchar_t_StrTraitMFC_DLL));
                 global::Module1.SetNativeString(name, Application.ProductName);
                 if (!global::Module1.Create(mutex, name))
                     throw new AppException(AppException.ExceptionCodes.ENFORCESINGLEINSTANCE);

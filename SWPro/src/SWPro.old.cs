@@ -65,7 +65,7 @@ internal partial class Module1
     }
     internal static unsafe CRuntimeClass* RMISocketThreadGetBaseClass()
     {
-        return Module1.epb();
+        return Module1.WinThreadGetThisClass();
     }
     internal static unsafe int InitInstance(CRMISocketThread* b)
     {
@@ -98,7 +98,7 @@ internal partial class Module1
         Module1.SetTimer(0, 100u, 1000u, null);
         return 1;
     }
-    internal static unsafe void W2ADestruct(ATL.gr* b)
+    internal static unsafe void W2ADestruct(ATL.CW2A* b)
     {
         sbyte* result = (sbyte*)*(int*)b;
         if ((nint)result != (nint)b + 4)
@@ -106,7 +106,7 @@ internal partial class Module1
             Module1.free((void*)result);
         }
     }
-    internal static unsafe void Init(ATL.gr* b, char* psz, uint nConvertCodePage)
+    internal static unsafe void Init(ATL.CW2A* b, char* psz, uint nConvertCodePage)
     {
         if (psz == null)
         {
@@ -198,7 +198,7 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CRulerBar* b)
     {
-        return Module1.cum();
+        return Module1.RulerBarGetThisMessageMap();
     }
     internal static unsafe void SetMeasurement(CRulerBar* b, int enumValue)
     {
@@ -206,7 +206,7 @@ internal partial class Module1
         Module1.InvalidateRect(*(int*)((nint)b + 32), null, 1);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Create(SingleMutex* b, ATL.af* name)
+    internal static unsafe bool Create(SingleMutex* b, ATL.CStringT_wchar_t_StrTraitMFC_DLL* name)
     {
         _SECURITY_ATTRIBUTES* ptr = (_SECURITY_ATTRIBUTES*)Module1.@new(12u);
         bool result = false;
@@ -215,7 +215,7 @@ internal partial class Module1
             *(int*)ptr = 12;
             *(int*)((nint)ptr + 4) = 0;
             *(int*)((nint)ptr + 8) = 0;
-            void* ptr2 = Module1.CreateMutexW(ptr, 1, Module1.ehb((ATL.bw*)name));
+            void* ptr2 = Module1.CreateMutexW(ptr, 1, Module1.GetString((ATL.CSimpleStringT_wchar_t_1*)name));
             *(int*)b = (int)ptr2;
             if (ptr2 != null && Module1.GetLastError() != 183u)
             {
@@ -250,7 +250,7 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CSWProApp* b)
     {
-        return Module1.cwa();
+        return Module1.SWProAppGetThisMessageMap();
     }
     internal static unsafe void SaveSecuritySetting(CSWProApp* b)
     {
@@ -322,7 +322,7 @@ internal partial class Module1
                 }
             }
         }
-        return Module1.eox((CWinThread*)b, pMsg);
+        return Module1.PreTranslateMessage((CWinThread*)b, pMsg);
     }
     internal static unsafe void SaveChuckPreferences(CSWProApp* b)
     {
@@ -418,27 +418,27 @@ internal partial class Module1
     }
     internal static unsafe int cwr(CSWProApp* b)
     {
-        return Module1.esw((CWinApp*)b);
+        return Module1.ExitInstance((CWinApp*)b);
     }
     internal static unsafe void DoDataExchange(CAboutDlg* b, CDataExchange* pDX)
     {
     }
     internal static unsafe void cxm(CAboutDlg* b, uint nFlags, CPoint point)
     {
-        Module1.egb((CDialog*)b, 1);
+        Module1.EndDialog((CDialog*)b, 1);
     }
     internal static unsafe int OnCreate(CAboutDlg* b, tagCREATESTRUCTW* lpCreateStruct)
     {
-        if (Module1.ehq((CWnd*)b) == -1)
+        if (Module1.Default((CWnd*)b) == -1)
         {
             return -1;
         }
-        Module1.eim((CWnd*)b, null, 0, 0, 594, 328, 2u);
+        Module1.SetWindowPos((CWnd*)b, null, 0, 0, 594, 328, 2u);
         return 0;
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CAboutDlg* b)
     {
-        return Module1.cxq();
+        return Module1.AboutDlgGetThisMessageMap();
     }
     internal static unsafe void cyq(CSWProApp* b)
     {
@@ -467,9 +467,9 @@ internal partial class Module1
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
         return (System.Collections.ArrayList)gCHandle.Target;
     }
-    internal static unsafe ATL.af* GetPathName(CDocument* b)
+    internal static unsafe ATL.CStringT_wchar_t_StrTraitMFC_DLL* GetPathName(CDocument* b)
     {
-        return (ATL.af*)((nint)b + 36);
+        return (ATL.CStringT_wchar_t_StrTraitMFC_DLL*)((nint)b + 36);
     }
     internal static unsafe void UpdateWindow(CWnd* b)
     {
@@ -511,16 +511,16 @@ internal partial class Module1
     }
     internal static unsafe CRuntimeClass* SWProDocGetBaseClass()
     {
-        return Module1.evh();
+        return Module1.OleDocumentGetThisClass();
     }
     internal static unsafe void DestroyObArray(ir* b)
     {
-        Module1.evb((CObArray*)b);
+        Module1.ObArrayDestruct((CObArray*)b);
     }
     internal static unsafe void Serialize(CSWProDoc* b, CArchive* ar)
     {
     }
-    internal static unsafe DockableDlg.DockableDlgControl GetDockableDlgControl(Microsoft.VisualC.MFC.eh* b)
+    internal static unsafe DockableDlg.DockableDlgControl GetDockableDlgControl(Microsoft.VisualC.MFC.CWinFormsDialog_DockableDlgControl* b)
     {
         System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 200)));
         return (DockableDlg.DockableDlgControl)gCHandle.Target;
@@ -533,9 +533,9 @@ internal partial class Module1
     {
         return *(int*)((nint)b + 72);
     }
-    internal static unsafe void SetAlias(CSWProItem* b, ATL.af* @alias)
+    internal static unsafe void SetAlias(CSWProItem* b, ATL.CStringT_wchar_t_StrTraitMFC_DLL* @alias)
     {
-        Module1.egf((ATL.af*)((nint)b + 340), @alias);
+        Module1.StringAssign((ATL.CStringT_wchar_t_StrTraitMFC_DLL*)((nint)b + 340), @alias);
     }
     internal static unsafe int AddMarkingObject(CSWProDocHelper* b, object markingObject)
     {
@@ -986,7 +986,7 @@ internal partial class Module1
     }
     internal static unsafe CRuntimeClass* SWProItemGetBaseClass()
     {
-        return Module1.exj();
+        return Module1.OleClientItemGetThisClass();
     }
     internal static unsafe void SetHidden(CSWProItem* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool hidden)
     {

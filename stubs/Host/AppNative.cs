@@ -28,27 +28,27 @@ internal unsafe partial class Module1
     }
 
     // CWinFormsDialog / CWinFormsView OnInitDialog and OnSize: the host created the control already.
-    internal static int OnInitDialog(Microsoft.VisualC.MFC.ch* dialog)
+    internal static int OnInitDialog(Microsoft.VisualC.MFC.CWinFormsDialog_MainForm* dialog)
     {
         return 1;
     }
 
-    internal static int OnInitDialog(Microsoft.VisualC.MFC.eh* dialog)
+    internal static int OnInitDialog(Microsoft.VisualC.MFC.CWinFormsDialog_DockableDlgControl* dialog)
     {
         return 1;
     }
 
-    internal static void OnSize(Microsoft.VisualC.MFC.eh* dialog, uint nType, int cx, int cy)
+    internal static void OnSize(Microsoft.VisualC.MFC.CWinFormsDialog_DockableDlgControl* dialog, uint nType, int cx, int cy)
     {
         ResizeHostedControl(dialog, cx, cy);
     }
 
-    internal static void OnSize(Microsoft.VisualC.MFC.ej* dialog, uint nType, int cx, int cy)
+    internal static void OnSize(Microsoft.VisualC.MFC.CWinFormsDialog_DockableToolstripMain* dialog, uint nType, int cx, int cy)
     {
         ResizeHostedControl(dialog, cx, cy);
     }
 
-    internal static void OnSize(Microsoft.VisualC.MFC.el* dialog, uint nType, int cx, int cy)
+    internal static void OnSize(Microsoft.VisualC.MFC.CWinFormsDialog_DockableToolstripTools* dialog, uint nType, int cx, int cy)
     {
         ResizeHostedControl(dialog, cx, cy);
     }
@@ -114,15 +114,15 @@ internal unsafe partial class Module1
     }
 
     // CArray::SetSize of the status bar panes and of the GUID array.
-    internal static void SetSize(fd* b, int nNewSize, int nGrowBy)
+    internal static void SetSize(CArray_STATUSBAR_PANE_CTRL* b, int nNewSize, int nGrowBy)
     {
     }
 
-    internal static void SetSize(fe* b, int nNewSize, int nGrowBy)
+    internal static void SetSize(CArray_STATUSBAR_PANE* b, int nNewSize, int nGrowBy)
     {
     }
 
-    internal static void SetSize(ix* b, int nNewSize, int nGrowBy)
+    internal static void SetSize(CArray_GUID* b, int nNewSize, int nGrowBy)
     {
     }
 

@@ -20,7 +20,7 @@ public unsafe struct CSWProItem
     /// The item's name; its alias follows at 340.
     /// </summary>
     [FieldOffset(0x150)]
-    public ATL.af field_0x150;
+    public ATL.CStringT_wchar_t_StrTraitMFC_DLL field_0x150;
     /// <summary>
     /// The item's place in document pixels.
     /// </summary>

@@ -1,9 +1,10 @@
 /*
- * Stand-in for the ATL CStringT members the program's native-compiled code imports (obfuscated e*
- * names): construction by copy, assignment, destruction, the character buffer, the length and one
- * character. All the CStringT types (ATL.CString, af, bw, CStringW, CSimpleStringW) share one
- * layout here: a 32-bit word holding the pinned GCHandle of a zero-terminated char array, or 0 for
- * the empty string, so the buffer handed out stays put while the string lives.
+ * Stand-in for the ATL CStringT members the program's native-compiled code imports: construction
+ * by copy, assignment, destruction, the character buffer, the length and one character. All the
+ * CStringT types (ATL.CString, CStringT_wchar_t_StrTraitMFC_DLL, CSimpleStringT_wchar_t_1, CStringW,
+ * CSimpleStringW) share one layout here: a 32-bit word holding the pinned GCHandle of a
+ * zero-terminated char array, or 0 for the empty string, so the buffer handed out stays put while
+ * the string lives.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -51,7 +52,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The zero-terminated characters (operator PCXSTR).
     /// </summary>
-    internal static char* ehb(ATL.bw* str)
+    internal static char* GetString(ATL.CSimpleStringT_wchar_t_1* str)
     {
         int handle = *(int*)str;
         return (char*)(handle == 0 ? emptyString : GCHandle.FromIntPtr(new IntPtr(handle))).AddrOfPinnedObject();
@@ -60,7 +61,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// GetLength.
     /// </summary>
-    internal static int ehc(ATL.bw* str)
+    internal static int GetLength(ATL.CSimpleStringT_wchar_t_1* str)
     {
         return NativeChars(str).Length - 1;
     }
@@ -68,9 +69,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// GetAt; the index must lie within the string.
     /// </summary>
-    internal static char eqr(ATL.bw* str, int iChar)
+    internal static char GetAt(ATL.CSimpleStringT_wchar_t_1* str, int iChar)
     {
-        if (iChar < 0 || iChar >= ehc(str))
+        if (iChar < 0 || iChar >= GetLength(str))
         {
             AfxThrowInvalidArgException();
         }
@@ -80,7 +81,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The copy constructor: dest is raw memory.
     /// </summary>
-    internal static void egw(ATL.@CString* dest, ATL.@CString* src)
+    internal static void StringConstruct(ATL.@CString* dest, ATL.@CString* src)
     {
         *(int*)dest = 0;
         SetNativeString(dest, ManagedString(src));
@@ -89,7 +90,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assignment.
     /// </summary>
-    internal static void egf(ATL.af* dest, ATL.af* src)
+    internal static void StringAssign(ATL.CStringT_wchar_t_StrTraitMFC_DLL* dest, ATL.CStringT_wchar_t_StrTraitMFC_DLL* src)
     {
         SetNativeString(dest, ManagedString(src));
     }
@@ -97,12 +98,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// The destructor.
     /// </summary>
-    internal static void egv(ATL.@CString* str)
+    internal static void StringDestruct(ATL.@CString* str)
     {
         FreeNativeString(str);
     }
 
-    internal static void egv(ATL.af* str)
+    internal static void StringDestruct(ATL.CStringT_wchar_t_StrTraitMFC_DLL* str)
     {
         FreeNativeString(str);
     }

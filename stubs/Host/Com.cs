@@ -41,7 +41,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// COleVariant's copy constructor; a BSTR is copied, any other value taken as it is.
     /// </summary>
-    internal static COleVariant* cfx(COleVariant* variant, COleVariant* source)
+    internal static COleVariant* OleVariantConstruct(COleVariant* variant, COleVariant* source)
     {
         *(tagVARIANT*)variant = *(tagVARIANT*)source;
         if (*(ushort*)source == VT_BSTR)
@@ -72,22 +72,22 @@ internal unsafe partial class Module1
     }
 
     // The _com_ptr_t queries: the native OLE object they ask is not here.
-    internal static int djr(jf* b, IOleObject* p)
+    internal static int _QueryInterface(_com_ptr_t_IPersistStreamInit* b, IOleObject* p)
     {
         return E_NOINTERFACE;
     }
 
-    internal static int djs(jh* b, IOleObject* p)
+    internal static int _QueryInterface(jh* b, IOleObject* p)
     {
         return E_NOINTERFACE;
     }
 
-    internal static int dju(jg* b, IOleObject* p)
+    internal static int _QueryInterface(jg* b, IOleObject* p)
     {
         return E_NOINTERFACE;
     }
 
-    internal static int djv(jj* b, IUnknown* p)
+    internal static int _QueryInterface(jj* b, IUnknown* p)
     {
         return E_NOINTERFACE;
     }
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// COleDispatchDriver::GetProperty of an item's server: no server, so the value stays empty.
     /// </summary>
-    internal static void dkc(IDispatch* pDispatch, int dispID, tagVARIANT* pValue)
+    internal static void GetProperty(IDispatch* pDispatch, int dispID, tagVARIANT* pValue)
     {
         AfxVariantInit(pValue);
     }

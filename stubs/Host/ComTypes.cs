@@ -104,7 +104,7 @@ public unsafe struct _bstr_t
 /// <summary>
 /// _com_ptr_t&lt;IPersistStreamInit&gt;.
 /// </summary>
-public unsafe struct jf
+public unsafe struct _com_ptr_t_IPersistStreamInit
 {
     public IPersistStreamInit* _Pointer;
 }
@@ -112,7 +112,7 @@ public unsafe struct jf
 /// <summary>
 /// _com_ptr_t&lt;IStream&gt;.
 /// </summary>
-public unsafe struct ji
+public unsafe struct _com_ptr_t_IStream
 {
     public IStream* _Pointer;
 }
@@ -132,6 +132,6 @@ public struct jj
 /// <summary>
 /// A COM interface pointer holder; the pointer is its first word.
 /// </summary>
-public struct er
+public struct _com_ptr_t_IDispatch
 {
 }

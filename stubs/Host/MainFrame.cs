@@ -133,7 +133,7 @@ internal unsafe class MainFrame : Form
         objectTree.ObjectCheckChanged += delegate { drawing.Invalidate(); };
         objectTree.ObjectDeletePressed += delegate { selectedIndex = -1; markingGrid.SelectedObject = positionGrid.SelectedObject = null; ObjectsChanged(); };
         objectTree.ObjectNameChanged += delegate { drawing.Invalidate(); };
-        zLift.Load += delegate { global::Module1.GetMainForm((Microsoft.VisualC.MFC.ch*)zLiftDlg).SetUnitOfLength((int)units); };
+        zLift.Load += delegate { global::Module1.GetMainForm((Microsoft.VisualC.MFC.CWinFormsDialog_MainForm*)zLiftDlg).SetUnitOfLength((int)units); };
     }
 
     /// <summary>
@@ -339,13 +339,13 @@ internal unsafe class MainFrame : Form
     /// </summary>
     private void ObjectsChanged()
     {
-        toolstripMain.SetMarkingObjects(global::Module1.euy(&document->Unknown_0x54, 0) != null);
+        toolstripMain.SetMarkingObjects(global::Module1.FindIndex(&document->Unknown_0x54, 0) != null);
         drawing.Invalidate();
     }
 
     private void drawing_Paint(object sender, PaintEventArgs e)
     {
-        for (CObList.CNode* node = (CObList.CNode*)global::Module1.euy(&document->Unknown_0x54, 0); node != null; node = (CObList.CNode*)node->pNext)
+        for (CObList.CNode* node = (CObList.CNode*)global::Module1.FindIndex(&document->Unknown_0x54, 0); node != null; node = (CObList.CNode*)node->pNext)
         {
             if (global::Module1.IsHidden(node->_data))
             {
@@ -354,7 +354,7 @@ internal unsafe class MainFrame : Form
             CRectFloat* position = &node->_data->_position;
             RectangleF bounds = RectangleF.FromLTRB(position->left, position->top, position->right, position->bottom);
             e.Graphics.DrawRectangle(Pens.Black, bounds.X, bounds.Y, bounds.Width, bounds.Height);
-            e.Graphics.DrawString(new string(global::Module1.ehb((ATL.bw*)&node->_data->field_0x150)), Font, Brushes.Black, bounds.Location);
+            e.Graphics.DrawString(new string(global::Module1.GetString((ATL.CSimpleStringT_wchar_t_1*)&node->_data->field_0x150)), Font, Brushes.Black, bounds.Location);
         }
     }
 
@@ -385,7 +385,7 @@ internal unsafe class MainFrame : Form
         if (dialog.ShowDialog(this) == DialogResult.OK && dialog.m_Measurements != units)
         {
             units = dialog.m_Measurements;
-            global::Module1.GetMainForm((Microsoft.VisualC.MFC.ch*)zLiftDlg).SetUnitOfLength((int)units);
+            global::Module1.GetMainForm((Microsoft.VisualC.MFC.CWinFormsDialog_MainForm*)zLiftDlg).SetUnitOfLength((int)units);
             foreach (MarkingObject markingObject in global::Module1.GetMarkingObjects(global::Module1.GetDocHelper(document)))
             {
                 for (int i = 0; i < markingObject.Count; i++)
@@ -409,7 +409,7 @@ internal unsafe class MainFrame : Form
             Report("No object selected");
             return;
         }
-        if (!global::Module1.GetMainForm((Microsoft.VisualC.MFC.ch*)zLiftDlg).GetEnableZControl())
+        if (!global::Module1.GetMainForm((Microsoft.VisualC.MFC.CWinFormsDialog_MainForm*)zLiftDlg).GetEnableZControl())
         {
             Report("Z control is off");
             return;
@@ -476,7 +476,7 @@ internal unsafe class MainFrame : Form
         tagMarkingInfoInDACUnits* data = (tagMarkingInfoInDACUnits*)global::Module1.@new((uint)((count + 1) * sizeof(tagMarkingInfoInDACUnits)));
         MarkingHelper helper = new MarkingHelper();
         int i = 0;
-        for (CObList.CNode* node = (CObList.CNode*)global::Module1.euy(&document->Unknown_0x54, 0); node != null; node = (CObList.CNode*)node->pNext, i++)
+        for (CObList.CNode* node = (CObList.CNode*)global::Module1.FindIndex(&document->Unknown_0x54, 0); node != null; node = (CObList.CNode*)node->pNext, i++)
         {
             data[i].chCmd_ = (sbyte)'L';
             data[i].wX_ = (short)node->_data->_position.left;
@@ -490,7 +490,7 @@ internal unsafe class MainFrame : Form
 
     private void NewDocument()
     {
-        while (global::Module1.euy(&document->Unknown_0x54, 0) != null)
+        while (global::Module1.FindIndex(&document->Unknown_0x54, 0) != null)
         {
             global::Module1.ObjectDeletePressed(dockableDlg, null, new ObjectSelectionEventArg(0));
         }

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the MFC library the program's native-compiled code calls: the Afx functions, dialog
- * data exchange, the CWnd, CDialog, CArchive, collection, OLE and frame members it imports (under their
- * obfuscated e and f names), and the message maps and runtime classes of its base classes. A CWnd
+ * data exchange, the CWnd, CDialog, CArchive, collection, OLE and frame members it imports, and the
+ * message maps of its classes and the runtime classes of their base classes. A CWnd
  * here is the window of a hosted Windows Forms control (its m_hWnd), so the window members act on
  * that control. Dialog templates, archives, menus, OLE servers and databases of the native frame
  * do not exist on this side: data exchange finds no dialog item, an archive reads nothing.
@@ -18,7 +18,7 @@ internal unsafe partial class Module1
     private static CRuntimeClass* baseRuntimeClass;
 
     /// <summary>
-    /// The message map of a base class that adds no entries of its own.
+    /// The message map of a class: none has entries on this side.
     /// </summary>
     private static AFX_MSGMAP* EmptyMessageMap()
     {
@@ -46,42 +46,42 @@ internal unsafe partial class Module1
         return wnd == null ? null : HostedControl(wnd->m_hWnd);
     }
 
-    internal static AFX_MSGMAP* ceq() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cis() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cjx() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* clb() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cme() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cno() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cou() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cum() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cwa() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* cxq() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dkl() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* drn() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dru() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dsf() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dtc() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dtt() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dup() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dwn() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dyy() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* dzp() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* ead() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* eap() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* ebd() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* ebu() { return EmptyMessageMap(); }
-    internal static AFX_MSGMAP* ecg() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* AdminLoginDlgGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* DockableBarGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* DockableDlgGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* DockableDlgTSMainGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* DockableDlgTSToolsGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* ExtStatusControlBarGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* MainFrameGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* RulerBarGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* SWProAppGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* AboutDlgGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* SWProViewGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* AutoDownloadDlgGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* ButtonCtrlGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* FlyMarkingDlgGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* MinMaxDialogGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* NumSpinCtrlGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* RotaryChuckGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* UIDPage1GetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* DatabaseSettingGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* RelinkGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* TemplateGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* AimingDiodeGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* CenterAdjustmentGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* DistortionCorrectionGetThisMessageMap() { return EmptyMessageMap(); }
+    internal static AFX_MSGMAP* RMISystemMaintenanceGetThisMessageMap() { return EmptyMessageMap(); }
 
-    internal static CRuntimeClass* egz() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* DialogGetThisClass() { return BaseRuntimeClass(); }
     internal static CRuntimeClass* ehj() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* eni() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* epb() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* evh() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* exj() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* ezy() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* fbv() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* fcj() { return BaseRuntimeClass(); }
-    internal static CRuntimeClass* fdo() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* FrameWndGetThisClass() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* WinThreadGetThisClass() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* OleDocumentGetThisClass() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* OleClientItemGetThisClass() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* ViewGetThisClass() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* PropertyPageGetThisClass() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* PropertySheetGetThisClass() { return BaseRuntimeClass(); }
+    internal static CRuntimeClass* RecordsetGetThisClass() { return BaseRuntimeClass(); }
 
     [DllImport("user32.dll", CharSet = CharSet.Unicode)]
     internal static extern int LoadStringW(void* hInstance, uint uID, char* lpBuffer, int cchBufferMax);
@@ -179,7 +179,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::FromHandle: a temporary CWnd for the window.
     /// </summary>
-    internal static CWnd* ein(HWND__* hWnd)
+    internal static CWnd* WndFromHandle(HWND__* hWnd)
     {
         if (hWnd == null)
         {
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::Default: no default window procedure answers here.
     /// </summary>
-    internal static int ehq(CWnd* wnd)
+    internal static int Default(CWnd* wnd)
     {
         return 0;
     }
@@ -201,14 +201,14 @@ internal unsafe partial class Module1
     /// <summary>
     /// ~CWnd of the native window objects; their memory and handles belong to the host.
     /// </summary>
-    internal static void egi(CWnd* wnd)
+    internal static void WndDestruct(CWnd* wnd)
     {
     }
 
     /// <summary>
     /// CWnd::DestroyWindow.
     /// </summary>
-    internal static int eff(CWnd* wnd)
+    internal static int DestroyWindow(CWnd* wnd)
     {
         Control control = HostedControl(wnd);
         control?.Dispose();
@@ -218,7 +218,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::UpdateData.
     /// </summary>
-    internal static int eid(CWnd* wnd, int bSaveAndValidate)
+    internal static int UpdateData(CWnd* wnd, int bSaveAndValidate)
     {
         return 1;
     }
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::EnableWindow.
     /// </summary>
-    internal static int eil(CWnd* wnd, int bEnable)
+    internal static int EnableWindow(CWnd* wnd, int bEnable)
     {
         return EnableWindow(wnd->m_hWnd, bEnable);
     }
@@ -234,7 +234,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::IsWindowEnabled.
     /// </summary>
-    internal static int fax(CWnd* wnd)
+    internal static int IsWindowEnabled(CWnd* wnd)
     {
         Control control = HostedControl(wnd);
         return control != null && control.Enabled ? 1 : 0;
@@ -243,7 +243,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::GetSafeOwner: the parent given.
     /// </summary>
-    internal static CWnd* fay(CWnd* pParent, int pWndTop)
+    internal static CWnd* WndGetSafeOwner(CWnd* pParent, int pWndTop)
     {
         return pParent;
     }
@@ -251,20 +251,20 @@ internal unsafe partial class Module1
     /// <summary>
     /// Enables the window object whose address the native code keeps as a 32-bit value.
     /// </summary>
-    internal static void faz(uint pWnd, int bEnable)
+    internal static void WndEnableWindow(uint pWnd, int bEnable)
     {
-        eil((CWnd*)pWnd, bEnable);
+        EnableWindow((CWnd*)pWnd, bEnable);
     }
 
-    internal static void faz(int pWnd, int bEnable)
+    internal static void WndEnableWindow(int pWnd, int bEnable)
     {
-        faz((uint)pWnd, bEnable);
+        WndEnableWindow((uint)pWnd, bEnable);
     }
 
     /// <summary>
     /// CWnd::SetFocus.
     /// </summary>
-    internal static void efz(CWnd* wnd)
+    internal static void SetFocus(CWnd* wnd)
     {
         HostedControl(wnd)?.Focus();
     }
@@ -272,7 +272,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::GetWindowText into a CString.
     /// </summary>
-    internal static void ega(CWnd* wnd, ATL.@CString* rString)
+    internal static void GetWindowText(CWnd* wnd, ATL.@CString* rString)
     {
         Control control = HostedControl(wnd);
         SetNativeString(rString, control == null ? "" : control.Text);
@@ -281,7 +281,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::GetWindowTextLength.
     /// </summary>
-    internal static int egc(CWnd* wnd)
+    internal static int GetWindowTextLength(CWnd* wnd)
     {
         Control control = HostedControl(wnd);
         return control == null ? 0 : control.Text.Length;
@@ -290,7 +290,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::MoveWindow.
     /// </summary>
-    internal static void ehu(CWnd* wnd, int x, int y, int nWidth, int nHeight, int bRepaint)
+    internal static void MoveWindow(CWnd* wnd, int x, int y, int nWidth, int nHeight, int bRepaint)
     {
         HostedControl(wnd)?.SetBounds(x, y, nWidth, nHeight);
     }
@@ -298,7 +298,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::SetWindowPos; flag 1 keeps the size, flag 2 keeps the position.
     /// </summary>
-    internal static void eim(CWnd* wnd, CWnd* pWndInsertAfter, int x, int y, int cx, int cy, uint nFlags)
+    internal static void SetWindowPos(CWnd* wnd, CWnd* pWndInsertAfter, int x, int y, int cx, int cy, uint nFlags)
     {
         Control control = HostedControl(wnd);
         if (control == null)
@@ -318,12 +318,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::ModifyStyle and ModifyStyleEx: Windows Forms controls keep their own styles.
     /// </summary>
-    internal static int ehw(CWnd* wnd, uint dwRemove, uint dwAdd, uint nFlags)
+    internal static int ModifyStyle(CWnd* wnd, uint dwRemove, uint dwAdd, uint nFlags)
     {
         return 1;
     }
 
-    internal static int ehv(CWnd* wnd, uint dwRemove, uint dwAdd, uint nFlags)
+    internal static int ModifyStyleEx(CWnd* wnd, uint dwRemove, uint dwAdd, uint nFlags)
     {
         return 1;
     }
@@ -331,26 +331,26 @@ internal unsafe partial class Module1
     /// <summary>
     /// CWnd::GetStyle: none of the native styles is set.
     /// </summary>
-    internal static uint ele(CWnd* wnd)
+    internal static uint GetStyle(CWnd* wnd)
     {
         return 0;
     }
 
     /// <summary>
-    /// CWnd::OnTimer and CWnd::OnUpdateCmdUI of the bars.
+    /// CWnd::PreSubclassWindow and CWnd::UpdateDialogControls.
     /// </summary>
-    internal static void efi(CWnd* wnd)
+    internal static void PreSubclassWindow(CWnd* wnd)
     {
     }
 
-    internal static void eke(CWnd* wnd, CCmdTarget* pTarget, int bDisableIfNoHndler)
+    internal static void UpdateDialogControls(CWnd* wnd, CCmdTarget* pTarget, int bDisableIfNoHndler)
     {
     }
 
     /// <summary>
     /// CDialog::EndDialog.
     /// </summary>
-    internal static void egb(CDialog* dialog, int nResult)
+    internal static void EndDialog(CDialog* dialog, int nResult)
     {
         Control control = HostedControl((CWnd*)dialog);
         if (control is Form form)
@@ -363,7 +363,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CDialog::OnInitDialog.
     /// </summary>
-    internal static int edf(CDialog* dialog)
+    internal static int OnInitDialog(CDialog* dialog)
     {
         return 1;
     }
@@ -371,30 +371,30 @@ internal unsafe partial class Module1
     /// <summary>
     /// CPropertyPage::OnOK of the preview page: it has no native page behind it.
     /// </summary>
-    internal static void fby(CDialog* dialog)
+    internal static void OnOK(CDialog* dialog)
     {
     }
 
     /// <summary>
     /// CDialog::Create with a template id: no dialog template is here.
     /// </summary>
-    internal static int ceu(CDialog* dialog, ushort nIDTemplate, CWnd* pParentWnd)
+    internal static int Create(CDialog* dialog, ushort nIDTemplate, CWnd* pParentWnd)
     {
         return 0;
     }
 
     // CPropertyPage OnWizardFinish, OnWizardNext, OnSetActive and CPropertySheet::DoModal.
-    internal static int fbg(CPropertyPage* page)
+    internal static int OnWizardFinish(CPropertyPage* page)
     {
         return 1;
     }
 
-    internal static int fbq(CPropertyPage* page)
+    internal static int OnWizardNext(CPropertyPage* page)
     {
         return 0;
     }
 
-    internal static int fbr(CPropertyPage* page)
+    internal static int OnSetActive(CPropertyPage* page)
     {
         return 1;
     }
@@ -402,36 +402,36 @@ internal unsafe partial class Module1
     /// <summary>
     /// IDCANCEL: no property sheet is shown.
     /// </summary>
-    internal static int fcf(CPropertySheet* sheet)
+    internal static int DoModal(CPropertySheet* sheet)
     {
         return 2;
     }
 
     // Control bars and the status bar.
-    internal static int ejm(CControlBar* bar, uint message, uint wParam, int lParam)
+    internal static int WindowProc(CControlBar* bar, uint message, uint wParam, int lParam)
     {
         return 0;
     }
 
-    internal static void eli(CControlBar* bar)
+    internal static void OnDestroy(CControlBar* bar)
     {
     }
 
-    internal static int elj(CControlBar* bar, tagCREATESTRUCTW* lpCreateStruct)
+    internal static int OnCreate(CControlBar* bar, tagCREATESTRUCTW* lpCreateStruct)
     {
         return 0;
     }
 
-    internal static void elo(CProgressCtrl* ctrl)
+    internal static void ProgressCtrlDestruct(CProgressCtrl* ctrl)
     {
     }
 
-    internal static int elp(CStatusBar* bar, int nIndex, uint nID, uint nStyle, int cxWidth)
+    internal static int SetPaneInfo(CStatusBar* bar, int nIndex, uint nID, uint nStyle, int cxWidth)
     {
         return 1;
     }
 
-    internal static int elb(CStatusBar* bar, int nIndex, char* lpszNewText, int bUpdate)
+    internal static int SetPaneText(CStatusBar* bar, int nIndex, char* lpszNewText, int bUpdate)
     {
         return 1;
     }
@@ -439,12 +439,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// CFrameWnd::PreCreateWindow and CView::PreCreateWindow.
     /// </summary>
-    internal static int emo(CFrameWnd* frame, tagCREATESTRUCTW* cs)
+    internal static int PreCreateWindow(CFrameWnd* frame, tagCREATESTRUCTW* cs)
     {
         return 1;
     }
 
-    internal static int ezp(CView* view, tagCREATESTRUCTW* cs)
+    internal static int PreCreateWindow(CView* view, tagCREATESTRUCTW* cs)
     {
         return 1;
     }
@@ -452,17 +452,17 @@ internal unsafe partial class Module1
     /// <summary>
     /// CView::DoPreparePrinting: no printer dialog here.
     /// </summary>
-    internal static int ezm(CView* view, CPrintInfo* pInfo)
+    internal static int DoPreparePrinting(CView* view, CPrintInfo* pInfo)
     {
         return 0;
     }
 
-    internal static void eiy(CRectTracker* tracker, int nHandle, tagRECT* lpRect)
+    internal static void AdjustRect(CRectTracker* tracker, int nHandle, tagRECT* lpRect)
     {
     }
 
     // Menus: CMenu::FromHandle and CMenu::Attach.
-    internal static CMenu* emq(HMENU__* hMenu)
+    internal static CMenu* MenuFromHandle(HMENU__* hMenu)
     {
         if (hMenu == null)
         {
@@ -473,28 +473,28 @@ internal unsafe partial class Module1
         return menu;
     }
 
-    internal static int emr(CMenu* menu, HMENU__* hMenu)
+    internal static int Attach(CMenu* menu, HMENU__* hMenu)
     {
         menu->m_hMenu = hMenu;
         return hMenu != null ? 1 : 0;
     }
 
     // CArchive: no file is behind an archive here.
-    internal static uint eha(CArchive* ar, void* lpBuf, uint nMax)
+    internal static uint Read(CArchive* ar, void* lpBuf, uint nMax)
     {
         return 0;
     }
 
-    internal static void ehd(CArchive* ar, void* lpBuf, uint nMax)
+    internal static void Write(CArchive* ar, void* lpBuf, uint nMax)
     {
     }
 
-    internal static uint ekz(CArchive* ar)
+    internal static uint ReadCount(CArchive* ar)
     {
         return 0;
     }
 
-    internal static void ela(CArchive* ar, uint dwCount)
+    internal static void WriteCount(CArchive* ar, uint dwCount)
     {
     }
 
@@ -503,7 +503,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CObList::FindIndex: the node at nIndex, or null.
     /// </summary>
-    internal static void* euy(CObList* list, int nIndex)
+    internal static void* FindIndex(CObList* list, int nIndex)
     {
         CObList.CNode* node = (CObList.CNode*)*(int*)((byte*)list + 4);
         for (int i = 0; node != null && i < nIndex; i++)
@@ -550,7 +550,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CObList::RemoveAll.
     /// </summary>
-    internal static void ezq(CObList* list)
+    internal static void RemoveAll(CObList* list)
     {
         while (*(int*)((byte*)list + 4) != 0)
         {
@@ -558,32 +558,32 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void evb(CObArray* array)
+    internal static void ObArrayDestruct(CObArray* array)
     {
     }
 
-    public static unsafe partial void enr(CPtrArray* p0)
+    public static unsafe partial void PtrArrayDestruct(CPtrArray* p0)
     {
     }
 
-    internal static void eip(CStringArray* array, int nIndex, int newElement)
+    internal static void SetAtGrow(CStringArray* array, int nIndex, int newElement)
     {
     }
 
-    internal static void eiq(CStringArray* array, int nNewSize, int nGrowBy)
+    internal static void SetSize(CStringArray* array, int nNewSize, int nGrowBy)
     {
     }
 
     // Documents and OLE items: no view or server is attached to them here.
-    internal static void ews(CDocument* document, int pSender, int lHint, CObject* pHint)
+    internal static void UpdateAllViews(CDocument* document, int pSender, int lHint, CObject* pHint)
     {
     }
 
-    internal static void exa(COleClientItem* item, OLE_NOTIFICATION wNotification, uint dwParam)
+    internal static void OnChange(COleClientItem* item, OLE_NOTIFICATION wNotification, uint dwParam)
     {
     }
 
-    internal static void ewx(COleClientItem* item, int bUndoable)
+    internal static void OnDeactivateUI(COleClientItem* item, int bUndoable)
     {
     }
 
@@ -591,11 +591,11 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void eww(COleClientItem* item, tagOLECLOSE dwCloseOption)
+    internal static void Close(COleClientItem* item, tagOLECLOSE dwCloseOption)
     {
     }
 
-    internal static void eyo(COleDataObject* dataObject)
+    internal static void Release(COleDataObject* dataObject)
     {
     }
 
@@ -613,7 +613,7 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static int eox(CWinThread* thread, tagMSG* pMsg)
+    internal static int PreTranslateMessage(CWinThread* thread, tagMSG* pMsg)
     {
         return 0;
     }
@@ -622,21 +622,21 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static int esw(CWinApp* app)
+    internal static int ExitInstance(CWinApp* app)
     {
         return 0;
     }
 
     // Recordsets: no database is connected here.
-    internal static void fcl(CRecordset* recordset)
+    internal static void RecordsetDestruct(CRecordset* recordset)
     {
     }
 
-    internal static void fdl(CRecordset* recordset)
+    internal static void Close(CRecordset* recordset)
     {
     }
 
-    internal static int fdm(CRecordset* recordset, uint nOpenType, char* lpszSQL, uint dwOptions)
+    internal static int Open(CRecordset* recordset, uint nOpenType, char* lpszSQL, uint dwOptions)
     {
         return 0;
     }

@@ -229,12 +229,12 @@ public struct CExtStatusBarProgressCtrl
 /// CArray of status bar panes / pane controls: elements at offset 4, count at 8.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-public struct fd
+public struct CArray_STATUSBAR_PANE_CTRL
 {
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-public struct fe
+public struct CArray_STATUSBAR_PANE
 {
 }
 
@@ -247,18 +247,18 @@ public struct gd
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 20)]
-public struct ge
+public struct CTypedPtrArray_CMethodInfo
 {
 }
 
 /// <summary>
 /// CArray&lt;GUID&gt;.
 /// </summary>
-public unsafe struct ix
+public unsafe struct CArray_GUID
 {
-    public _GUID* _desc;
-    public int _dwSize;
-    public int _m_nMaxSize;
+    public _GUID* _pData;
+    public int _nSize;
+    public int _nMaxSize;
 }
 
 /// <summary>
@@ -290,36 +290,36 @@ namespace Microsoft.VisualC.MFC
     /// The Windows Forms dialog and view templates: the GCHandle of the hosted control at offset 200.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 204)]
-    public struct ch
+    public struct CWinFormsDialog_MainForm
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 204)]
-    public struct eh
+    public struct CWinFormsDialog_DockableDlgControl
     {
     }
 
-    public struct ci
+    public struct CWinFormsControl_MainForm
     {
     }
 
-    public struct ei
+    public struct CWinFormsControl_DockableDlgControl
     {
     }
 
-    public struct ej
+    public struct CWinFormsDialog_DockableToolstripMain
     {
     }
 
-    public struct ek
+    public struct CWinFormsControl_DockableToolstripMain
     {
     }
 
-    public struct el
+    public struct CWinFormsDialog_DockableToolstripTools
     {
     }
 
-    public struct em
+    public struct CWinFormsControl_DockableToolstripTools
     {
     }
 }

@@ -14,7 +14,7 @@ namespace SWPro.Tests
         public unsafe void SecondStart_WhileTheMutexIsHeld_EndsWithoutAWindow()
         {
             SingleMutex* mutex = (SingleMutex*)global::Module1.@new((uint)sizeof(SingleMutex));
-            ATL.af* name = (ATL.af*)global::Module1.@new((uint)sizeof(ATL.af));
+            ATL.CStringT_wchar_t_StrTraitMFC_DLL* name = (ATL.CStringT_wchar_t_StrTraitMFC_DLL*)global::Module1.@new((uint)sizeof(ATL.CStringT_wchar_t_StrTraitMFC_DLL));
             global::Module1.SetNativeString(name, "SWPro");
             Assert.True(global::Module1.Create(mutex, name));
 

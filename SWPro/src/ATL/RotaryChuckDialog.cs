@@ -5,7 +5,7 @@
  * the native object, so every offset must match that native class layout exactly. The wizard pages
  * share state through fields of the parent sheet: each page restores its controls from those
  * fields when it becomes active and writes them back on Next or Finish, so page 2 reads what page
- * 1 stored. The progress window keeps a flag so that its creation-time faz call is undone exactly
+ * 1 stored. The progress window keeps a flag so that its creation-time WndEnableWindow call is undone exactly
  * once, and its cancel flag is set by one call and read-and-cleared by another. At the end,
  * wrappers marshal native strings and variants, and proxy classes forward managed events to native
  * dialogs until detached.
@@ -65,20 +65,20 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* RotaryChuckGetMessageMap(CRotaryChuckDialog* b)
     {
-        return dup();
+        return RotaryChuckGetThisMessageMap();
     }
 
     /// <summary>
-    /// Same body as RotaryChuckUpdateData2: both call eid on the dialog with 1.
+    /// Same body as RotaryChuckUpdateData2: both call UpdateData on the dialog with 1.
     /// </summary>
     internal static unsafe void RotaryChuckUpdateData1(CRotaryChuckDialog* b)
     {
-        eid((CWnd*)(b), 1);
+        UpdateData((CWnd*)(b), 1);
     }
 
     internal static unsafe void RotaryChuckUpdateData2(CRotaryChuckDialog* b)
     {
-        eid((CWnd*)(b), 1);
+        UpdateData((CWnd*)(b), 1);
     }
 
     internal static unsafe void TaskProgressCleanup(CTaskProgressDialog* b)
@@ -86,9 +86,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Undoes the faz call that TaskProgressCreate made with 0. faz is called with 1 only when the
+    /// Undoes the WndEnableWindow call that TaskProgressCreate made with 0. WndEnableWindow is called with 1 only when the
     /// flag at offset 308 is set and offset 104 holds a nonzero value. The flag is cleared before
-    /// eff runs, so a second destroy does not repeat the faz call.
+    /// DestroyWindow runs, so a second destroy does not repeat the WndEnableWindow call.
     /// </summary>
     internal static unsafe int TaskProgressDestroyWindow(CTaskProgressDialog* b)
     {
@@ -97,38 +97,38 @@ internal partial class Module1
             uint parentHandle = (uint)(*((int*)(unchecked((nint)b + 104))));
             if ((parentHandle != 0))
             {
-                faz(parentHandle, 1);
+                WndEnableWindow(parentHandle, 1);
             }
         }
         *((int*)(unchecked((nint)b + 308))) = 0;
-        return eff((CWnd*)(b));
+        return DestroyWindow((CWnd*)(b));
     }
 
     /// <summary>
-    /// Stores fay's result at offset 104. When that result is non-null and fax returns nonzero, it
-    /// calls faz with 0 and sets the flag at 308, so that the matching faz call with 1 is made
+    /// Stores WndGetSafeOwner's result at offset 104. When that result is non-null and IsWindowEnabled returns nonzero, it
+    /// calls WndEnableWindow with 0 and sets the flag at 308, so that the matching WndEnableWindow call with 1 is made
     /// later.
     /// </summary>
     internal static unsafe int TaskProgressCreate(CTaskProgressDialog* b, CWnd* pParent)
     {
-        CWnd* pWndParent = fay(pParent, 0);
+        CWnd* pWndParent = WndGetSafeOwner(pParent, 0);
         *((int*)(unchecked((nint)b + 104))) = (int)(pWndParent);
-        if (((pWndParent != null) && (fax(pWndParent) != 0)))
+        if (((pWndParent != null) && (IsWindowEnabled(pWndParent) != 0)))
         {
-            faz(*((int*)(unchecked((nint)b + 104))), 0);
+            WndEnableWindow(*((int*)(unchecked((nint)b + 104))), 0);
             *((int*)(unchecked((nint)b + 308))) = 1;
         }
         // If Create with 103 returns 0, creation is treated as failed and the function returns 0.
-        if ((ceu((CDialog*)(b), 103, pParent) == 0))
+        if ((Create((CDialog*)(b), 103, pParent) == 0))
         {
             // This is the same guarded undo as in TaskProgressDestroyWindow, so a failed create
-            // leaves no faz call with 0 unmatched and the flag clear.
+            // leaves no WndEnableWindow call with 0 unmatched and the flag clear.
             if ((*((int*)(unchecked((nint)b + 308))) != 0))
             {
                 uint parentHandle = (uint)(*((int*)(unchecked((nint)b + 104))));
                 if ((parentHandle != 0))
                 {
-                    faz(parentHandle, 1);
+                    WndEnableWindow(parentHandle, 1);
                 }
             }
             *((int*)(unchecked((nint)b + 308))) = 0;
@@ -173,9 +173,9 @@ internal partial class Module1
         if ((*((int*)(unchecked((nint)sTaskList + 8)))) >= 1)
         {
             CStringArray* taskList = (CStringArray*)(unchecked((nint)b + 328));
-            // eiq is called on the stored list before any copying, and each source string is then
-            // passed to eip at the stored list's current count.
-            eiq(taskList, 0, -1);
+            // SetSize is called on the stored list before any copying, and each source string is then
+            // passed to SetAtGrow at the stored list's current count.
+            SetSize(taskList, 0, -1);
             int index = 0;
             int count = *((int*)(unchecked((nint)sTaskList + 8)));
             // The source count is read again after each copy, so the loop stops at the size the
@@ -192,7 +192,7 @@ internal partial class Module1
                 }
                 // Each element is a 4-byte CString, so element index is at data + index * 4. With
                 // three tasks the addresses are data+0, data+4 and data+8.
-                eip(taskList, *((int*)(unchecked((nint)taskList + 8))), (index * 4) + (*((int*)(unchecked((nint)sTaskList + 4)))));
+                SetAtGrow(taskList, *((int*)(unchecked((nint)taskList + 8))), (index * 4) + (*((int*)(unchecked((nint)sTaskList + 4)))));
                 index = index + 1;
                 count = *((int*)(unchecked((nint)sTaskList + 8)));
             }
@@ -215,7 +215,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* UIDConstructGetBaseClass()
     {
-        return fbv();
+        return PropertyPageGetThisClass();
     }
 
     internal static unsafe void UIDConstructDoDataExchange(CUIDConstruct* b, CDataExchange* pDX)
@@ -239,7 +239,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int UIDConstructIsValidName(CUIDConstruct* b, ATL.@CString* str)
     {
-        int length = ehc((ATL.bw*)(str));
+        int length = GetLength((ATL.CSimpleStringT_wchar_t_1*)(str));
         int resultValue = 1;
         int index = 0;
         int end = length;
@@ -249,7 +249,7 @@ internal partial class Module1
             {
                 // Each character is narrowed to sbyte before the tests, so values that become
                 // negative fall under the below-'-' test and are rejected.
-                sbyte character = (sbyte)(eqr((ATL.bw*)(str), index));
+                sbyte character = (sbyte)(GetAt((ATL.CSimpleStringT_wchar_t_1*)(str), index));
                 // The rejected ranges are: below '-' (space and marks such as '!' or '+'), exactly
                 // '.', ':' through '@', '[' through '`', and above 'z'.
                 if (((((character > '9') && (character < 'A')) || (((character < '-') || (character == '.')) || (((character > 'Z') && (character < 'a')) || (character > 'z')))) && (resultValue != 0)))
@@ -263,17 +263,17 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns 1 whatever edf does, and MFC takes that to mean Windows sets the default focus.
+    /// Returns 1 whatever OnInitDialog does, and MFC takes that to mean Windows sets the default focus.
     /// </summary>
     internal static unsafe int UIDConstructOnInitDialog(CUIDConstruct* b)
     {
-        edf((CDialog*)(b));
+        OnInitDialog((CDialog*)(b));
         return 1;
     }
 
     internal static unsafe CRuntimeClass* UIDPage1GetBaseClass()
     {
-        return fbv();
+        return PropertyPageGetThisClass();
     }
 
     internal static unsafe void UIDPage1DoDataExchange(CUIDPage1* b, CDataExchange* pDX)
@@ -286,7 +286,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* UIDPage1GetMessageMap(CUIDPage1* b)
     {
-        return dwn();
+        return UIDPage1GetThisMessageMap();
     }
 
     /// <summary>
@@ -296,9 +296,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int UIDPage1OnSetActive(CUIDPage1* b)
     {
-        // The result of ein on the parent window handle is used as the sheet, whose fields from
+        // The result of WndFromHandle on the parent window handle is used as the sheet, whose fields from
         // offset 172 to 212 carry the state between pages.
-        CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
+        CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(WndFromHandle(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
         // Message 334 is CB_SETCURSEL. It reselects the item saved at sheet offset 172, and a
         // saved -1 leaves the combo with no selection.
         SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), 334, (uint)(*((int*)(unchecked((nint)pParentWnd + 172)))), 0);
@@ -307,12 +307,12 @@ internal partial class Module1
         SendMessageW(*((HWND__**)(unchecked((nint)b + 252))), 197, 1, 0);
         // Posts PSM_SETWIZBUTTONS with 2, which enables only Next and leaves Back disabled.
         PostMessageW(*((HWND__**)(unchecked((nint)pParentWnd + 32))), 1136, 0, 2);
-        return fbr((CPropertyPage*)(b));
+        return OnSetActive((CPropertyPage*)(b));
     }
 
     /// <summary>
     /// Validation runs first. When UIDPage1IsValid returns 0, an error box is shown (resource 86,
-    /// MB_ICONERROR), efz is called on the control at 304, and -1 keeps the wizard on this page.
+    /// MB_ICONERROR), SetFocus is called on the control at 304, and -1 keeps the wizard on this page.
     /// Otherwise the texts of the controls at 220 and 304 go to the sheet strings at 192 and 196.
     /// The combo selection goes to sheet offset 172, which page 2 then reads as its mode.
     /// </summary>
@@ -321,19 +321,19 @@ internal partial class Module1
         if ((UIDPage1IsValid(b) == 0))
         {
             AfxMessageBox(86, 16, uint.MaxValue);
-            efz((CWnd*)(unchecked((nint)b + 304)));
+            SetFocus((CWnd*)(unchecked((nint)b + 304)));
             return -1;
         }
-        CUIDWizardSheet* sheet = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
-        ega((CWnd*)(unchecked((nint)b + 220)), (ATL.@CString*)(unchecked((nint)sheet + 192)));
-        ega((CWnd*)(unchecked((nint)b + 304)), (ATL.@CString*)(unchecked((nint)sheet + 196)));
+        CUIDWizardSheet* sheet = (CUIDWizardSheet*)(WndFromHandle(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
+        GetWindowText((CWnd*)(unchecked((nint)b + 220)), (ATL.@CString*)(unchecked((nint)sheet + 192)));
+        GetWindowText((CWnd*)(unchecked((nint)b + 304)), (ATL.@CString*)(unchecked((nint)sheet + 196)));
         *((int*)(unchecked((nint)sheet + 172))) = SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), 327, 0, 0);
-        return fbq((CPropertyPage*)(b));
+        return OnWizardNext((CPropertyPage*)(b));
     }
 
     internal static unsafe CRuntimeClass* UIDPage2GetBaseClass()
     {
-        return fbv();
+        return PropertyPageGetThisClass();
     }
 
     internal static unsafe void UIDPage2DoDataExchange(CUIDPage2* b, CDataExchange* pDX)
@@ -354,7 +354,7 @@ internal partial class Module1
     {
         CUIDPage2* secondRadio;
         CUIDPage2* firstRadio;
-        CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
+        CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(WndFromHandle(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
         PostMessageW(*((HWND__**)(unchecked((nint)pParentWnd + 32))), 1136, 0, 3);
         SendMessageW(*((HWND__**)(unchecked((nint)b + 168))), 334, (uint)(*((int*)(unchecked((nint)pParentWnd + 180)))), 0);
         if ((*((int*)(unchecked((nint)pParentWnd + 176))) == 1))
@@ -372,31 +372,31 @@ internal partial class Module1
             SendMessageW(*((HWND__**)secondRadio), 241, 1, 0);
         }
         // Page 1's combo selection overrides the restored radio choice. A value of 1 forces the
-        // first radio and 0 forces the second, and in both cases eil is called with 0 on both
-        // radios. Any other value, including -1 for no selection, calls eil with 1 and keeps the
+        // first radio and 0 forces the second, and in both cases EnableWindow is called with 0 on both
+        // radios. Any other value, including -1 for no selection, calls EnableWindow with 1 and keeps the
         // restored choice.
         int mode = *((int*)(unchecked((nint)pParentWnd + 172)));
         if (mode == 1)
         {
             SendMessageW(*((HWND__**)firstRadio), 241, 1, 0);
             SendMessageW(*((HWND__**)secondRadio), 241, 0, 0);
-            eil((CWnd*)(unchecked((nint)b + 304)), 0);
-            eil((CWnd*)(unchecked((nint)b + 388)), 0);
+            EnableWindow((CWnd*)(unchecked((nint)b + 304)), 0);
+            EnableWindow((CWnd*)(unchecked((nint)b + 388)), 0);
         }
         else if (mode == 0)
         {
             SendMessageW(*((HWND__**)firstRadio), 241, 0, 0);
             SendMessageW(*((HWND__**)secondRadio), 241, 1, 0);
-            eil((CWnd*)(unchecked((nint)b + 304)), 0);
-            eil((CWnd*)(unchecked((nint)b + 388)), 0);
+            EnableWindow((CWnd*)(unchecked((nint)b + 304)), 0);
+            EnableWindow((CWnd*)(unchecked((nint)b + 388)), 0);
         }
         else
         {
-            eil((CWnd*)(unchecked((nint)b + 304)), 1);
-            eil((CWnd*)(unchecked((nint)b + 388)), 1);
+            EnableWindow((CWnd*)(unchecked((nint)b + 304)), 1);
+            EnableWindow((CWnd*)(unchecked((nint)b + 388)), 1);
         }
         dxb(b);
-        return fbr((CPropertyPage*)(b));
+        return OnSetActive((CPropertyPage*)(b));
     }
 
     /// <summary>
@@ -407,7 +407,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int UIDPage2OnWizardNext(CUIDPage2* b)
     {
-        CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(ein(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
+        CUIDWizardSheet* pParentWnd = (CUIDWizardSheet*)(WndFromHandle(GetParent(*((HWND__**)(unchecked((nint)b + 32))))));
         HWND__* secondCombo;
         HWND__* firstCombo = *((HWND__**)(unchecked((nint)b + 168)));
         *((int*)(unchecked((nint)pParentWnd + 180))) = SendMessageW(firstCombo, 327, 0, 0);
@@ -422,18 +422,18 @@ internal partial class Module1
 
         secondCombo = *((HWND__**)(unchecked((nint)b + 252)));
         *((int*)(unchecked((nint)pParentWnd + 184))) = SendMessageW(secondCombo, 327, 0, 0);
-        return fbq((CPropertyPage*)(b));
+        return OnWizardNext((CPropertyPage*)(b));
     }
 
     internal static unsafe int UIDPage2OnInitDialog(CUIDPage2* b)
     {
-        edf((CDialog*)(b));
+        OnInitDialog((CDialog*)(b));
         return 1;
     }
 
     internal static unsafe CRuntimeClass* UIDPreviewGetBaseClass()
     {
-        return fbv();
+        return PropertyPageGetThisClass();
     }
 
     internal static unsafe void UIDPreviewDoDataExchange(CUIDPreview* b, CDataExchange* pDX)
@@ -447,60 +447,60 @@ internal partial class Module1
 
     internal static unsafe void UIDPreviewUpdate(CUIDPreview* b)
     {
-        fby((CDialog*)(b));
+        OnOK((CDialog*)(b));
         dxq(b);
     }
 
     /// <summary>
-    /// Calls eid with 1 first, and only then copies the radio index at offset 304 into offset 212
+    /// Calls UpdateData with 1 first, and only then copies the radio index at offset 304 into offset 212
     /// of the parent sheet. The base finish handler runs last.
     /// </summary>
     internal static unsafe int UIDPreviewOnWizardFinish(CUIDPreview* b)
     {
-        CWnd* pParentWnd = ein(GetParent(*((HWND__**)(unchecked((nint)b + 32)))));
-        eid((CWnd*)(b), 1);
+        CWnd* pParentWnd = WndFromHandle(GetParent(*((HWND__**)(unchecked((nint)b + 32)))));
+        UpdateData((CWnd*)(b), 1);
         *((int*)(unchecked((nint)pParentWnd + 212))) = *((int*)(unchecked((nint)b + 304)));
-        return fbg((CPropertyPage*)(b));
+        return OnWizardFinish((CPropertyPage*)(b));
     }
 
     /// <summary>
-    /// Passes the whole CString to ExtTextOutW: its buffer and its character count from ehc,
+    /// Passes the whole CString to ExtTextOutW: its buffer and its character count from GetLength,
     /// together with the device context handle read at offset 4. A non-null lpDxWidths must hold at
     /// least one width per character.
     /// </summary>
     internal static unsafe int DCExtTextOut(CDC* b, int x, int y, uint nOptions, tagRECT* lpRect, ATL.@CString* str, int* lpDxWidths)
     {
-        return ExtTextOutW(*((HDC__**)(unchecked((nint)b + 4))), x, y, nOptions, lpRect, ehb((ATL.bw*)(str)), (uint)(ehc((ATL.bw*)(str))), lpDxWidths);
+        return ExtTextOutW(*((HDC__**)(unchecked((nint)b + 4))), x, y, nOptions, lpRect, GetString((ATL.CSimpleStringT_wchar_t_1*)(str)), (uint)(GetLength((ATL.CSimpleStringT_wchar_t_1*)(str))), lpDxWidths);
     }
 
     internal static unsafe CRuntimeClass* UIDWizardSheetGetBaseClass()
     {
-        return fcj();
+        return PropertySheetGetThisClass();
     }
 
     internal static unsafe int UIDWizardSheetDoModal(CUIDWizardSheet* b)
     {
-        return fcf((CPropertySheet*)(b));
+        return DoModal((CPropertySheet*)(b));
     }
 
     internal static unsafe void DynamicBulkSetDestroy(CDynamicBulkSet* b)
     {
-        fcl((CRecordset*)(b));
+        RecordsetDestruct((CRecordset*)(b));
     }
 
     internal static unsafe void BulkRecordsetModDestroy(CBulkRecordsetMod* b)
     {
-        fcl((CRecordset*)(b));
+        RecordsetDestruct((CRecordset*)(b));
     }
 
     internal static unsafe CRuntimeClass* BulkRecordsetModGetBaseClass()
     {
-        return fdo();
+        return RecordsetGetThisClass();
     }
 
     internal static unsafe int BulkRecordsetModOpen(CBulkRecordsetMod* b, uint nOpenType, char* lpszSQL, uint dwOptions)
     {
-        return fdm((CRecordset*)(b), nOpenType, lpszSQL, dwOptions);
+        return Open((CRecordset*)(b), nOpenType, lpszSQL, dwOptions);
     }
 
     /// <summary>
@@ -543,7 +543,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DynamicBulkSetClose(CDynamicBulkSet* b)
     {
-        fdl((CRecordset*)(b));
+        Close((CRecordset*)(b));
         ege(*((HANDLE__**)(unchecked((nint)b + 276))));
         ege(*((HANDLE__**)(unchecked((nint)b + 280))));
     }
@@ -570,7 +570,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* DatabaseSettingGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static unsafe void DatabaseSettingDoDataExchange(CDatabaseSettingDlg* b, CDataExchange* pDX)
@@ -583,7 +583,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* DatabaseSettingGetMessageMap(CDatabaseSettingDlg* b)
     {
-        return dyy();
+        return DatabaseSettingGetThisMessageMap();
     }
 
     /// <summary>
@@ -606,7 +606,7 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* InputDialogGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static unsafe void InputDialogDoDataExchange(CInputDialog* b, CDataExchange* pDX)
@@ -619,13 +619,13 @@ internal partial class Module1
 
     internal static unsafe void InputDialogOnOK(CInputDialog* b)
     {
-        eid((CWnd*)(b), 1);
-        egb((CDialog*)(b), 1);
+        UpdateData((CWnd*)(b), 1);
+        EndDialog((CDialog*)(b), 1);
     }
 
     internal static unsafe CRuntimeClass* RelinkGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static unsafe void RelinkDoDataExchange(CRelinkDlg* b, CDataExchange* pDX)
@@ -636,12 +636,12 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* RelinkGetMessageMap(CRelinkDlg* b)
     {
-        return dzp();
+        return RelinkGetThisMessageMap();
     }
 
     internal static unsafe CRuntimeClass* TemplateGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static unsafe void TemplateDoDataExchange(CTemplateDlg* b, CDataExchange* pDX)
@@ -651,12 +651,12 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* TemplateGetMessageMap(CTemplateDlg* b)
     {
-        return ead();
+        return TemplateGetThisMessageMap();
     }
 
     internal static unsafe CRuntimeClass* AimingDiodeGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static unsafe void AimingDiodeDoDataExchange(AimingDiodeAlignmentDlg* b, CDataExchange* pDX)
@@ -667,12 +667,12 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* AimingDiodeGetMessageMap(AimingDiodeAlignmentDlg* b)
     {
-        return eap();
+        return AimingDiodeGetThisMessageMap();
     }
 
     internal static unsafe CRuntimeClass* CenterAdjustmentGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static unsafe void CenterAdjustmentDoDataExchange(CenterAdjustmentDlg* b, CDataExchange* pDX)
@@ -682,12 +682,12 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* CenterAdjustmentGetMessageMap(CenterAdjustmentDlg* b)
     {
-        return ebd();
+        return CenterAdjustmentGetThisMessageMap();
     }
 
     internal static unsafe CRuntimeClass* DistortionCorrectionGetBaseClass()
     {
-        return egz();
+        return DialogGetThisClass();
     }
 
     internal static unsafe void DistortionCorrectionDoDataExchange(DistortionCorrectionDlg* b, CDataExchange* pDX)
@@ -696,12 +696,12 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* DistortionCorrectionGetMessageMap(DistortionCorrectionDlg* b)
     {
-        return ebu();
+        return DistortionCorrectionGetThisMessageMap();
     }
 
     internal static unsafe int DistortionCorrectionOnInitDialog(DistortionCorrectionDlg* b)
     {
-        edf((CDialog*)(b));
+        OnInitDialog((CDialog*)(b));
         return 1;
     }
 
@@ -714,7 +714,7 @@ internal partial class Module1
 
     internal static unsafe AFX_MSGMAP* CALROREXSystemMaintenanceGetMessageMap(CRMISystemMaintenanceDlg* b)
     {
-        return ecg();
+        return RMISystemMaintenanceGetThisMessageMap();
     }
 }
 
@@ -728,19 +728,19 @@ namespace ATL
     public unsafe struct @CString
     {
         /// <summary>
-        /// Copy hook for the 4-byte native string: egw receives the destination first and the
+        /// Copy hook for the 4-byte native string: StringConstruct receives the destination first and the
         /// source second.
         /// </summary>
         [SpecialName]
         public static unsafe void MarshalCopy(@CString* _this, @CString* _r0)
         {
-            Module1.egw(_this, _r0);
+            Module1.StringConstruct(_this, _r0);
         }
 
         [SpecialName]
         public static unsafe void MarshalDestroy(@CString* _this)
         {
-            Module1.egv(_this);
+            Module1.StringDestruct(_this);
         }
     }
 }
@@ -755,7 +755,7 @@ internal unsafe struct COleVariant
     [SpecialName]
     public static unsafe void MarshalCopy(COleVariant* _this, COleVariant* _r0)
     {
-        Module1.cfx(_this, _r0);
+        Module1.OleVariantConstruct(_this, _r0);
     }
 
     /// <summary>
