@@ -3,16 +3,16 @@ using PropertyClasses;
 
 internal partial class Module1
 {
-	private static bool aif;
+	private static bool WasTranslationChineseSet;
 	/// <summary>
 	/// Registers the property, object and option texts for the Chinese language setting.
 	/// Runs only once.
 	/// </summary>
 	internal static void SetTranslationChinese()
 	{
-		if (aif)
+		if (WasTranslationChineseSet)
 			return;
-		aif = true;
+		WasTranslationChineseSet = true;
 
 		PropertyClasses.Translator.AddTranslation("Actual Object Width", "Actual Object Width");
 		PropertyClasses.Translator.AddTranslation("Actual Object Height", "Actual Object Height");

@@ -2,12 +2,12 @@ using System;
 
 internal partial class Module1
 {
-    private static bool aig;
+    private static bool WasTranslationGermanSet;
     internal static void SetTranslationGerman()
     {
-        if (!aig)
+        if (!WasTranslationGermanSet)
         {
-            aig = true;
+            WasTranslationGermanSet = true;
 
             string[,] propertyTexts =
             {

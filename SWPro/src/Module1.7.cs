@@ -670,7 +670,7 @@ internal unsafe partial class Module1
         _GUID* desc = b->_pData;
         if (desc != null)
         {
-            ege(desc);
+            DeleteArray(desc);
             b->_pData = null;
         }
         
@@ -702,7 +702,7 @@ internal unsafe partial class Module1
                 {
                     nMoveBytes = (uint)(nLeftoverElems * 16);
                     _GUID* pDesc = b->_pData;
-                    com(pDesc + nIndex, nMoveBytes, pDesc + nUpperIndex, nMoveBytes);
+                    memmove_s(pDesc + nIndex, nMoveBytes, pDesc + nUpperIndex, nMoveBytes);
                 }
                 
                 b->_nSize = b->_nSize - nCount;

@@ -811,7 +811,7 @@ internal unsafe partial class Module1
             sbyte* narrowString = *(sbyte**)((nint)data + 4);
             if (narrowString != null)
             {
-                ege(narrowString);
+                DeleteArray(narrowString);
             }
 
             delete((void*)data);

@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// operator delete[] of the native helpers.
     /// </summary>
-    internal static void ege(void* p)
+    internal static void DeleteArray(void* p)
     {
         free(p);
     }
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Checked::memmove_s of the GUID array helpers.
     /// </summary>
-    internal static void com(_GUID* dest, uint destSize, _GUID* src, uint count)
+    internal static void memmove_s(_GUID* dest, uint destSize, _GUID* src, uint count)
     {
         MoveMemoryChecked(dest, destSize, src, count);
     }

@@ -539,13 +539,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Closes the base recordset first, then passes the handles at offsets 276 and 280 to ege.
+    /// Closes the base recordset first, then passes the handles at offsets 276 and 280 to DeleteArray.
     /// </summary>
     internal static unsafe void DynamicBulkSetClose(CDynamicBulkSet* b)
     {
         Close((CRecordset*)(b));
-        ege(*((HANDLE__**)(unchecked((nint)b + 276))));
-        ege(*((HANDLE__**)(unchecked((nint)b + 280))));
+        DeleteArray(*((HANDLE__**)(unchecked((nint)b + 276))));
+        DeleteArray(*((HANDLE__**)(unchecked((nint)b + 280))));
     }
 
     /// <summary>

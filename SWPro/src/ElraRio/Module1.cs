@@ -14,12 +14,12 @@ namespace ElraRio
 {
 internal partial class Module1
 {
-    private static bool aii;
+    private static bool WasTranslationPolishSet;
     internal static void SetTranslationPolish()
     {
-        if (!aii)
+        if (!WasTranslationPolishSet)
         {
-            aii = true;
+            WasTranslationPolishSet = true;
             Translator.AddTranslation("Actual Object Width", "aktualna szerokość obiektu");
             Translator.AddTranslation("Actual Object Height", "aktualna wysokość obiektu");
             Translator.AddTranslation("Actual Rectangle Height", "aktualna wysokość prostokąta");
