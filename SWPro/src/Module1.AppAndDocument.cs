@@ -18,16 +18,16 @@ internal partial class Module1
     }
     internal static unsafe void ctf(CRMISocket* b, int nErrorCode)
     {
-        Module1.cti(b, -1, 0);
-        Module1.eoj((CAsyncSocket*)b, nErrorCode);
+        cti(b, -1, 0);
+        eoj((CAsyncSocket*)b, nErrorCode);
     }
     internal static unsafe void ctg(CRMISocket* b, int nErrorCode)
     {
-        Module1.eoi((CAsyncSocket*)b, nErrorCode);
+        eoi((CAsyncSocket*)b, nErrorCode);
     }
     internal static unsafe int ctj(CRMISocket* b, void* lpBuf, int nBufLen, int nFlags)
     {
-        return Module1.eof((CSocket*)b, lpBuf, nBufLen, nFlags);
+        return eof((CSocket*)b, lpBuf, nBufLen, nFlags);
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void ReleaseHandle(gn* b)
@@ -38,14 +38,14 @@ internal partial class Module1
     }
     internal static unsafe CObject* RMISocketThreadCreateObject()
     {
-        CRMISocketThread* ptr = (CRMISocketThread*)Module1.@new(140u);
+        CRMISocketThread* ptr = (CRMISocketThread*)@new(140u);
         bool flag = false;
         CRMISocketThread* result;
         try
         {
             if (ptr != null)
             {
-                result = Module1.RMISocketThreadConstruct(ptr);
+                result = RMISocketThreadConstruct(ptr);
                 flag = true;
             }
             else
@@ -58,25 +58,25 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
             }
         }
         return (CObject*)result;
     }
     internal static unsafe CRuntimeClass* RMISocketThreadGetBaseClass()
     {
-        return Module1.WinThreadGetThisClass();
+        return WinThreadGetThisClass();
     }
     internal static unsafe int InitInstance(CRMISocketThread* b)
     {
-        CRMISocket* ptr = (CRMISocket*)Module1.@new(36u);
+        CRMISocket* ptr = (CRMISocket*)@new(36u);
         bool flag = false;
         CRMISocket* result;
         try
         {
             if (ptr != null)
             {
-                result = Module1.RMISocketConstruct(ptr);
+                result = RMISocketConstruct(ptr);
                 flag = true;
             }
             else
@@ -89,13 +89,13 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
             }
         }
         *(int*)((nint)b + 76) = (int)result;
         CRMISocketThread* ptr2 = (CRMISocketThread*)((nint)b + 68);
         *(int*)((nint)result + 20) = (int)ptr2;
-        Module1.SetTimer(0, 100u, 1000u, null);
+        SetTimer(0, 100u, 1000u, null);
         return 1;
     }
     internal static unsafe void W2ADestruct(ATL.CW2A* b)
@@ -103,7 +103,7 @@ internal partial class Module1
         sbyte* result = (sbyte*)*(int*)b;
         if ((nint)result != (nint)b + 4)
         {
-            Module1.free((void*)result);
+            free((void*)result);
         }
     }
     internal static unsafe void Init(ATL.CW2A* b, char* psz, uint nConvertCodePage)
@@ -115,21 +115,21 @@ internal partial class Module1
         else
         {
             int num;
-            int num2 = Module1.lstrlenW(psz) + 1;
+            int num2 = lstrlenW(psz) + 1;
             num = num2 << 2;
-            Module1.AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
-            if (0 == Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
+            AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
+            if (0 == WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
             {
-                if (Module1.GetLastError() == 122u)
+                if (GetLastError() == 122u)
                 {
-                    num = Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, 0, 0, 0, 0);
-                    Module1.AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
-                    if (0 != Module1.WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
+                    num = WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, 0, 0, 0, 0);
+                    AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
+                    if (0 != WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
                     {
                         return;
                     }
                 }
-                Module1.AtlThrowLastWin32();
+                AtlThrowLastWin32();
                 return;
             }
         }
@@ -138,31 +138,31 @@ internal partial class Module1
     {
         if (ppBuff == null)
         {
-            Module1.AtlThrowImpl(-2147024809);
+            AtlThrowImpl(-2147024809);
         }
         if (nLength < 0)
         {
-            Module1.AtlThrowImpl(-2147024809);
+            AtlThrowImpl(-2147024809);
         }
         if (pszFixedBuffer == null)
         {
-            Module1.AtlThrowImpl(-2147024809);
+            AtlThrowImpl(-2147024809);
         }
         uint num = (uint)(*(int*)ppBuff);
         if ((int)num != (nint)pszFixedBuffer)
         {
             if (nLength > nFixedBufferLength)
             {
-                sbyte* ptr = (sbyte*)Module1._recalloc((void*)num, (uint)nLength, 1u);
+                sbyte* ptr = (sbyte*)_recalloc((void*)num, (uint)nLength, 1u);
                 if (ptr == null)
                 {
-                    Module1.AtlThrowImpl(-2147024882);
+                    AtlThrowImpl(-2147024882);
                 }
                 *(int*)ppBuff = (int)ptr;
             }
             else
             {
-                Module1.free((void*)num);
+                free((void*)num);
                 *(int*)ppBuff = (int)pszFixedBuffer;
             }
         }
@@ -170,7 +170,7 @@ internal partial class Module1
         {
             if (nLength > nFixedBufferLength)
             {
-                *(int*)ppBuff = (int)Module1.calloc((uint)nLength, 1u);
+                *(int*)ppBuff = (int)calloc((uint)nLength, 1u);
             }
             else
             {
@@ -179,12 +179,12 @@ internal partial class Module1
         }
         if (*(int*)ppBuff == 0)
         {
-            Module1.AtlThrowImpl(-2147024882);
+            AtlThrowImpl(-2147024882);
         }
     }
     internal static void AtlThrowLastWin32()
     {
-        uint lastError = Module1.GetLastError();
+        uint lastError = GetLastError();
         uint num;
         if ((int)lastError <= 0)
         {
@@ -194,40 +194,40 @@ internal partial class Module1
         {
             num = ((lastError & 65535u) | 2147942400u);
         }
-        Module1.AtlThrowImpl((int)num);
+        AtlThrowImpl((int)num);
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CRulerBar* b)
     {
-        return Module1.RulerBarGetThisMessageMap();
+        return RulerBarGetThisMessageMap();
     }
     internal static unsafe void SetMeasurement(CRulerBar* b, int enumValue)
     {
         *(int*)((nint)b + 148) = enumValue;
-        Module1.InvalidateRect(*(int*)((nint)b + 32), null, 1);
+        InvalidateRect(*(int*)((nint)b + 32), null, 1);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool Create(SingleMutex* b, ATL.CStringT_wchar_t_StrTraitMFC_DLL* name)
     {
-        _SECURITY_ATTRIBUTES* ptr = (_SECURITY_ATTRIBUTES*)Module1.@new(12u);
+        _SECURITY_ATTRIBUTES* ptr = (_SECURITY_ATTRIBUTES*)@new(12u);
         bool result = false;
         if (ptr != null)
         {
             *(int*)ptr = 12;
             *(int*)((nint)ptr + 4) = 0;
             *(int*)((nint)ptr + 8) = 0;
-            void* ptr2 = Module1.CreateMutexW(ptr, 1, Module1.GetString((ATL.CSimpleStringT_wchar_t_1*)name));
+            void* ptr2 = CreateMutexW(ptr, 1, GetString((ATL.CSimpleStringT_wchar_t_1*)name));
             *(int*)b = (int)ptr2;
-            if (ptr2 != null && Module1.GetLastError() != 183u)
+            if (ptr2 != null && GetLastError() != 183u)
             {
                 result = true;
             }
-            Module1.delete(ptr);
+            delete(ptr);
         }
         return result;
     }
     internal static unsafe void cvq()
     {
-        Module1._atexit_m((delegate*<void>)(&Module1.cvr));
+        _atexit_m((delegate*<void>)(&cvr));
     }
     internal static unsafe CSWProDocHelper* GetDocHelper(CSWProDoc* b)
     {
@@ -250,7 +250,7 @@ internal partial class Module1
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CSWProApp* b)
     {
-        return Module1.SWProAppGetThisMessageMap();
+        return SWProAppGetThisMessageMap();
     }
     internal static unsafe void SaveSecuritySetting(CSWProApp* b)
     {
@@ -309,7 +309,7 @@ internal partial class Module1
             uint num2 = (uint)(*(int*)((nint)b + 3316));
             if (num2 != 0u)
             {
-                if (Module1.TranslateAcceleratorW(num2, num, pMsg) != 0)
+                if (TranslateAcceleratorW(num2, num, pMsg) != 0)
                 {
                     return 1;
                 }
@@ -322,7 +322,7 @@ internal partial class Module1
                 }
             }
         }
-        return Module1.PreTranslateMessage((CWinThread*)b, pMsg);
+        return PreTranslateMessage((CWinThread*)b, pMsg);
     }
     internal static unsafe void SaveChuckPreferences(CSWProApp* b)
     {
@@ -418,31 +418,31 @@ internal partial class Module1
     }
     internal static unsafe int cwr(CSWProApp* b)
     {
-        return Module1.ExitInstance((CWinApp*)b);
+        return ExitInstance((CWinApp*)b);
     }
     internal static unsafe void DoDataExchange(CAboutDlg* b, CDataExchange* pDX)
     {
     }
     internal static unsafe void cxm(CAboutDlg* b, uint nFlags, CPoint point)
     {
-        Module1.EndDialog((CDialog*)b, 1);
+        EndDialog((CDialog*)b, 1);
     }
     internal static unsafe int OnCreate(CAboutDlg* b, tagCREATESTRUCTW* lpCreateStruct)
     {
-        if (Module1.Default((CWnd*)b) == -1)
+        if (Default((CWnd*)b) == -1)
         {
             return -1;
         }
-        Module1.SetWindowPos((CWnd*)b, null, 0, 0, 594, 328, 2u);
+        SetWindowPos((CWnd*)b, null, 0, 0, 594, 328, 2u);
         return 0;
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CAboutDlg* b)
     {
-        return Module1.AboutDlgGetThisMessageMap();
+        return AboutDlgGetThisMessageMap();
     }
     internal static unsafe void cyq(CSWProApp* b)
     {
-        Module1.esq((CWinApp*)b);
+        esq((CWinApp*)b);
     }
     internal static unsafe void cyt(CSWProApp* b)
     {
@@ -473,7 +473,7 @@ internal partial class Module1
     }
     internal static unsafe void UpdateWindow(CWnd* b)
     {
-        Module1.UpdateWindow(*(int*)((nint)b + 32));
+        UpdateWindow(*(int*)((nint)b + 32));
     }
     internal static unsafe void SetScale(CSWProItem* b, int scale)
     {
@@ -484,14 +484,14 @@ internal partial class Module1
     }
     internal static unsafe CObject* SWProDocCreateObject()
     {
-        CSWProDoc* ptr = (CSWProDoc*)Module1.@new(264u);
+        CSWProDoc* ptr = (CSWProDoc*)@new(264u);
         bool flag = false;
         CSWProDoc* result;
         try
         {
             if (ptr != null)
             {
-                result = Module1.SWProDocConstruct(ptr);
+                result = SWProDocConstruct(ptr);
                 flag = true;
             }
             else
@@ -504,18 +504,18 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
             }
         }
         return (CObject*)result;
     }
     internal static unsafe CRuntimeClass* SWProDocGetBaseClass()
     {
-        return Module1.OleDocumentGetThisClass();
+        return OleDocumentGetThisClass();
     }
     internal static unsafe void DestroyObArray(ir* b)
     {
-        Module1.ObArrayDestruct((CObArray*)b);
+        ObArrayDestruct((CObArray*)b);
     }
     internal static unsafe void Serialize(CSWProDoc* b, CArchive* ar)
     {
@@ -535,7 +535,7 @@ internal partial class Module1
     }
     internal static unsafe void SetAlias(CSWProItem* b, ATL.CStringT_wchar_t_StrTraitMFC_DLL* @alias)
     {
-        Module1.StringAssign((ATL.CStringT_wchar_t_StrTraitMFC_DLL*)((nint)b + 340), @alias);
+        StringAssign((ATL.CStringT_wchar_t_StrTraitMFC_DLL*)((nint)b + 340), @alias);
     }
     internal static unsafe int AddMarkingObject(CSWProDocHelper* b, object markingObject)
     {
@@ -565,8 +565,8 @@ internal partial class Module1
                 xmlElement.SetAttribute("DimY", markingObject.DimY.ToString());
                 System.Xml.XmlElement node2 = xmlDocument.CreateElement(text);
                 xmlElement.AppendChild(node2);
-                Module1.WriteMarkingProperties(b, xmlDocument, node2, markingObject);
-                Module1.WriteControls(b, xmlDocument, xmlElement, markingObject);
+                WriteMarkingProperties(b, xmlDocument, node2, markingObject);
+                WriteControls(b, xmlDocument, xmlElement, markingObject);
                 num = num + 1;
             }
         }
@@ -663,11 +663,11 @@ internal partial class Module1
             do
             {
                 System.Xml.XmlElement markingObject = (System.Xml.XmlElement)childNodes[num];
-                Module1.ReadMarkingObject(b, markingObject);
+                ReadMarkingObject(b, markingObject);
                 num = num + 1;
             } while (num < count);
         }
-        Module1.InvalidateRect(*(int*)((nint)Module1.GetViewWindow(*(int*)((nint)b + 4)) + 32), null, 1);
+        InvalidateRect(*(int*)((nint)GetViewWindow(*(int*)((nint)b + 4)) + 32), null, 1);
     }
     internal static unsafe void ReadMarkingObject(CSWProDocHelper* b, System.Xml.XmlElement markingObject)
     {
@@ -711,11 +711,11 @@ internal partial class Module1
             newMarkingObject.DimX = num2;
             newMarkingObject.DimY = num;
             System.Xml.XmlNode xmlNode2 = markingObject.SelectSingleNode("MarkingProperties");
-            Module1.ReadMarkingProperties(b, newMarkingObject, xmlNode2);
+            ReadMarkingProperties(b, newMarkingObject, xmlNode2);
             newMarkingObject.CreateMarkingPropertyTable();
             System.Xml.XmlNode xmlNode3 = markingObject.SelectSingleNode("Controls");
-            Module1.ReadControls(b, newMarkingObject, xmlNode3);
-            Module1.AddMarkingObject(b, newMarkingObject);
+            ReadControls(b, newMarkingObject, xmlNode3);
+            AddMarkingObject(b, newMarkingObject);
         }
     }
     internal static unsafe void ReadMarkingProperties(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperties)
@@ -727,7 +727,7 @@ internal partial class Module1
             while (enumerator.MoveNext())
             {
                 System.Xml.XmlNode xmlNode = (System.Xml.XmlNode)enumerator.Current;
-                Module1.ReadMarkingProperty(b, pMarkingObject, xmlNode);
+                ReadMarkingProperty(b, pMarkingObject, xmlNode);
             }
         }
         finally
@@ -786,7 +786,7 @@ internal partial class Module1
             while (enumerator.MoveNext())
             {
                 System.Xml.XmlNode xmlNode = (System.Xml.XmlNode)enumerator.Current;
-                Module1.ReadControl(b, pMarkingObject, xmlNode);
+                ReadControl(b, pMarkingObject, xmlNode);
             }
         }
         finally
@@ -809,7 +809,7 @@ internal partial class Module1
                 while (enumerator.MoveNext())
                 {
                     System.Xml.XmlNode propValue = (System.Xml.XmlNode)enumerator.Current;
-                    Module1.ReadControlProperty(b, pItem, controlPropHolder, propValue);
+                    ReadControlProperty(b, pItem, controlPropHolder, propValue);
                 }
             }
             finally
@@ -837,7 +837,7 @@ internal partial class Module1
                 while (enumerator.MoveNext())
                 {
                     System.Xml.XmlNode propValue = (System.Xml.XmlNode)enumerator.Current;
-                    Module1.ReadPositioningProperty(b, controlPropHolder, propValue);
+                    ReadPositioningProperty(b, controlPropHolder, propValue);
                 }
             }
             finally
@@ -955,18 +955,18 @@ internal partial class Module1
     }
     internal static unsafe int DeleteFile(char* lpFileName)
     {
-        return Module1.DeleteFileW(lpFileName);
+        return DeleteFileW(lpFileName);
     }
     internal static unsafe CObject* SWProItemCreateObject()
     {
-        CSWProItem* ptr = (CSWProItem*)Module1.@new(488u);
+        CSWProItem* ptr = (CSWProItem*)@new(488u);
         bool flag = false;
         CSWProItem* result;
         try
         {
             if (ptr != null)
             {
-                result = Module1.SWProItemConstruct(ptr, 0);
+                result = SWProItemConstruct(ptr, 0);
                 flag = true;
             }
             else
@@ -979,14 +979,14 @@ internal partial class Module1
         {
             if (!flag)
             {
-                Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
             }
         }
         return (CObject*)result;
     }
     internal static unsafe CRuntimeClass* SWProItemGetBaseClass()
     {
-        return Module1.OleClientItemGetThisClass();
+        return OleClientItemGetThisClass();
     }
     internal static unsafe void SetHidden(CSWProItem* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool hidden)
     {
