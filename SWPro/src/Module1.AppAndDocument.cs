@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Text;
 
 internal partial class Module1
@@ -32,7 +33,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void ReleaseHandle(gn* b)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
         gCHandle.Free();
         *(int*)b = 0;
     }
@@ -205,7 +206,7 @@ internal partial class Module1
         *(int*)((nint)b + 148) = enumValue;
         InvalidateRect(*(int*)((nint)b + 32), null, 1);
     }
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool Create(SingleMutex* b, ATL.CStringT_wchar_t_StrTraitMFC_DLL* name)
     {
         _SECURITY_ATTRIBUTES* ptr = (_SECURITY_ATTRIBUTES*)@new(12u);
@@ -235,17 +236,17 @@ internal partial class Module1
     }
     internal static unsafe int cvv(CSWProDocHelper* b)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
         return ((System.Collections.ArrayList)gCHandle.Target).Count;
     }
     internal static unsafe System.Collections.ArrayList GetMarkingObjects(CSWProDocHelper* b)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         return (System.Collections.ArrayList)gCHandle.Target;
     }
     internal static unsafe System.Collections.ArrayList cvx(CSWProDocHelper* b)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
         return (System.Collections.ArrayList)gCHandle.Target;
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CSWProApp* b)
@@ -458,13 +459,13 @@ internal partial class Module1
         {
             b2 = (byte)(1);
         }
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 752)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 752)));
         float f = *(float*)((nint)b + 3320);
         return ((AutoZLift.MainForm)gCHandle.Target).StartMoving(f, b2 != 0) ? 1 : 0;
     }
     internal static unsafe System.Collections.ArrayList GetArrayList(gcroot_ArrayList* b)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
         return (System.Collections.ArrayList)gCHandle.Target;
     }
     internal static unsafe ATL.CStringT_wchar_t_StrTraitMFC_DLL* GetPathName(CDocument* b)
@@ -522,7 +523,7 @@ internal partial class Module1
     }
     internal static unsafe DockableDlg.DockableDlgControl GetDockableDlgControl(Microsoft.VisualC.MFC.CWinFormsDialog_DockableDlgControl* b)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 200)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 200)));
         return (DockableDlg.DockableDlgControl)gCHandle.Target;
     }
     internal static unsafe void SetModifiedFlag(CDocument* b, int bModified)
@@ -539,7 +540,7 @@ internal partial class Module1
     }
     internal static unsafe int AddMarkingObject(CSWProDocHelper* b, object markingObject)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         return ((System.Collections.ArrayList)gCHandle.Target).Add(markingObject);
     }
     internal static unsafe void WriteMarkingObjects(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlNode markingObjects)
@@ -547,7 +548,7 @@ internal partial class Module1
         string value = "MarkingObject";
         string text = "MarkingProperties";
         int num = 0;
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)gCHandle.Target).GetEnumerator();
         System.IDisposable disposable;
         try
@@ -894,13 +895,13 @@ internal partial class Module1
     }
     internal static unsafe SWPro.MarkingObject dcl(CSWProDocHelper* b, int index)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
         return (SWPro.MarkingObject)((System.Collections.ArrayList)gCHandle.Target)[index];
     }
     internal static unsafe SWPro.MarkingObject FindMarkingObject(CSWProDocHelper* b, string controlName)
     {
         SWPro.MarkingObject result = null;
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)gCHandle.Target).GetEnumerator();
         System.IDisposable disposable;
         try
@@ -943,13 +944,13 @@ internal partial class Module1
     }
     internal static unsafe void RemoveMarkingObject(CSWProDocHelper* b, SWPro.MarkingObject markingObject)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         ((System.Collections.ArrayList)gCHandle.Target).Remove(markingObject);
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void ReleaseHandle(gcroot_ArrayList* b)
     {
-        System.Runtime.InteropServices.GCHandle gCHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
         gCHandle.Free();
         *(int*)b = 0;
     }
@@ -988,11 +989,11 @@ internal partial class Module1
     {
         return OleClientItemGetThisClass();
     }
-    internal static unsafe void SetHidden(CSWProItem* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool hidden)
+    internal static unsafe void SetHidden(CSWProItem* b, [MarshalAs(UnmanagedType.U1)] bool hidden)
     {
         *(bool*)((nint)b + 316) = hidden;
     }
-    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsHidden(CSWProItem* b)
     {
         return *(byte*)((nint)b + 316) != 0;
