@@ -12,12 +12,12 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode()
     {
-        return __native_dllmain_reason == unchecked((uint)(-1)) || __native_vcclrit_reason != unchecked((uint)(-1)) || (__native_dllmain_reason != 1 && __native_dllmain_reason != 0);
+        return __native_dllmain_reason == uint.MaxValue || __native_vcclrit_reason != uint.MaxValue || (__native_dllmain_reason != 1 && __native_dllmain_reason != 0);
     }
 
     internal static int DefaultDomainDoNothing(void* cookie)
     {
-        GC.KeepAlive((object)0x7FFFFFFF);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
 
@@ -162,7 +162,7 @@ internal unsafe partial class Module1
             if (registered)
                 Cleanup(support, null);
 
-            ThrowModuleLoadException(gcroot_StringToString((gcroot_String*)support), (Exception)null);
+            ThrowModuleLoadException(gcroot_StringToString((gcroot_String*)support), null);
         }
     }
 
@@ -180,7 +180,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static gcroot_String* gcroot_StringConstruct(gcroot_String* cookie)
     {
-        IntPtr handle = (IntPtr)GCHandle.Alloc((object)null);
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
         *(int*)cookie = handle.ToInt32();
         return cookie;
     }
@@ -218,7 +218,7 @@ internal unsafe partial class Module1
         {
             IntPtr pointer = new IntPtr(AtExitLock_lock);
 
-            return (ValueType)GCHandle.FromIntPtr(pointer);
+            return GCHandle.FromIntPtr(pointer);
         }
 
         return null;
@@ -814,7 +814,7 @@ internal unsafe partial class Module1
                 DeleteArray(narrowString);
             }
 
-            delete((void*)data);
+            delete(data);
         }
 
         return refCount;
@@ -878,7 +878,7 @@ internal unsafe partial class Module1
 
     internal static void OnCaptureChanged(CDockableBar* bar, CWnd* pWnd)
     {
-        if (*(byte*)((nint)bar + 308) != 0 && (nint)pWnd != (nint)bar)
+        if (*(byte*)((nint)bar + 308) != 0 && pWnd != bar)
         {
             OnInvertTracker(bar, (CRect*)((nint)bar + 208));
             LockWindowUpdate(null);
