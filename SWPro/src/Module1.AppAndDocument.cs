@@ -104,7 +104,7 @@ internal partial class Module1
         sbyte* result = (sbyte*)*(int*)b;
         if ((nint)result != (nint)b + 4)
         {
-            free((void*)result);
+            free(result);
         }
     }
     internal static unsafe void Init(ATL.CW2A* b, char* psz, uint nConvertCodePage)
@@ -453,11 +453,11 @@ internal partial class Module1
         byte b2;
         if (*(int*)((nint)b + 3324) == 0)
         {
-            b2 = (byte)(0);
+            b2 = 0;
         }
         else
         {
-            b2 = (byte)(1);
+            b2 = 1;
         }
         GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 752)));
         float f = *(float*)((nint)b + 3320);
@@ -573,7 +573,7 @@ internal partial class Module1
         }
         finally
         {
-            disposable = (object)enumerator as System.IDisposable;
+            disposable = enumerator as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -698,7 +698,7 @@ internal partial class Module1
         }
         finally
         {
-            disposable = (object)enumerator as System.IDisposable;
+            disposable = enumerator as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -733,7 +733,7 @@ internal partial class Module1
         }
         finally
         {
-            disposable = (object)enumerator as System.IDisposable;
+            disposable = enumerator as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -766,7 +766,7 @@ internal partial class Module1
         }
         finally
         {
-            disposable = (object)enumerator as System.IDisposable;
+            disposable = enumerator as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -792,7 +792,7 @@ internal partial class Module1
         }
         finally
         {
-            disposable = (object)enumerator as System.IDisposable;
+            disposable = enumerator as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -815,7 +815,7 @@ internal partial class Module1
             }
             finally
             {
-                disposable = (object)enumerator as System.IDisposable;
+                disposable = enumerator as System.IDisposable;
                 if (disposable != null)
                 {
                     disposable.Dispose();
@@ -843,7 +843,7 @@ internal partial class Module1
             }
             finally
             {
-                disposable = (object)enumerator as System.IDisposable;
+                disposable = enumerator as System.IDisposable;
                 if (disposable != null)
                 {
                     disposable.Dispose();
@@ -881,7 +881,7 @@ internal partial class Module1
         }
         finally
         {
-            disposable = (object)enumerator as System.IDisposable;
+            disposable = enumerator as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();
@@ -934,7 +934,7 @@ internal partial class Module1
         }
         finally
         {
-            disposable = (object)enumerator as System.IDisposable;
+            disposable = enumerator as System.IDisposable;
             if (disposable != null)
             {
                 disposable.Dispose();

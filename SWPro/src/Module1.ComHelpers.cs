@@ -143,7 +143,7 @@ public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
             // The block is deleted only when the try body did not reach its end.
             if (!v_deleter_cond)
             {
-                delete((void*)v_deleter);
+                delete(v_deleter);
             }
         }
         *(_bstr_t.Data_t**)b = v_pdata;
@@ -183,7 +183,7 @@ public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
             {
                 if (!v_deleter_cond)
                 {
-                    delete((void*)v_deleter);
+                    delete(v_deleter);
                 }
             }
             *(_bstr_t.Data_t**)b = v_pdata;
