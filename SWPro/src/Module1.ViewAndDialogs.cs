@@ -356,7 +356,7 @@ internal unsafe partial class Module1
     {
         double num = b->_scaleAngle;
         *(double*)(e) = *(double*)(point) * 100d / num;
-        *(double*)((nint)e + (nint)8) = *(double*)((nint)point + (nint)8) * 100d / num;
+        *(double*)((nint)e + 8) = *(double*)((nint)point + 8) * 100d / num;
         return e;
     }
     
@@ -364,7 +364,7 @@ internal unsafe partial class Module1
     {
         double num = b->_scaleAngle;
         *(double*)(e) = *(double*)(point) * num / 100d;
-        *(double*)((nint)e + (nint)8) = *(double*)((nint)point + (nint)8) * num / 100d;
+        *(double*)((nint)e + 8) = *(double*)((nint)point + 8) * num / 100d;
         return e;
     }
     
@@ -489,7 +489,7 @@ internal unsafe partial class Module1
         do
         {
             c = fgetc(file);
-            *(sbyte*)(s + (nint)i) = (sbyte)(c);
+            *(s + i) = (sbyte)(c);
             i = i + 1;
             if (c == delimiter)
             {
@@ -513,7 +513,7 @@ internal unsafe partial class Module1
             
         }
         
-        *(sbyte*)(s + (nint)i - 1) = (sbyte)(0);
+        *(s + i - 1) = 0;
         if (c == delimiter)
         {
             return 1;
@@ -563,7 +563,7 @@ internal unsafe partial class Module1
             
         }
         
-        *(short*)((nint)s + (nint)i * 2 - (nint)2) = 0;
+        *(short*)((nint)s + i * 2 - 2) = 0;
         if (c != -1 && c != 65535)
         {
             return 1;
@@ -621,7 +621,7 @@ internal unsafe partial class Module1
         p = b->_p;
         if (p != null)
         {
-            p = (void*)((nint)p - (nint)8);
+            p = (void*)((nint)p - 8);
             if (*(int*)(p) == 56797)
             {
                 free(p);
@@ -649,7 +649,7 @@ internal unsafe partial class Module1
         p = b->_p;
         if (p != null)
         {
-            p = (void*)((nint)p - (nint)8);
+            p = (void*)((nint)p - 8);
             if (*(int*)(p) == 56797)
             {
                 free(p);
@@ -682,7 +682,7 @@ internal unsafe partial class Module1
     {
         if (nIndex >= 0 && nIndex < b->_nSize)
         {
-            return (_GUID*)((nint)b->_pData + (nint)nIndex * (nint)16);
+            return (_GUID*)((nint)b->_pData + (nint)nIndex * 16);
         }
         
         AfxThrowInvalidArgException();
@@ -905,7 +905,7 @@ internal unsafe partial class Module1
     
     internal static void AutoDownloadDoDataExchange(CAutoDownloadDlg* b, CDataExchange* pDX)
     {
-        DDX_Control(pDX, 1120, (CWnd*)(&b->_zStaticSeparator));
+        DDX_Control(pDX, 1120, (&b->_zStaticSeparator));
     }
     
     internal static AFX_MSGMAP* AutoDownloadGetMessageMap(CAutoDownloadDlg* b)
@@ -955,14 +955,14 @@ internal unsafe partial class Module1
     {
         DDX_Text(pDX, 1044, (&b->Unknown_0x8C));
         DDX_Text(pDX, 1063, (&b->Unknown_0x98));
-        DDX_Text(pDX, 1045, (float*)(&b->Unknown_0x84));
-        DDX_Text(pDX, 1079, (float*)(&b->Unknown_0xA0));
-        DDX_Control(pDX, 1060, (CWnd*)(&b->Unknown_0xA8));
+        DDX_Text(pDX, 1045, (&b->Unknown_0x84));
+        DDX_Text(pDX, 1079, (&b->Unknown_0xA0));
+        DDX_Control(pDX, 1060, (&b->Unknown_0xA8));
         float* pX;
         float num;
         float num2;
         int unknown_0x88;
-        pX = (float*)((nint)b + (nint)144);
+        pX = (float*)((nint)b + 144);
         DDX_Text(pDX, 1046, pX);
         unknown_0x88 = b->Unknown_0x88;
         if (unknown_0x88 != 0)
@@ -986,10 +986,10 @@ internal unsafe partial class Module1
         DDV_MinMaxFloat(pDX, pX, num, num2);
         int* pZ;
         int zmax;
-        pZ = (int*)((nint)b + (nint)148);
+        pZ = (int*)((nint)b + 148);
         DDX_Text(pDX, 1058, pZ);
         int* pY;
-        pY = (int*)((nint)b + (nint)124);
+        pY = (int*)((nint)b + 124);
         if (*pY == 0)
         {
             zmax = 12500;
@@ -1000,12 +1000,12 @@ internal unsafe partial class Module1
         }
         
         DDV_MinMaxInt(pDX, *pZ, 100, zmax);
-        DDX_Check(pDX, 1064, (int*)((nint)b + (nint)120));
-        DDX_Control(pDX, 1063, (CWnd*)(&b->Unknown_0x150));
-        DDX_Control(pDX, 1046, (CWnd*)(&b->Unknown_0x1A4));
+        DDX_Check(pDX, 1064, (int*)((nint)b + 120));
+        DDX_Control(pDX, 1063, (&b->Unknown_0x150));
+        DDX_Control(pDX, 1046, (&b->Unknown_0x1A4));
         DDX_Radio(pDX, 1073, pY);
-        DDX_Radio(pDX, 1065, (int*)((nint)b + (nint)128));
-        DDX_Control(pDX, 1043, (CWnd*)(&b->Unknown_0x1F8));
+        DDX_Radio(pDX, 1065, (int*)((nint)b + 128));
+        DDX_Control(pDX, 1043, (&b->Unknown_0x1F8));
     }
     
     internal static AFX_MSGMAP* FlyMarkingGetMessageMap(CFlyMarkingDlg* b)
@@ -1026,28 +1026,28 @@ internal unsafe partial class Module1
     internal static void dsk(CFlyMarkingDlg* b)
     {
         b->Unknown_0x9C = 0;
-        SendMessageW(b->Unknown_0x218, 334u, (nuint)0, 0);
+        SendMessageW(b->Unknown_0x218, 334u, 0, 0);
         UpdateData((CWnd*)b, 0);
     }
     
     internal static void dsl(CFlyMarkingDlg* b)
     {
         b->Unknown_0x9C = 1;
-        SendMessageW(b->Unknown_0x218, 334u, (nuint)1, 0);
+        SendMessageW(b->Unknown_0x218, 334u, 1, 0);
         UpdateData((CWnd*)b, 0);
     }
     
     internal static void dsm(CFlyMarkingDlg* b)
     {
         b->Unknown_0x9C = 2;
-        SendMessageW(b->Unknown_0x218, 334u, (nuint)2, 0);
+        SendMessageW(b->Unknown_0x218, 334u, 2, 0);
         UpdateData((CWnd*)b, 0);
     }
     
     internal static void dsn(CFlyMarkingDlg* b)
     {
         b->Unknown_0x9C = 3;
-        SendMessageW(b->Unknown_0x218, 334u, (nuint)3, 0);
+        SendMessageW(b->Unknown_0x218, 334u, 3, 0);
         UpdateData((CWnd*)b, 0);
     }
     
@@ -1153,16 +1153,16 @@ internal unsafe partial class Module1
             absValue = System.Math.Abs((upper - lower) / delta);
             if (absValue > 32767)
             {
-                pRange = (int*)((nint)b + (nint)112);
+                pRange = (int*)((nint)b + 112);
                 *pRange = 32767;
             }
             else
             {
-                pRange = (int*)((nint)b + (nint)112);
+                pRange = (int*)((nint)b + 112);
                 *(uint*)(pRange) = (uint)(absValue);
             }
             
-            SendMessageW(b->_hWnd, 1135u, (nuint)0, *pRange);
+            SendMessageW(b->_hWnd, 1135u, 0, *pRange);
             SetIntPos(b, GetPos(b));
         }
         
@@ -1180,7 +1180,7 @@ internal unsafe partial class Module1
             }
             else
             {
-                pRange = (int*)((nint)b + (nint)112);
+                pRange = (int*)((nint)b + 112);
                 if (pos > b->Unknown_0x60)
                 {
                     position = *pRange;
@@ -1192,7 +1192,7 @@ internal unsafe partial class Module1
                 
             }
             
-            SendMessageW(b->_hWnd, 1127u, (nuint)0, (ushort)(position));
+            SendMessageW(b->_hWnd, 1127u, 0, (ushort)(position));
         }
         
     }
@@ -1202,10 +1202,10 @@ internal unsafe partial class Module1
         double bound;
         double tolerance;
         double newPos;
-        newPos = GetPos(b) + (b->Unknown_0x68 * *(int*)((nint)pNMHDR + (nint)16));
+        newPos = GetPos(b) + (b->Unknown_0x68 * *(int*)((nint)pNMHDR + 16));
         bool wrap;
         wrap = ((byte)GetStyle((CWnd*)b) & 1) != 0;
-        if (*(int*)((nint)pNMHDR + (nint)16) < 0)
+        if (*(int*)((nint)pNMHDR + 16) < 0)
         {
             if (newPos > b->Unknown_0x58)
             {
@@ -1292,8 +1292,8 @@ internal unsafe partial class Module1
     
     internal static void PasswordDoDataExchange(CPasswordDlg* b, CDataExchange* pDX)
     {
-        DDX_Control(pDX, 1000, (CWnd*)(&b->Unknown_0x74));
-        DDX_Control(pDX, 1001, (CWnd*)(&b->Unknown_0xC8));
+        DDX_Control(pDX, 1000, (&b->Unknown_0x74));
+        DDX_Control(pDX, 1001, (&b->Unknown_0xC8));
     }
     
     internal static CRuntimeClass* RotaryChuckGetBaseClass()
