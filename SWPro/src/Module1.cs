@@ -188,8 +188,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static void ReleaseHandle(gcroot_String* cookie)
     {
-        IntPtr pointer = new IntPtr(*(int*)cookie);
-        GCHandle handle = (GCHandle)pointer;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)cookie);
         handle.Free();
         *(int*)cookie = 0;
     }
@@ -197,8 +196,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static gcroot_String* gcroot_StringAssign(gcroot_String* cookie, string message)
     {
-        IntPtr pointer = new IntPtr(*(int*)cookie);
-        GCHandle handle = (GCHandle)pointer;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)cookie);
         handle.Target = message;
 
         return cookie;
@@ -206,8 +204,7 @@ internal unsafe partial class Module1
 
     internal static string gcroot_StringToString(gcroot_String* cookie)
     {
-        IntPtr pointer = new IntPtr(*(int*)cookie);
-        GCHandle handle = (GCHandle)pointer;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)cookie);
         return (string)handle.Target;
     }
 
@@ -216,9 +213,7 @@ internal unsafe partial class Module1
     {
         if (AtExitLock_lock != null)
         {
-            IntPtr pointer = new IntPtr(AtExitLock_lock);
-
-            return GCHandle.FromIntPtr(pointer);
+            return GCHandle.FromIntPtr(new IntPtr(AtExitLock_lock));
         }
 
         return null;
@@ -236,9 +231,8 @@ internal unsafe partial class Module1
     {
         if (!AtExitLockIsInitialized())
         {
-            object lockObject = new object();
             AtExitLock_lock = 0;
-            AtExitLock_lock_Set(lockObject);
+            AtExitLock_lock_Set(new object());
             AtExitLock_ref_count = 0;
         }
 
@@ -292,9 +286,8 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_m()
     {
-        bool expected = true;
         int result = 0;
-        if (__alloc_global_lock() == expected)
+        if (__alloc_global_lock())
         {
             IntPtr buffer = Marshal.AllocHGlobal(128);
             __onexitbegin_m = (delegate*<void>*)_encode_pointer(buffer.ToPointer());
@@ -309,8 +302,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static int _initatexit_app_domain()
     {
-        bool expected = true;
-        if (__alloc_global_lock() == expected)
+        if (__alloc_global_lock())
         {
             IntPtr buffer = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(buffer.ToPointer());
