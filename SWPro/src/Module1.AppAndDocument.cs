@@ -94,8 +94,7 @@ internal partial class Module1
             }
         }
         *(int*)((nint)b + 76) = (int)result;
-        CRMISocketThread* ptr2 = (CRMISocketThread*)((nint)b + 68);
-        *(int*)((nint)result + 20) = (int)ptr2;
+        *(int*)((nint)result + 20) = (int)((nint)b + 68);
         SetTimer(0, 100u, 1000u, null);
         return 1;
     }
@@ -545,8 +544,6 @@ internal partial class Module1
     }
     internal static unsafe void WriteMarkingObjects(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlNode markingObjects)
     {
-        string value = "MarkingObject";
-        string text = "MarkingProperties";
         int num = 0;
         GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
         System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)gCHandle.Target).GetEnumerator();
@@ -555,16 +552,13 @@ internal partial class Module1
         {
             while (enumerator.MoveNext())
             {
-                object current = enumerator.Current;
-                int value2 = num;
-                string obj = value + value2.ToString();
-                System.Xml.XmlElement xmlElement = xmlDocument.CreateElement(obj);
+                System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("MarkingObject" + num.ToString());
                 markingObjects.AppendChild(xmlElement);
-                SWPro.MarkingObject markingObject = (SWPro.MarkingObject)current;
+                SWPro.MarkingObject markingObject = (SWPro.MarkingObject)enumerator.Current;
                 xmlElement.SetAttribute("Name", markingObject.Name);
                 xmlElement.SetAttribute("DimX", markingObject.DimX.ToString());
                 xmlElement.SetAttribute("DimY", markingObject.DimY.ToString());
-                System.Xml.XmlElement node2 = xmlDocument.CreateElement(text);
+                System.Xml.XmlElement node2 = xmlDocument.CreateElement("MarkingProperties");
                 xmlElement.AppendChild(node2);
                 WriteMarkingProperties(b, xmlDocument, node2, markingObject);
                 WriteControls(b, xmlDocument, xmlElement, markingObject);
@@ -587,9 +581,6 @@ internal partial class Module1
         int count = keys.Count;
         if (count != 0)
         {
-            string value = "Key";
-            string value2 = "Value";
-            string value3 = "MarkingProperty";
             object[] array = new object[count];
             keys.CopyTo(array, 0);
             int num = 0;
@@ -600,20 +591,17 @@ internal partial class Module1
                 {
                     object value4 = array[num2];
                     object value5 = markingPropHolder[value4];
-                    int value6 = num;
-                    string obj = value3 + value6.ToString();
-                    System.Xml.XmlElement xmlElement = xmlDocument.CreateElement(obj);
+                    System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("MarkingProperty" + num.ToString());
                     markingProperies.AppendChild(xmlElement);
                     num = num + 1;
-                    xmlElement.SetAttribute(value, value4.ToString());
+                    xmlElement.SetAttribute("Key", value4.ToString());
                     if (value5.GetType().IsEnum)
                     {
-                        int value7 = (int)value5;
-                        xmlElement.SetAttribute(value2, value7.ToString());
+                        xmlElement.SetAttribute("Value", ((int)value5).ToString());
                     }
                     else
                     {
-                        xmlElement.SetAttribute(value2, value5.ToString());
+                        xmlElement.SetAttribute("Value", value5.ToString());
                     }
                     num2 = num2 + 1;
                 }
@@ -627,11 +615,7 @@ internal partial class Module1
         int count = keys.Count;
         if (count != 0)
         {
-            string value = "PositioningProperties";
-            string value2 = "PositioningProperty";
-            string value3 = "Key";
-            string value4 = "Value";
-            System.Xml.XmlElement xmlElement = xmlDocument.CreateElement(value);
+            System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("PositioningProperties");
             controlElement.AppendChild(xmlElement);
             object[] array = new object[count];
             keys.CopyTo(array, 0);
@@ -642,12 +626,10 @@ internal partial class Module1
                 {
                     object value5 = array[num];
                     object value6 = positioningPropHolder[value5];
-                    int value7 = num;
-                    string obj = value2 + value7.ToString();
-                    System.Xml.XmlElement xmlElement2 = xmlDocument.CreateElement(obj);
+                    System.Xml.XmlElement xmlElement2 = xmlDocument.CreateElement("PositioningProperty" + num.ToString());
                     xmlElement.AppendChild(xmlElement2);
-                    xmlElement2.SetAttribute(value3, value5.ToString());
-                    xmlElement2.SetAttribute(value4, value6.ToString());
+                    xmlElement2.SetAttribute("Key", value5.ToString());
+                    xmlElement2.SetAttribute("Value", value6.ToString());
                     num = num + 1;
                 }
                 while (num < array.Length);
@@ -711,11 +693,9 @@ internal partial class Module1
             newMarkingObject.CreateMarkingPropertyTable();
             newMarkingObject.DimX = num2;
             newMarkingObject.DimY = num;
-            System.Xml.XmlNode xmlNode2 = markingObject.SelectSingleNode("MarkingProperties");
-            ReadMarkingProperties(b, newMarkingObject, xmlNode2);
+            ReadMarkingProperties(b, newMarkingObject, markingObject.SelectSingleNode("MarkingProperties"));
             newMarkingObject.CreateMarkingPropertyTable();
-            System.Xml.XmlNode xmlNode3 = markingObject.SelectSingleNode("Controls");
-            ReadControls(b, newMarkingObject, xmlNode3);
+            ReadControls(b, newMarkingObject, markingObject.SelectSingleNode("Controls"));
             AddMarkingObject(b, newMarkingObject);
         }
     }
@@ -910,8 +890,7 @@ internal partial class Module1
             {
                 if (enumerator.MoveNext())
                 {
-                    object item = enumerator.Current;
-                    SWPro.MarkingObject markingObject = (SWPro.MarkingObject)item;
+                    SWPro.MarkingObject markingObject = (SWPro.MarkingObject)enumerator.Current;
                     int i;
                     int count = markingObject.Count;
                     i = 0;
