@@ -242,8 +242,7 @@ internal partial class Module1
         int length = GetLength((ATL.CSimpleStringT_wchar_t_1*)(str));
         int resultValue = 1;
         int index = 0;
-        int end = length;
-        if ((index < end))
+        if ((index < length))
         {
             do
             {
@@ -257,7 +256,7 @@ internal partial class Module1
                     resultValue = 0;
                 }
                 index = index + 1;
-            } while ((index < end));
+            } while ((index < length));
         }
         return resultValue;
     }

@@ -818,9 +818,8 @@ internal unsafe partial class Module1
         right = b->right;
         if (left > right)
         {
-            int temp = left;
             b->left = right;
-            b->right = temp;
+            b->right = left;
         }
         
         top = b->top;
@@ -855,45 +854,39 @@ internal unsafe partial class Module1
     
     internal static void Show(CZControlClientUnmanaged* b)
     {
-        nint target = (nint)((nuint)b->_handle);
-        GCHandle handle = (GCHandle)(target);
+        GCHandle handle = (GCHandle)(nint)b->_handle;
         ((System.Windows.Forms.Control)(handle.Target)).Show();
     }
     
     internal static void Hide(CZControlClientUnmanaged* b)
     {
-        nint target = (nint)((nuint)b->_handle);
-        GCHandle handle = (GCHandle)(target);
+        GCHandle handle = (GCHandle)(nint)b->_handle;
         ((System.Windows.Forms.Control)(handle.Target)).Hide();
     }
     
     internal static void Start(CZControlClientUnmanaged* b, int nTotalObjects)
     {
-        nint target = (nint)((nuint)b->_handle);
-        GCHandle handle = (GCHandle)(target);
+        GCHandle handle = (GCHandle)(nint)b->_handle;
         ((SWPro.ZControlClient)(handle.Target)).Start(nTotalObjects);
     }
     
     internal static void Stop(CZControlClientUnmanaged* b)
     {
-        nint target = (nint)((nuint)b->_handle);
-        GCHandle handle = (GCHandle)(target);
+        GCHandle handle = (GCHandle)(nint)b->_handle;
         ((SWPro.ZControlClient)(handle.Target)).Stop();
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsBusyThread(CZControlClientUnmanaged* b)
     {
-        nint target = (nint)((nuint)b->_handle);
-        GCHandle handle = (GCHandle)(target);
+        GCHandle handle = (GCHandle)(nint)b->_handle;
         return ((SWPro.ZControlClient)(handle.Target)).IsBusyThread();
     }
     
     [System.Diagnostics.DebuggerStepThrough()]
     internal static void ReleaseHandle(hy* b)
     {
-        nint target = (nint)((nuint)b->_p);
-        GCHandle handle = (GCHandle)(target);
+        GCHandle handle = (GCHandle)(nint)b->_p;
         handle.Free();
         b->_p = null;
     }
