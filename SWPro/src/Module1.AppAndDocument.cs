@@ -120,7 +120,7 @@ internal partial class Module1
             AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
             if (0 == WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
             {
-                if (GetLastError() == 122u)
+                if (GetLastError() == ERROR_INSUFFICIENT_BUFFER)
                 {
                     num = WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, 0, 0, 0, 0);
                     AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
@@ -217,7 +217,7 @@ internal partial class Module1
             *(int*)((nint)ptr + 8) = 0;
             void* ptr2 = CreateMutexW(ptr, 1, GetString((ATL.CSimpleStringT_wchar_t_1*)name));
             *(int*)b = (int)ptr2;
-            if (ptr2 != null && GetLastError() != 183u)
+            if (ptr2 != null && GetLastError() != ERROR_ALREADY_EXISTS)
             {
                 result = true;
             }

@@ -134,7 +134,7 @@ internal unsafe partial class Module1
     internal static _com_ptr_t_IPersistStreamInit* InitComPtr(_com_ptr_t_IPersistStreamInit* b, IOleObject* p)
     {
         int hr = _QueryInterface(b, p);
-        if (hr < 0 && hr != -2147467262)
+        if (hr < 0 && hr != E_NOINTERFACE)
         {
             _com_issue_error(hr);
         }
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
     internal static jh* InitComPtr(jh* b, IOleObject* p)
     {
         int hr = _QueryInterface(b, p);
-        if (hr < 0 && hr != -2147467262)
+        if (hr < 0 && hr != E_NOINTERFACE)
         {
             _com_issue_error(hr);
         }
@@ -156,7 +156,7 @@ internal unsafe partial class Module1
     internal static jg* InitComPtr(jg* b, IOleObject* p)
     {
         int hr = _QueryInterface(b, p);
-        if (hr < 0 && hr != -2147467262)
+        if (hr < 0 && hr != E_NOINTERFACE)
         {
             _com_issue_error(hr);
         }
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     internal static jj* InitComPtr(jj* b, IUnknown* p)
     {
         int hr = _QueryInterface(b, p);
-        if (hr < 0 && hr != -2147467262)
+        if (hr < 0 && hr != E_NOINTERFACE)
         {
             _com_issue_error(hr);
         }

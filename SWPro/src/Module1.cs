@@ -24,7 +24,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool DefaultDomainNeedsInitialization()
     {
-        return DefaultDomainHasPerProcess() && !DefaultDomainInitializedPerProcess || DefaultDomainHasNative() && !DefaultDomainInitializedNative && (int)__native_startup_state == 0;
+        return DefaultDomainHasPerProcess() && !DefaultDomainInitializedPerProcess || DefaultDomainHasNative() && !DefaultDomainInitializedNative && __native_startup_state == __enative_startup_state.uninitialized;
     }
 
     internal static void InitCurrentDomainInitialized()
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
         }
 
         *ppObject = null;
-        return -2147467263;
+        return E_NOTIMPL;
     }
 
     internal static int IsEqualGUID(_GUID* rguid1, _GUID* rguid2)
