@@ -32,16 +32,16 @@ internal unsafe partial class Module1
             XmlElement controlProperties = xmlDocument.CreateElement("ControlProperties");
             control.AppendChild(controlProperties);
             CSWProObjectPropHolder objectPropHolder = controlPropHolder.GetObjectPropHolder();
-            int num = 0;
+            int number = 0;
             foreach (object key in objectPropHolder.Keys)
             {
                 object value = objectPropHolder[key];
-                XmlElement controlProperty = xmlDocument.CreateElement("ControlProperty" + num.ToString());
+                XmlElement controlProperty = xmlDocument.CreateElement("ControlProperty" + number.ToString());
                 controlProperties.AppendChild(controlProperty);
                 controlProperty.SetAttribute("Key", key.ToString());
                 // An enumeration as its number, as WriteMarkingProperties writes the marking properties.
                 controlProperty.SetAttribute("Value", value.GetType().IsEnum ? ((int)value).ToString() : value.ToString());
-                num = num + 1;
+                number = number + 1;
             }
             WritePositioningProperties(b, xmlDocument, control, controlPropHolder.GetPositionPropHolder());
         }

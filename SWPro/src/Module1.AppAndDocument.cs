@@ -33,33 +33,33 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void ReleaseHandle(gn* b)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
-        gCHandle.Free();
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        handle.Free();
         *(int*)b = 0;
     }
     internal static unsafe CObject* RMISocketThreadCreateObject()
     {
-        CRMISocketThread* ptr = (CRMISocketThread*)@new(140u);
-        bool flag = false;
+        CRMISocketThread* pObject = (CRMISocketThread*)@new(140u);
+        bool bOK = false;
         CRMISocketThread* result;
         try
         {
-            if (ptr != null)
+            if (pObject != null)
             {
-                result = RMISocketThreadConstruct(ptr);
-                flag = true;
+                result = RMISocketThreadConstruct(pObject);
+                bOK = true;
             }
             else
             {
                 result = null;
-                flag = true;
+                bOK = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!bOK)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), pObject);
             }
         }
         return (CObject*)result;
@@ -70,27 +70,27 @@ internal partial class Module1
     }
     internal static unsafe int InitInstance(CRMISocketThread* b)
     {
-        CRMISocket* ptr = (CRMISocket*)@new(36u);
-        bool flag = false;
+        CRMISocket* pObject = (CRMISocket*)@new(36u);
+        bool bOK = false;
         CRMISocket* result;
         try
         {
-            if (ptr != null)
+            if (pObject != null)
             {
-                result = RMISocketConstruct(ptr);
-                flag = true;
+                result = RMISocketConstruct(pObject);
+                bOK = true;
             }
             else
             {
                 result = null;
-                flag = true;
+                bOK = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!bOK)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), pObject);
             }
         }
         *(int*)((nint)b + 76) = (int)result;
@@ -114,17 +114,17 @@ internal partial class Module1
         }
         else
         {
-            int num;
-            int num2 = lstrlenW(psz) + 1;
-            num = num2 << 2;
-            AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
-            if (0 == WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
+            int nLength;
+            int nLengthW = lstrlenW(psz) + 1;
+            nLength = nLengthW << 2;
+            AtlConvAllocMemory((sbyte**)b, nLength, (sbyte*)((nint)b + 4), 128);
+            if (0 == WideCharToMultiByte(nConvertCodePage, 0u, psz, nLengthW, *(int*)b, nLength, 0, 0))
             {
                 if (GetLastError() == ERROR_INSUFFICIENT_BUFFER)
                 {
-                    num = WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, 0, 0, 0, 0);
-                    AtlConvAllocMemory((sbyte**)b, num, (sbyte*)((nint)b + 4), 128);
-                    if (0 != WideCharToMultiByte(nConvertCodePage, 0u, psz, num2, *(int*)b, num, 0, 0))
+                    nLength = WideCharToMultiByte(nConvertCodePage, 0u, psz, nLengthW, 0, 0, 0, 0);
+                    AtlConvAllocMemory((sbyte**)b, nLength, (sbyte*)((nint)b + 4), 128);
+                    if (0 != WideCharToMultiByte(nConvertCodePage, 0u, psz, nLengthW, *(int*)b, nLength, 0, 0))
                     {
                         return;
                     }
@@ -148,21 +148,21 @@ internal partial class Module1
         {
             AtlThrowImpl(-2147024809);
         }
-        uint num = (uint)(*(int*)ppBuff);
-        if ((int)num != (nint)pszFixedBuffer)
+        uint currentBuffer = (uint)(*(int*)ppBuff);
+        if ((int)currentBuffer != (nint)pszFixedBuffer)
         {
             if (nLength > nFixedBufferLength)
             {
-                sbyte* ptr = (sbyte*)_recalloc((void*)num, (uint)nLength, 1u);
-                if (ptr == null)
+                sbyte* newBuffer = (sbyte*)_recalloc((void*)currentBuffer, (uint)nLength, 1u);
+                if (newBuffer == null)
                 {
                     AtlThrowImpl(-2147024882);
                 }
-                *(int*)ppBuff = (int)ptr;
+                *(int*)ppBuff = (int)newBuffer;
             }
             else
             {
-                free((void*)num);
+                free((void*)currentBuffer);
                 *(int*)ppBuff = (int)pszFixedBuffer;
             }
         }
@@ -185,16 +185,16 @@ internal partial class Module1
     internal static void AtlThrowLastWin32()
     {
         uint lastError = GetLastError();
-        uint num;
+        uint hr;
         if ((int)lastError <= 0)
         {
-            num = lastError;
+            hr = lastError;
         }
         else
         {
-            num = ((lastError & 65535u) | 2147942400u);
+            hr = ((lastError & 65535u) | 2147942400u);
         }
-        AtlThrowImpl((int)num);
+        AtlThrowImpl((int)hr);
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CRulerBar* b)
     {
@@ -208,20 +208,20 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool Create(SingleMutex* b, ATL.CStringT_wchar_t_StrTraitMFC_DLL* name)
     {
-        _SECURITY_ATTRIBUTES* ptr = (_SECURITY_ATTRIBUTES*)@new(12u);
+        _SECURITY_ATTRIBUTES* securityAttributes = (_SECURITY_ATTRIBUTES*)@new(12u);
         bool result = false;
-        if (ptr != null)
+        if (securityAttributes != null)
         {
-            *(int*)ptr = 12;
-            *(int*)((nint)ptr + 4) = 0;
-            *(int*)((nint)ptr + 8) = 0;
-            void* ptr2 = CreateMutexW(ptr, 1, GetString((ATL.CSimpleStringT_wchar_t_1*)name));
-            *(int*)b = (int)ptr2;
-            if (ptr2 != null && GetLastError() != ERROR_ALREADY_EXISTS)
+            *(int*)securityAttributes = 12;
+            *(int*)((nint)securityAttributes + 4) = 0;
+            *(int*)((nint)securityAttributes + 8) = 0;
+            void* mutex = CreateMutexW(securityAttributes, 1, GetString((ATL.CSimpleStringT_wchar_t_1*)name));
+            *(int*)b = (int)mutex;
+            if (mutex != null && GetLastError() != ERROR_ALREADY_EXISTS)
             {
                 result = true;
             }
-            delete(ptr);
+            delete(securityAttributes);
         }
         return result;
     }
@@ -235,18 +235,18 @@ internal partial class Module1
     }
     internal static unsafe int cvv(CSWProDocHelper* b)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
-        return ((System.Collections.ArrayList)gCHandle.Target).Count;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        return ((System.Collections.ArrayList)handle.Target).Count;
     }
     internal static unsafe System.Collections.ArrayList GetMarkingObjects(CSWProDocHelper* b)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
-        return (System.Collections.ArrayList)gCHandle.Target;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        return (System.Collections.ArrayList)handle.Target;
     }
     internal static unsafe System.Collections.ArrayList cvx(CSWProDocHelper* b)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
-        return (System.Collections.ArrayList)gCHandle.Target;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        return (System.Collections.ArrayList)handle.Target;
     }
     internal static unsafe AFX_MSGMAP* GetMessageMap(CSWProApp* b)
     {
@@ -303,13 +303,13 @@ internal partial class Module1
     }
     internal static unsafe int PreTranslateMessage(CSWProApp* b, tagMSG* pMsg)
     {
-        uint num = (uint)(*(int*)((nint)b + 3312));
-        if (num != 0u)
+        uint hAccTable = (uint)(*(int*)((nint)b + 3312));
+        if (hAccTable != 0u)
         {
-            uint num2 = (uint)(*(int*)((nint)b + 3316));
-            if (num2 != 0u)
+            uint hWnd = (uint)(*(int*)((nint)b + 3316));
+            if (hWnd != 0u)
             {
-                if (TranslateAcceleratorW(num2, num, pMsg) != 0)
+                if (TranslateAcceleratorW(hWnd, hAccTable, pMsg) != 0)
                 {
                     return 1;
                 }
@@ -449,23 +449,23 @@ internal partial class Module1
     }
     internal static unsafe int StartMoving(CSWProApp* b)
     {
-        byte b2;
+        byte isRelative;
         if (*(int*)((nint)b + 3324) == 0)
         {
-            b2 = 0;
+            isRelative = 0;
         }
         else
         {
-            b2 = 1;
+            isRelative = 1;
         }
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 752)));
-        float f = *(float*)((nint)b + 3320);
-        return ((AutoZLift.MainForm)gCHandle.Target).StartMoving(f, b2 != 0) ? 1 : 0;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 752)));
+        float position = *(float*)((nint)b + 3320);
+        return ((AutoZLift.MainForm)handle.Target).StartMoving(position, isRelative != 0) ? 1 : 0;
     }
     internal static unsafe System.Collections.ArrayList GetArrayList(gcroot_ArrayList* b)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
-        return (System.Collections.ArrayList)gCHandle.Target;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        return (System.Collections.ArrayList)handle.Target;
     }
     internal static unsafe ATL.CStringT_wchar_t_StrTraitMFC_DLL* GetPathName(CDocument* b)
     {
@@ -484,27 +484,27 @@ internal partial class Module1
     }
     internal static unsafe CObject* SWProDocCreateObject()
     {
-        CSWProDoc* ptr = (CSWProDoc*)@new(264u);
-        bool flag = false;
+        CSWProDoc* pObject = (CSWProDoc*)@new(264u);
+        bool bOK = false;
         CSWProDoc* result;
         try
         {
-            if (ptr != null)
+            if (pObject != null)
             {
-                result = SWProDocConstruct(ptr);
-                flag = true;
+                result = SWProDocConstruct(pObject);
+                bOK = true;
             }
             else
             {
                 result = null;
-                flag = true;
+                bOK = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!bOK)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), pObject);
             }
         }
         return (CObject*)result;
@@ -522,8 +522,8 @@ internal partial class Module1
     }
     internal static unsafe DockableDlg.DockableDlgControl GetDockableDlgControl(Microsoft.VisualC.MFC.CWinFormsDialog_DockableDlgControl* b)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 200)));
-        return (DockableDlg.DockableDlgControl)gCHandle.Target;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 200)));
+        return (DockableDlg.DockableDlgControl)handle.Target;
     }
     internal static unsafe void SetModifiedFlag(CDocument* b, int bModified)
     {
@@ -539,30 +539,30 @@ internal partial class Module1
     }
     internal static unsafe int AddMarkingObject(CSWProDocHelper* b, object markingObject)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
-        return ((System.Collections.ArrayList)gCHandle.Target).Add(markingObject);
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        return ((System.Collections.ArrayList)handle.Target).Add(markingObject);
     }
     internal static unsafe void WriteMarkingObjects(CSWProDocHelper* b, System.Xml.XmlDocument xmlDocument, System.Xml.XmlNode markingObjects)
     {
-        int num = 0;
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
-        System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)gCHandle.Target).GetEnumerator();
+        int index = 0;
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)handle.Target).GetEnumerator();
         System.IDisposable disposable;
         try
         {
             while (enumerator.MoveNext())
             {
-                System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("MarkingObject" + num.ToString());
+                System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("MarkingObject" + index.ToString());
                 markingObjects.AppendChild(xmlElement);
                 SWPro.MarkingObject markingObject = (SWPro.MarkingObject)enumerator.Current;
                 xmlElement.SetAttribute("Name", markingObject.Name);
                 xmlElement.SetAttribute("DimX", markingObject.DimX.ToString());
                 xmlElement.SetAttribute("DimY", markingObject.DimY.ToString());
-                System.Xml.XmlElement node2 = xmlDocument.CreateElement("MarkingProperties");
-                xmlElement.AppendChild(node2);
-                WriteMarkingProperties(b, xmlDocument, node2, markingObject);
+                System.Xml.XmlElement markingProperties = xmlDocument.CreateElement("MarkingProperties");
+                xmlElement.AppendChild(markingProperties);
+                WriteMarkingProperties(b, xmlDocument, markingProperties, markingObject);
                 WriteControls(b, xmlDocument, xmlElement, markingObject);
-                num = num + 1;
+                index = index + 1;
             }
         }
         finally
@@ -583,29 +583,29 @@ internal partial class Module1
         {
             object[] array = new object[count];
             keys.CopyTo(array, 0);
-            int num = 0;
-            int num2 = 0;
+            int number = 0;
+            int index = 0;
             if (0 < array.Length)
             {
                 do
                 {
-                    object value4 = array[num2];
-                    object value5 = markingPropHolder[value4];
-                    System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("MarkingProperty" + num.ToString());
+                    object key = array[index];
+                    object value = markingPropHolder[key];
+                    System.Xml.XmlElement xmlElement = xmlDocument.CreateElement("MarkingProperty" + number.ToString());
                     markingProperies.AppendChild(xmlElement);
-                    num = num + 1;
-                    xmlElement.SetAttribute("Key", value4.ToString());
-                    if (value5.GetType().IsEnum)
+                    number = number + 1;
+                    xmlElement.SetAttribute("Key", key.ToString());
+                    if (value.GetType().IsEnum)
                     {
-                        xmlElement.SetAttribute("Value", ((int)value5).ToString());
+                        xmlElement.SetAttribute("Value", ((int)value).ToString());
                     }
                     else
                     {
-                        xmlElement.SetAttribute("Value", value5.ToString());
+                        xmlElement.SetAttribute("Value", value.ToString());
                     }
-                    num2 = num2 + 1;
+                    index = index + 1;
                 }
-                while (num2 < array.Length);
+                while (index < array.Length);
             }
         }
     }
@@ -619,20 +619,20 @@ internal partial class Module1
             controlElement.AppendChild(xmlElement);
             object[] array = new object[count];
             keys.CopyTo(array, 0);
-            int num = 0;
+            int index = 0;
             if (0 < array.Length)
             {
                 do
                 {
-                    object value5 = array[num];
-                    object value6 = positioningPropHolder[value5];
-                    System.Xml.XmlElement xmlElement2 = xmlDocument.CreateElement("PositioningProperty" + num.ToString());
-                    xmlElement.AppendChild(xmlElement2);
-                    xmlElement2.SetAttribute("Key", value5.ToString());
-                    xmlElement2.SetAttribute("Value", value6.ToString());
-                    num = num + 1;
+                    object key = array[index];
+                    object value = positioningPropHolder[key];
+                    System.Xml.XmlElement positioningProperty = xmlDocument.CreateElement("PositioningProperty" + index.ToString());
+                    xmlElement.AppendChild(positioningProperty);
+                    positioningProperty.SetAttribute("Key", key.ToString());
+                    positioningProperty.SetAttribute("Value", value.ToString());
+                    index = index + 1;
                 }
-                while (num < array.Length);
+                while (index < array.Length);
             }
         }
     }
@@ -640,23 +640,23 @@ internal partial class Module1
     {
         System.Xml.XmlNodeList childNodes = markingObjectsNode.ChildNodes;
         int count = childNodes.Count;
-        int num = 0;
+        int index = 0;
         if (0 < count)
         {
             do
             {
-                System.Xml.XmlElement markingObject = (System.Xml.XmlElement)childNodes[num];
+                System.Xml.XmlElement markingObject = (System.Xml.XmlElement)childNodes[index];
                 ReadMarkingObject(b, markingObject);
-                num = num + 1;
-            } while (num < count);
+                index = index + 1;
+            } while (index < count);
         }
         InvalidateRect(*(int*)((nint)GetViewWindow(*(int*)((nint)b + 4)) + 32), null, 1);
     }
     internal static unsafe void ReadMarkingObject(CSWProDocHelper* b, System.Xml.XmlElement markingObject)
     {
         string name = null;
-        int num = 0;
-        int num2 = 0;
+        int dimY = 0;
+        int dimX = 0;
         System.Collections.IEnumerator enumerator = markingObject.Attributes.GetEnumerator();
         System.IDisposable disposable;
         try
@@ -670,11 +670,11 @@ internal partial class Module1
                 }
                 if (xmlAttribute.Name == "DimX")
                 {
-                    System.Int32.TryParse(xmlAttribute.Value, out num2);
+                    System.Int32.TryParse(xmlAttribute.Value, out dimX);
                 }
                 if (xmlAttribute.Name == "DimY")
                 {
-                    System.Int32.TryParse(xmlAttribute.Value, out num);
+                    System.Int32.TryParse(xmlAttribute.Value, out dimY);
                 }
             }
         }
@@ -686,13 +686,13 @@ internal partial class Module1
                 disposable.Dispose();
             }
         }
-        if (name != null && num2 > 0 && num > 0)
+        if (name != null && dimX > 0 && dimY > 0)
         {
             SWPro.MarkingObject newMarkingObject;
             newMarkingObject = new SWPro.MarkingObject(name);
             newMarkingObject.CreateMarkingPropertyTable();
-            newMarkingObject.DimX = num2;
-            newMarkingObject.DimY = num;
+            newMarkingObject.DimX = dimX;
+            newMarkingObject.DimY = dimY;
             ReadMarkingProperties(b, newMarkingObject, markingObject.SelectSingleNode("MarkingProperties"));
             newMarkingObject.CreateMarkingPropertyTable();
             ReadControls(b, newMarkingObject, markingObject.SelectSingleNode("Controls"));
@@ -722,7 +722,7 @@ internal partial class Module1
     }
     internal static unsafe void ReadMarkingProperty(CSWProDocHelper* b, SWPro.MarkingObject pMarkingObject, System.Xml.XmlNode markingProperty)
     {
-        int num = 0;
+        int attributesFound = 0;
         string name = null;
         string value = null;
         System.Collections.IEnumerator enumerator = markingProperty.Attributes.GetEnumerator();
@@ -734,12 +734,12 @@ internal partial class Module1
                 System.Xml.XmlAttribute xmlAttribute = (System.Xml.XmlAttribute)enumerator.Current;
                 if (xmlAttribute.Name == "Key")
                 {
-                    num = num + 1;
+                    attributesFound = attributesFound + 1;
                     name = xmlAttribute.Value;
                 }
                 if (xmlAttribute.Name == "Value")
                 {
-                    num = num + 1;
+                    attributesFound = attributesFound + 1;
                     value = xmlAttribute.Value;
                 }
             }
@@ -752,7 +752,7 @@ internal partial class Module1
                 disposable.Dispose();
             }
         }
-        if (num < 2)
+        if (attributesFound < 2)
         {
             throw new System.Xml.XmlException();
         }
@@ -837,7 +837,7 @@ internal partial class Module1
     }
     internal static unsafe void ReadPositioningProperty(CSWProDocHelper* b, CSWProControlPropHolder controlPropHolder, System.Xml.XmlNode positioningProperty)
     {
-        int num = 0;
+        int attributesFound = 0;
         string name = null;
         string value = null;
         System.Collections.IEnumerator enumerator = positioningProperty.Attributes.GetEnumerator();
@@ -849,12 +849,12 @@ internal partial class Module1
                 System.Xml.XmlAttribute xmlAttribute = (System.Xml.XmlAttribute)enumerator.Current;
                 if (xmlAttribute.Name == "Key")
                 {
-                    num = num + 1;
+                    attributesFound = attributesFound + 1;
                     name = xmlAttribute.Value;
                 }
                 if (xmlAttribute.Name == "Value")
                 {
-                    num = num + 1;
+                    attributesFound = attributesFound + 1;
                     value = xmlAttribute.Value;
                 }
             }
@@ -867,7 +867,7 @@ internal partial class Module1
                 disposable.Dispose();
             }
         }
-        if (num < 2)
+        if (attributesFound < 2)
         {
             throw new System.Xml.XmlException();
         }
@@ -875,14 +875,14 @@ internal partial class Module1
     }
     internal static unsafe SWPro.MarkingObject dcl(CSWProDocHelper* b, int index)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
-        return (SWPro.MarkingObject)((System.Collections.ArrayList)gCHandle.Target)[index];
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 12)));
+        return (SWPro.MarkingObject)((System.Collections.ArrayList)handle.Target)[index];
     }
     internal static unsafe SWPro.MarkingObject FindMarkingObject(CSWProDocHelper* b, string controlName)
     {
         SWPro.MarkingObject result = null;
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
-        System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)gCHandle.Target).GetEnumerator();
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        System.Collections.IEnumerator enumerator = ((System.Collections.ArrayList)handle.Target).GetEnumerator();
         System.IDisposable disposable;
         try
         {
@@ -923,14 +923,14 @@ internal partial class Module1
     }
     internal static unsafe void RemoveMarkingObject(CSWProDocHelper* b, SWPro.MarkingObject markingObject)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
-        ((System.Collections.ArrayList)gCHandle.Target).Remove(markingObject);
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)b + 8)));
+        ((System.Collections.ArrayList)handle.Target).Remove(markingObject);
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void ReleaseHandle(gcroot_ArrayList* b)
     {
-        GCHandle gCHandle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
-        gCHandle.Free();
+        GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)b));
+        handle.Free();
         *(int*)b = 0;
     }
     internal static unsafe int DeleteFile(char* lpFileName)
@@ -939,27 +939,27 @@ internal partial class Module1
     }
     internal static unsafe CObject* SWProItemCreateObject()
     {
-        CSWProItem* ptr = (CSWProItem*)@new(488u);
-        bool flag = false;
+        CSWProItem* pObject = (CSWProItem*)@new(488u);
+        bool bOK = false;
         CSWProItem* result;
         try
         {
-            if (ptr != null)
+            if (pObject != null)
             {
-                result = SWProItemConstruct(ptr, 0);
-                flag = true;
+                result = SWProItemConstruct(pObject, 0);
+                bOK = true;
             }
             else
             {
                 result = null;
-                flag = true;
+                bOK = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!bOK)
             {
-                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), ptr);
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&ObjectOperatorDelete), pObject);
             }
         }
         return (CObject*)result;
