@@ -82,13 +82,13 @@ public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
     /// </summary>
     internal static unsafe void cse(ATL.gf* b)
     {
-        void* v_p = *(void**)b;
-        if (v_p != null)
+        void* block = *(void**)b;
+        if (block != null)
         {
-            v_p = (void*)((byte*)v_p - 8);
-            if (*(int*)v_p == 56797)
+            block = (void*)((byte*)block - 8);
+            if (*(int*)block == 56797)
             {
-                free(v_p);
+                free(block);
             }
         }
         *(void**)b = null;
@@ -114,40 +114,40 @@ public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
     /// </summary>
     internal static unsafe void Attach(_bstr_t* b, char* s)
     {
-        uint v_old = *(uint*)b;
-        if (v_old != 0u)
+        uint oldData = *(uint*)b;
+        if (oldData != 0u)
         {
-            Release((_bstr_t.Data_t*)v_old);
+            Release((_bstr_t.Data_t*)oldData);
             *(uint*)b = 0;
         }
-        _bstr_t.Data_t* v_deleter = (_bstr_t.Data_t*)@new(12u);
-        bool v_deleter_cond = false;
-        _bstr_t.Data_t* v_pdata;
+        _bstr_t.Data_t* data = (_bstr_t.Data_t*)@new(12u);
+        bool bOK = false;
+        _bstr_t.Data_t* pRetVal;
         try
         {
-            if (v_deleter != null)
+            if (data != null)
             {
-                *(int*)((byte*)v_deleter + 4) = 0;
-                *(int*)((byte*)v_deleter + 8) = 1;
-                *(char**)v_deleter = s;
-                v_pdata = v_deleter;
+                *(int*)((byte*)data + 4) = 0;
+                *(int*)((byte*)data + 8) = 1;
+                *(char**)data = s;
+                pRetVal = data;
             }
             else
             {
-                v_pdata = null;
+                pRetVal = null;
             }
-            v_deleter_cond = true;
+            bOK = true;
         }
         finally
         {
             // The block is deleted only when the try body did not reach its end.
-            if (!v_deleter_cond)
+            if (!bOK)
             {
-                delete(v_deleter);
+                delete(data);
             }
         }
-        *(_bstr_t.Data_t**)b = v_pdata;
-        if (v_pdata == null)
+        *(_bstr_t.Data_t**)b = pRetVal;
+        if (pRetVal == null)
         {
             _com_issue_error(-2147024882); //0x8007000E
         }
@@ -161,33 +161,33 @@ public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
     {
         if (*(void**)b == null)
         {
-            _bstr_t.Data_t* v_deleter = (_bstr_t.Data_t*)@new(12u);
-            bool v_deleter_cond = false;
-            _bstr_t.Data_t* v_pdata;
+            _bstr_t.Data_t* data = (_bstr_t.Data_t*)@new(12u);
+            bool bOK = false;
+            _bstr_t.Data_t* pRetVal;
             try
             {
-                if (v_deleter != null)
+                if (data != null)
                 {
-                    *(int*)((byte*)v_deleter + 4) = 0;
-                    *(int*)((byte*)v_deleter + 8) = 1;
-                    *(char**)v_deleter = null;
-                    v_pdata = v_deleter;
+                    *(int*)((byte*)data + 4) = 0;
+                    *(int*)((byte*)data + 8) = 1;
+                    *(char**)data = null;
+                    pRetVal = data;
                 }
                 else
                 {
-                    v_pdata = null;
+                    pRetVal = null;
                 }
-                v_deleter_cond = true;
+                bOK = true;
             }
             finally
             {
-                if (!v_deleter_cond)
+                if (!bOK)
                 {
-                    delete(v_deleter);
+                    delete(data);
                 }
             }
-            *(_bstr_t.Data_t**)b = v_pdata;
-            if (v_pdata == null)
+            *(_bstr_t.Data_t**)b = pRetVal;
+            if (pRetVal == null)
             {
                 _com_issue_error(-2147024882); //0x8007000E
             }
