@@ -352,20 +352,20 @@ internal unsafe partial class Module1
         dni(b);
     }
     
-    internal static PointD* UnscalePoint(CSWProView* b, PointD* e, PointD* point)
+    internal static PointD* UnscalePoint(CSWProView* b, PointD* result, PointD* point)
     {
-        double num = b->_scaleAngle;
-        *(double*)(e) = *(double*)(point) * 100d / num;
-        *(double*)((nint)e + 8) = *(double*)((nint)point + 8) * 100d / num;
-        return e;
+        double scale = b->_scaleAngle;
+        *(double*)(result) = *(double*)(point) * 100d / scale;
+        *(double*)((nint)result + 8) = *(double*)((nint)point + 8) * 100d / scale;
+        return result;
     }
     
-    internal static PointD* ScalePoint(CSWProView* b, PointD* e, PointD* point)
+    internal static PointD* ScalePoint(CSWProView* b, PointD* result, PointD* point)
     {
-        double num = b->_scaleAngle;
-        *(double*)(e) = *(double*)(point) * num / 100d;
-        *(double*)((nint)e + 8) = *(double*)((nint)point + 8) * num / 100d;
-        return e;
+        double scale = b->_scaleAngle;
+        *(double*)(result) = *(double*)(point) * scale / 100d;
+        *(double*)((nint)result + 8) = *(double*)((nint)point + 8) * scale / 100d;
+        return result;
     }
     
     internal static void OnBeginPrinting(CSWProView* b, CDC* pDC, CPrintInfo* pInfo)
@@ -714,19 +714,19 @@ internal unsafe partial class Module1
         AfxThrowInvalidArgException();
     }
     
-    internal static void Serialize(CArray_GUID* b, CArchive* e)
+    internal static void Serialize(CArray_GUID* b, CArchive* ar)
     {
-        if ((e->_nMode & 1) == 0)
+        if ((ar->_nMode & 1) == 0)
         {
-            WriteCount(e, (uint)(b->_nSize));
+            WriteCount(ar, (uint)(b->_nSize));
         }
         else
         {
-            uint nNewSize = ReadCount(e);
+            uint nNewSize = ReadCount(ar);
             SetSize(b, (int)nNewSize, -1);
         }
         
-        SerializeElements(e, b->_pData, b->_nSize);
+        SerializeElements(ar, b->_pData, b->_nSize);
     }
     
     internal static void SerializeElements(CArchive* ar, _GUID* pElements, int nCount)
@@ -839,17 +839,17 @@ internal unsafe partial class Module1
     
     internal static int IsRectNull(CRect* b)
     {
-        int num;
+        int result;
         if (b->left == 0 && b->right == 0 && b->top == 0 && b->bottom == 0)
         {
-            num = 1;
+            result = 1;
         }
         else
         {
-            num = 0;
+            result = 0;
         }
         
-        return num;
+        return result;
     }
     
     internal static void Show(CZControlClientUnmanaged* b)
@@ -952,31 +952,31 @@ internal unsafe partial class Module1
         DDX_Text(pDX, 1079, (&b->Unknown_0xA0));
         DDX_Control(pDX, 1060, (&b->Unknown_0xA8));
         float* pX;
-        float num;
-        float num2;
+        float minVal;
+        float maxVal;
         int unknown_0x88;
         pX = (float*)((nint)b + 144);
         DDX_Text(pDX, 1046, pX);
         unknown_0x88 = b->Unknown_0x88;
         if (unknown_0x88 != 0)
         {
-            num2 = 50;
+            maxVal = 50;
         }
         else
         {
-            num2 = 1500;
+            maxVal = 1500;
         }
         
         if (unknown_0x88 != 0)
         {
-            num = 1;
+            minVal = 1;
         }
         else
         {
-            num = 25;
+            minVal = 25;
         }
         
-        DDV_MinMaxFloat(pDX, pX, num, num2);
+        DDV_MinMaxFloat(pDX, pX, minVal, maxVal);
         int* pZ;
         int zmax;
         pZ = (int*)((nint)b + 148);
