@@ -416,7 +416,7 @@ internal partial class Module1
         xmlTextWriter.Flush();
         xmlTextWriter.Close();
     }
-    internal static unsafe int cwr(CSWProApp* b)
+    internal static unsafe int ExitInstance(CSWProApp* b)
     {
         return ExitInstance((CWinApp*)b);
     }

@@ -2,7 +2,7 @@
  * Reads fields of method-description records and picks entries from their pointer array by index,
  * frees or clears string holders and marker-tagged buffers, and returns on-screen text translated
  * when translation is on. ElementAt checks the index against the array's count before it returns a slot.
- * _MarkAllocaS and cse are a pair: the first tags a block and hands out an address past its
+ * _MarkAllocaS and Free are a pair: the first tags a block and hands out an address past its
  * header, and the second steps back to that header to decide whether to free. Attach and GetBSTR both
  * build the same 12-byte record, and they raise the same error code when its allocation fails.
  */
@@ -80,7 +80,7 @@ public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
     /// marker 56797 is freed. In every case the holder is set to null, so a second call does
     /// nothing.
     /// </summary>
-    internal static unsafe void cse(ATL.gf* b)
+    internal static unsafe void Free(ATL.gf* b)
     {
         void* block = *(void**)b;
         if (block != null)
@@ -96,7 +96,7 @@ public static unsafe partial void PtrArrayDestruct(CPtrArray* p0);
     
     /// <summary>
     /// Writes the marker into the first 4 bytes and returns an address 8 bytes further on. For
-    /// example, a block at 0x1000 is handed out as 0x1008, which is where cse steps back from.
+    /// example, a block at 0x1000 is handed out as 0x1008, which is where Free steps back from.
     /// </summary>
     internal static unsafe void* _MarkAllocaS(void* _Ptr, uint _Marker)
     {
